@@ -1,0 +1,653 @@
+namespace AX.ST.Syntax.Parser2
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Linq;
+    using Antlr4.Runtime;
+    using AX.Text;
+    using AX.ST.Syntax.Parser;
+    using AX.ST.Syntax.Tree;
+
+    [ExcludeFromCodeCoverage]
+    internal sealed class STRecursiveDescentBodyParser
+    {
+        private readonly CommonTokenStream tokenStream;
+        private readonly SourceText text;
+
+        public static ICodeBodySyntax ParseCodeBody(SourceText sourceText)
+        {
+            var parser = new STRecursiveDescentBodyParser(sourceText);
+            return parser.ParseCodeBody();
+        }
+
+        internal static IExpressionSyntax ParseExpression(SourceText sourceText)
+        {
+            var parser = new STRecursiveDescentBodyParser(sourceText);
+            return parser.ParseExpression();
+        }
+
+        internal STRecursiveDescentBodyParser(SourceText sourceText)
+        {
+            this.text = sourceText ?? throw new ArgumentNullException(nameof(sourceText));
+            var lexer = new AX.ST.Syntax.Parser.STLexerIEC61131(new AntlrInputStream(sourceText.Content));
+            tokenStream = new CommonTokenStream(lexer);
+        }
+
+        internal STRecursiveDescentBodyParser(SourceText sourceText, CommonTokenStream sharedTokenStream)
+        {
+            this.text = sourceText ?? throw new ArgumentNullException(nameof(sourceText));
+            tokenStream = sharedTokenStream ?? throw new ArgumentNullException(nameof(sharedTokenStream));
+        }
+
+        #region Statements
+
+        public ICodeBodySyntax ParseCodeBody()
+        {
+            return new CodeBodySyntax(text, ParseStatements());
+        }
+
+        public IStatementListSyntax ParseStatements()
+        {
+            var children = new List<IStatementPartSyntax>();
+            while (true)
+            {
+                var statementPart = ParseStatement();
+                if (statementPart == null)
+                    break;
+                children.Add(statementPart);
+            }
+
+            return new StatementListSyntax(text, children);
+        }
+
+        public IStatementPartSyntax ParseStatement()
+        {
+            switch (tokenStream.LT(1).Type)
+            {
+                case STLexerIEC61131.SEMI: // empty statement
+                {
+                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semicolonToken);
+                    return new StatementPartSyntax(text, new EmptyStatementSyntax(text, semicolonToken), null);
+                }
+
+                case STLexerIEC61131.KW_case:
+                {
+                    ExpectTokenOfType(STLexerIEC61131.KW_case, out var caseToken);
+                    var conditionExpr = ParseExpression();
+                    ExpectTokenOfType(STLexerIEC61131.KW_of, out var ofToken);
+                    var caseSelections = new List<ICaseSelectionSyntax>();
+
+                    while (true)
+                    {
+                        var commaCaseListElemChildren = new List<ICommaCaseListElemSyntax>();
+                        while (true)
+                        {
+                            var caseListElem = ParseCaseListElem();
+                            if (caseListElem == null)
+                                break;
+
+                            if (tokenStream.LT(1).Type != STLexerIEC61131.COMMA)
+                            {
+                                commaCaseListElemChildren.Add(
+                                    new CommaCaseListElemSyntax(text, null, caseListElem));
+                                break;
+                            }
+
+                            ExpectTokenOfType(STLexerIEC61131.COMMA, out var commaSepSyntaxToken);
+                            commaCaseListElemChildren.Add(
+                                new CommaCaseListElemSyntax(text, commaSepSyntaxToken, caseListElem));
+                        }
+
+                        if (commaCaseListElemChildren.Count == 0)
+                            break;
+
+                        ExpectTokenOfType(STLexerIEC61131.COLON, out var colonToken);
+                        var statementList = ParseStatements();
+                        caseSelections.Add(new CaseSelectionSyntax(
+                            text,
+                            new CaseListSyntax(text, commaCaseListElemChildren),
+                            colonToken,
+                            statementList));
+                    }
+
+                    // Parse ELSE.
+
+                    IElseStatementSyntax elseStatement = null;
+                    if (tokenStream.LT(1).Type == STLexerIEC61131.KW_else)
+                    {
+                        ExpectTokenOfType(STLexerIEC61131.KW_else, out var elseToken);
+                        var statementList = ParseStatements();
+
+                        elseStatement = new ElseStatementSyntax(
+                            text,
+                            elseToken,
+                            statementList);
+                    }
+
+                    // ENDCASE
+                    ExpectTokenOfType(STLexerIEC61131.KW_endcase, out var endCaseToken);
+
+                    // Semicolon
+                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+
+                    return new StatementPartSyntax(
+                        text,
+                        new CaseStatementSyntax(
+                            text,
+                            caseToken,
+                            conditionExpr,
+                            ofToken,
+                            caseSelections,
+                            elseStatement,
+                            endCaseToken),
+                        semiToken);
+                }
+
+                case STLexerIEC61131.KW_for:
+                {
+                    ExpectTokenOfType(STLexerIEC61131.KW_for, out var forToken);
+                    var referenceExpression = ParseAssignment();
+
+                    ExpectTokenOfType(STLexerIEC61131.KW_to, out var toToken);
+                    var toExpression = ParseExpression();
+
+                    var beforeByToken = tokenStream.LT(1);
+                    IExpressionSyntax byExpression = null;
+                    if (beforeByToken.Type == STLexerIEC61131.KW_by)
+                    {
+                        tokenStream.Consume();
+                        byExpression = ParseExpression();
+                    }
+
+                    ExpectTokenOfType(STLexerIEC61131.KW_do, out var doToken);
+                    var doStatementList = ParseStatements();
+
+                    ExpectTokenOfType(STLexerIEC61131.KW_endfor, out var endForToken);
+
+                    // Semicolon
+                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+
+                    return new StatementPartSyntax(
+                        text,
+                        new ForStatementSyntax(
+                            text,
+                            forToken,
+                            referenceExpression,
+                            toToken,
+                            toExpression,
+                            SyntaxTokenFromAntlrToken(beforeByToken, text),
+                            byExpression,
+                            doToken,
+                            doStatementList,
+                            endForToken),
+                        semiToken);
+                }
+
+                case STLexerIEC61131.KW_while:
+                {
+                    ExpectTokenOfType(STLexerIEC61131.KW_while, out var whileToken);
+                    var condExpression = ParseExpression();
+
+                    ExpectTokenOfType(STLexerIEC61131.KW_do, out var doToken);
+                    var doStatementList = ParseStatements();
+
+                    ExpectTokenOfType(STLexerIEC61131.KW_endwhile, out var endWhileToken);
+
+                    // Semicolon
+                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+
+                    return new StatementPartSyntax(
+                        text,
+                        new WhileStatementSyntax(
+                            text,
+                            whileToken,
+                            condExpression,
+                            doToken,
+                            doStatementList,
+                            endWhileToken),
+                        semiToken);
+                }
+
+                case STLexerIEC61131.KW_repeat:
+                {
+                    ExpectTokenOfType(STLexerIEC61131.KW_repeat, out var repeatToken);
+                    var doStatementList = ParseStatements();
+
+                    ExpectTokenOfType(STLexerIEC61131.KW_until, out var untilToken);
+                    var condExpression = ParseExpression();
+
+                    ExpectTokenOfType(STLexerIEC61131.KW_end_repeat, out var endRepeatToken);
+
+                    // Semicolon
+                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+
+                    return new StatementPartSyntax(
+                        text,
+                        new RepeatStatementSyntax(
+                            text,
+                            repeatToken,
+                            doStatementList,
+                            untilToken,
+                            condExpression,
+                            endRepeatToken),
+                        semiToken);
+                }
+
+                case STLexerIEC61131.KW_if:
+                {
+                    ExpectTokenOfType(STLexerIEC61131.KW_if, out var ifToken);
+                    var condExpression = ParseExpression();
+
+                    // THEN
+                    ExpectTokenOfType(STLexerIEC61131.KW_then, out var thenToken);
+                    var thenStatementList = ParseStatements();
+
+                    // ELSIF
+                    var elsifStatements = new List<IElsifStatementSyntax>();
+                    while (true)
+                    {
+
+                        if (tokenStream.LT(1).Type != STLexerIEC61131.KW_elsif)
+                            break;
+
+                        ExpectTokenOfType(STLexerIEC61131.KW_elsif, out var elsifToken);
+                        var elsifCondExpression = ParseExpression();
+
+                        ExpectTokenOfType(STLexerIEC61131.KW_then, out var elsifThenToken);
+                        var statementList = ParseStatements();
+
+                        elsifStatements.Add(new ElsifStatementSyntax(
+                            text,
+                            elsifToken,
+                            elsifCondExpression,
+                            elsifThenToken,
+                            statementList));
+                    }
+
+                    // ELSE
+                    IElseStatementSyntax elseStatement = null;
+                    if (tokenStream.LT(1).Type == STLexerIEC61131.KW_else)
+                    {
+                        ExpectTokenOfType(STLexerIEC61131.KW_else, out var elseToken);
+                        var statementList = ParseStatements();
+
+                        elseStatement = new ElseStatementSyntax(
+                            text,
+                            elseToken,
+                            statementList);
+                    }
+
+                    // END_IF
+                    ExpectTokenOfType(STLexerIEC61131.KW_end_if, out var endIfToken);
+
+                    // Semicolon
+                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+
+                    return new StatementPartSyntax(
+                        text,
+                        new ConditionalStatementSyntax(
+                            text,
+                            ifToken,
+                            condExpression,
+                            thenToken,
+                            thenStatementList,
+                            elsifStatements,
+                            elseStatement,
+                            endIfToken),
+                        semiToken);
+                }
+
+                case STLexerIEC61131.KW_return:
+                {
+                    ExpectTokenOfType(STLexerIEC61131.KW_return, out var returnToken);
+
+                    // Semicolon
+                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+
+                    return new StatementPartSyntax(
+                        text,
+                        new ReturnStatementSyntax(
+                            text,
+                            returnToken),
+                        semiToken);
+                }
+
+                case STLexerIEC61131.KW_continue:
+                {
+                    ExpectTokenOfType(STLexerIEC61131.KW_continue, out var continueToken);
+
+                    // Semicolon
+                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+
+                    return new StatementPartSyntax(
+                        text,
+                        new ContinueStatementSyntax(
+                            text,
+                            continueToken),
+                        semiToken);
+                }
+
+                case STLexerIEC61131.KW_exit:
+                {
+                    ExpectTokenOfType(STLexerIEC61131.KW_exit, out var exitToken);
+
+                    // Semicolon
+                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+
+                    return new StatementPartSyntax(
+                        text,
+                        new ExitStatementSyntax(
+                            text,
+                            exitToken),
+                        semiToken);
+                }
+
+                default:
+                {
+                    var initialTokenIndex = tokenStream.Index;
+                    var expressionParseResult = this.ParseExpression();
+
+                    if (expressionParseResult != null)
+                    {
+                        var nextTokenType = tokenStream.LT(1).Type;
+                        if (nextTokenType == STLexerIEC61131.ASSIGN) // assignment
+                        {
+                            var assignmentParseResult = ParseAssignment(expressionParseResult);
+
+                            ExpectTokenOfType(STLexerIEC61131.SEMI, out var semicolonToken);
+                            return new StatementPartSyntax(text, assignmentParseResult, semicolonToken);
+                        }
+
+                        if (nextTokenType == STLexerIEC61131.SEMI) // Expression statement
+                        {
+                            ExpectTokenOfType(STLexerIEC61131.SEMI, out var semicolonToken);
+                            return new StatementPartSyntax(text,
+                                new ExpressionStatementSyntax(text, expressionParseResult),
+                                semicolonToken);
+                        }
+                        
+                        if (nextTokenType == TokenConstants.EOF) // Expression statement without semicolon
+                        {
+                            return new StatementPartSyntax(text,
+                                new ExpressionStatementSyntax(text, expressionParseResult),
+                                null);
+                        }
+                    }
+
+                    // None of the other alternatives was successfully parsed
+                    tokenStream.Seek(initialTokenIndex);
+                    return null;
+                }
+            }
+        }
+
+        #endregion
+
+        #region Helper methods
+
+        public ICaseListElemSyntax ParseCaseListElem()
+        {
+            var baseElemParseResult = ParsePrimaryExpression();
+            if (baseElemParseResult == null)
+                return null;
+
+            if (tokenStream.LT(1).Type == STLexerIEC61131.DOTDOT)
+            {
+                ExpectTokenOfType(STLexerIEC61131.DOTDOT, out var dotDotSeparator);
+                var rhsElemParseResult = ParsePrimaryExpression();
+
+                return new CaseListElemSyntax(
+                    text,
+                    baseElemParseResult,
+                    dotDotSeparator,
+                    rhsElemParseResult);
+            }
+
+            return new CaseListElemSyntax(text, baseElemParseResult, null, null);
+        }
+
+        public IAssignStatementSyntax ParseAssignment(IExpressionSyntax preparsedLhs = null)
+        {
+            var lhs = preparsedLhs ?? ParseExpression();
+            ExpectTokenOfType(STLexerIEC61131.ASSIGN, out var assignmentToken);
+            var rhs = ParseExpression();
+
+            return new AssignStatementSyntax(text, lhs, assignmentToken, rhs);
+        }
+
+        public IExpressionSyntax ParseExpression()
+        {
+            var binaryTokenRules = new List<(int, bool, int, Func<SourceText, IExpressionSyntax, IExpressionSyntax, IToken, IExpressionSyntax>)>()
+            {
+                (STLexerIEC61131.DOT, false, 130, (text, lhs, rhs, token) => new MemberAccessExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
+                (STLexerIEC61131.EXPON, true, 120, (text, lhs, rhs, token) => new ExponentiationExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
+                (STLexerIEC61131.KW_xor, true, 78, (text, lhs, rhs, token) => new XOrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
+                (STLexerIEC61131.KW_or, true, 77, (text, lhs, rhs, token) => new OrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
+            };
+
+            var binaryTokenTypes = new HashSet<int>(binaryTokenRules.Select(t => t.Item1));
+            var operatorPrecedence = binaryTokenRules.ToDictionary(t => t.Item1, t => t.Item3);
+            var factories = binaryTokenRules.ToDictionary(t => t.Item1, t => t.Item4);
+            var isRightAssoc = binaryTokenRules.ToDictionary(t => t.Item1, t => t.Item2);
+
+            var elems = new List<(IToken, IExpressionSyntax)>();
+
+            var firstElem = ParseNonLeftRecursiveExpression();
+            elems.Add((null, firstElem));
+
+            while (true)
+            {
+                var nextToken = tokenStream.LT(1);
+                var currentTokenType = nextToken.Type;
+
+                if (currentTokenType == STLexerIEC61131.SQUARE_BRACKET_OPEN) // Array access
+                {
+                    ExpectTokenOfType(STLexerIEC61131.SQUARE_BRACKET_OPEN, out var squareBracketOpen);
+                    var indexList = ParseIndexList();
+                    ExpectTokenOfType(STLexerIEC61131.SQUARE_BRACKET_CLOSE, out var squareBracketClose);
+
+                    var lastElem = elems.Last();
+                    elems[elems.Count - 1] = (lastElem.Item1, new ArrayAccessExpressionSyntax(text, lastElem.Item2, squareBracketOpen, indexList, squareBracketClose));
+                }
+                else if (currentTokenType == STLexerIEC61131.P_OPEN) // call expression
+                {
+                    ExpectTokenOfType(STLexerIEC61131.P_OPEN, out var pOpenToken);
+                    var paramList = ParseParamList();
+                    ExpectTokenOfType(STLexerIEC61131.P_CLOSE, out var pCloseToken);
+                    var callExpression = new CallExpressionSyntax(text, elems.Last().Item2, pOpenToken, paramList, pCloseToken);
+
+                    var lastElem = elems.Last();
+                    elems[elems.Count - 1] = (lastElem.Item1, callExpression);
+                }
+                else if (binaryTokenTypes.Contains(nextToken.Type)) // Binary expression
+                {
+                    tokenStream.Consume();
+                    var nextElem = ParseNonLeftRecursiveExpression();
+
+                    elems.Add((nextToken, nextElem));
+                }
+                else // Not an operator and cannot start a valid expression, therefore done.
+                {
+                    break;
+                }
+            }
+
+            while (elems.Count != 1)
+            {
+                var indexOfTokenWithHighestPrecedence = 1;
+                var highestPrecedence = operatorPrecedence[elems[indexOfTokenWithHighestPrecedence].Item1.Type];
+                for (int i = 1; i < elems.Count; i++)
+                {
+                    var operatorPrecedenceOfI = operatorPrecedence[elems[i].Item1.Type];
+                    if (isRightAssoc[elems[i].Item1.Type])
+                    {
+                        if (operatorPrecedenceOfI > highestPrecedence)
+                        {
+                            indexOfTokenWithHighestPrecedence = i;
+                            highestPrecedence = operatorPrecedenceOfI;
+                        }
+                    }
+                    else if (operatorPrecedenceOfI >= highestPrecedence)
+                    {
+                        indexOfTokenWithHighestPrecedence = i;
+                        highestPrecedence = operatorPrecedenceOfI;
+                    }
+                }
+
+                var lhsNode = elems[indexOfTokenWithHighestPrecedence - 1].Item2;
+                var lhsTokenMarker = elems[indexOfTokenWithHighestPrecedence];
+                var rhsNode = elems[indexOfTokenWithHighestPrecedence].Item2;
+                var newNode = factories[lhsTokenMarker.Item1.Type](text, lhsNode, rhsNode, lhsTokenMarker.Item1);
+                elems[indexOfTokenWithHighestPrecedence - 1] = (elems[indexOfTokenWithHighestPrecedence - 1].Item1, newNode);
+                elems.RemoveAt(indexOfTokenWithHighestPrecedence);
+            }
+
+            return elems[0].Item2;
+        }
+
+        private IParameterListSyntax ParseParamList()
+        {
+            // Check next two tokens to determine if it is named param assignment style or unnamed
+            var nextTokenType = tokenStream.LT(2).Type;
+            if (nextTokenType == STLexerIEC61131.ASSIGN || nextTokenType == STLexerIEC61131.KW_outputassign)
+            {
+                // At least one param is a named param assignment
+                return ParseNamedParamList();
+            }
+
+            return ParseUnnamedParmList();
+        }
+
+        private IParameterListSyntax ParseUnnamedParmList()
+        {
+            // Expression list of at least one element
+            var exprListChildren = new List<IArgumentExpressionSyntax>();
+            var expressionParseResult = this.ParseExpression();
+            exprListChildren.Add(new ArgumentExpressionSyntax(text, null, expressionParseResult));
+
+            while (true)
+            {
+                if (tokenStream.LT(1).Type != STLexerIEC61131.COMMA)
+                    break;
+
+                // COMMA
+                ExpectTokenOfType(STLexerIEC61131.COMMA, out var commaSepSyntaxToken);
+
+                // THEN expression
+                var additionalExpressionParseResult = this.ParseExpression();
+                exprListChildren.Add(new ArgumentExpressionSyntax(text, commaSepSyntaxToken, additionalExpressionParseResult));
+            }
+
+            return new UnnamedParamListSyntax(text, exprListChildren);
+        }
+
+        private IParameterListSyntax ParseNamedParamList()
+        {
+            var namedParamAssignments = new List<IParameterAssignmentSyntax>();
+
+            ISyntaxToken commaToken;
+            do
+            {
+                var lhsIdentifier = STRecursiveDescentParser_Utils.ParseIdentifier(tokenStream, text);
+                var assignmentToken = tokenStream.LT(1);
+
+                tokenStream.Consume(); // Consume assignment token
+
+                var rhsExpression = this.ParseExpression();
+                ExpectTokenOfType(STLexerIEC61131.COMMA, out commaToken);
+
+                var outputAssignmentToken = assignmentToken.Type == STLexerIEC61131.KW_outputassign
+                    ? SyntaxTokenFromAntlrToken(assignmentToken, text)
+                    : null;
+                var inputAssignmentToken = assignmentToken.Type == STLexerIEC61131.ASSIGN
+                    ? SyntaxTokenFromAntlrToken(assignmentToken, text)
+                    : null;
+                namedParamAssignments.Add(new ParameterAssignmentSyntax(
+                    text,
+                    commaToken,
+                    new CallParamAssignmentLhsSyntax(text, lhsIdentifier),
+                    inputAssignmentToken,
+                    outputAssignmentToken,
+                    rhsExpression));
+            } while (commaToken != null);
+
+            return new NamedParamListSyntax(text, namedParamAssignments);
+        }
+
+        private IArrayAccessIndexListSyntax ParseIndexList()
+        {
+            var children = new List<IArrayAccessIndexSyntax>();
+            var expressionParseResult = this.ParseExpression();
+            children.Add(new ArrayAccessIndexSyntax(text, null, expressionParseResult));
+
+            while (true)
+            {
+                if (tokenStream.LT(1).Type != STLexerIEC61131.COMMA)
+                    break;
+
+                // COMMA
+                ExpectTokenOfType(STLexerIEC61131.COMMA, out var commaSepSyntaxToken);
+
+                // THEN expression
+                var additionalExpressionParseResult = this.ParseExpression();
+
+                children.Add(new ArrayAccessIndexSyntax(text, commaSepSyntaxToken, additionalExpressionParseResult));
+            }
+
+            return new ArrayAccessIndexListSyntax(text, children);
+        }
+        
+        public IExpressionSyntax ParseNonLeftRecursiveExpression()
+        {
+            switch (tokenStream.LT(1).Type)
+            {
+                case STLexerIEC61131.P_OPEN:
+                    ExpectTokenOfType(STLexerIEC61131.P_OPEN, out var pOpenToken);
+                    var bracketedExpression = this.ParseExpression();
+                    ExpectTokenOfType(STLexerIEC61131.P_CLOSE, out var pCloseToken);
+                    return new ParenthesesExpressionSyntax(text, pOpenToken, bracketedExpression, pCloseToken);
+
+                case STLexerIEC61131.KW_not:
+                    ExpectTokenOfType(STLexerIEC61131.KW_not, out var notToken);
+                    var notExpression = ParseNonLeftRecursiveExpression();
+                    return new NotExpressionSyntax(text, notToken, notExpression);
+
+                default:
+                    // Parse alternative: primary expression ...
+                    return ParsePrimaryExpression();
+            }
+        }
+
+        public IPrimaryExpressionSyntax ParsePrimaryExpression()
+        {
+            var identifierParseResult = STRecursiveDescentParser_Utils.ParseIdentifier(tokenStream, text);
+            if (identifierParseResult != null)
+            {
+                return identifierParseResult.SyntaxKind == SyntaxKind.ThisKeyword
+                    ? (IPrimaryExpressionSyntax) new ThisAccessSyntax(text, identifierParseResult)
+                    : new IdentifierAccessSyntax(text, identifierParseResult);
+            }
+
+            var literalParseResult = STRecursiveDescentParser_Utils.ParseLiteral(tokenStream, text);
+            if (literalParseResult != null)
+            {
+                return literalParseResult;
+            }
+
+            return null;
+        }
+
+        private bool ExpectTokenOfType(int expectedType, out ISyntaxToken syntaxToken)
+        {
+            return STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, expectedType, out syntaxToken);
+        }
+
+        private static ISyntaxToken SyntaxTokenFromAntlrToken(IToken token, SourceText text)
+        {
+            return STRecursiveDescentParser_Utils.SyntaxTokenFromAntlrToken(token, text);
+        }
+
+        #endregion
+    }
+}

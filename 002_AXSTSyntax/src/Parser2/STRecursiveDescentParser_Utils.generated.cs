@@ -1,0 +1,220 @@
+namespace AX.ST.Syntax.Parser2
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Diagnostics.CodeAnalysis;
+    using AX.Text;
+    using AX.ST.Syntax.Checks;
+    using AX.ST.Syntax.Tree;
+    using Antlr4.Runtime;
+    using Antlr4.Runtime.Misc;
+
+    [ExcludeFromCodeCoverage]
+    internal sealed class STRecursiveDescentParser_Utils
+    {
+        internal static ISyntaxToken ParseFinalOrAbstract(CommonTokenStream tokenStream, SourceText text)
+        {
+            var nextToken = tokenStream.LT(1);
+            if (nextToken.Type == 118 || nextToken.Type == 119)
+            {
+                tokenStream.Consume();
+                return SyntaxTokenFromAntlrToken(nextToken, text);
+            }
+            return null;
+        }
+
+        internal static ISyntaxToken ParseIdentifier(CommonTokenStream tokenStream, SourceText text)
+        {
+            var nextToken = tokenStream.LT(1);
+            if (nextToken.Type == 208 || nextToken.Type == 95)
+            {
+                tokenStream.Consume();
+                return SyntaxTokenFromAntlrToken(nextToken, text);
+            }
+            return null;
+        }
+
+        public static IList<IUsingDirectiveSyntax> ParseUsingDirectives(CommonTokenStream tokenStream, SourceText text)
+        {
+            var usingDirectives = new List<IUsingDirectiveSyntax>();
+            while (true)
+            {
+                var usingDirectiveSyntax = ParseUsingDirective(tokenStream, text);
+                if (usingDirectiveSyntax == null)
+                {
+                    break;
+                }
+                usingDirectives.Add(usingDirectiveSyntax);
+            }
+            return usingDirectives;
+        }
+
+        public static IUsingDirectiveSyntax ParseUsingDirective(CommonTokenStream tokenStream, SourceText text)
+        {
+            // USING Identifier { '.' Identifier } { ',' Identifier { '.' Identifier } } ';'
+
+            if (!ExpectTokenOfType(tokenStream, text, 148, out var usingKeywordToken))
+            {
+                return null;
+            }
+
+            var qualifiedIdentifierListSyntax = ParseQualifiedIdentifierList(tokenStream, text);
+
+            if (!ExpectTokenOfType(tokenStream, text, 2, out var semiToken))
+            {
+                return null;
+            }
+
+            return new UsingDirectiveSyntax(text, usingKeywordToken, qualifiedIdentifierListSyntax, semiToken);
+        }
+
+        public static IImplementsListSyntax ParseInterfaceDirectives(CommonTokenStream tokenStream, SourceText text)
+        {
+            // IMPLEMENTS Identifier { '.' Identifier } { ',' Identifier { '.' Identifier } }
+
+            if (!ExpectTokenOfType(tokenStream, text, 121, out var implementsKeywordToken))
+            {
+                return null;
+            }
+
+            var qualifiedIdentifierListSyntax = ParseQualifiedIdentifierList(tokenStream, text);
+
+            return new ImplementsListSyntax(text, implementsKeywordToken, qualifiedIdentifierListSyntax);
+        }
+
+        public static IQualifiedIdentifierSyntax ParseQualifiedIdentifier(CommonTokenStream tokenStream,
+            SourceText text)
+        {
+            return new QualifiedIdentifierSyntax(text,
+                ParseCommaSeparatedList<IQualifiedIdentifierPartSyntax>(tokenStream, text, 5,
+                    (id, st2) => new QualifiedIdentifierPartSyntax(text, st2, id)));
+        }
+
+        private static IQualifiedIdentifierListSyntax ParseQualifiedIdentifierList(CommonTokenStream tokenStream,
+            SourceText text)
+        {
+            var parts = new List<IListElementSyntax>();
+            while (true)
+            {
+                var qualifiedIdentifierSyntax = ParseQualifiedIdentifier(tokenStream, text);
+
+                if (!ExpectTokenOfType(tokenStream, text, 7, out var commaToken))
+                {
+                    if (qualifiedIdentifierSyntax != null)
+                    {
+                        parts.Add(new ListElementSyntax(text, null, qualifiedIdentifierSyntax));
+                    }
+                    break;
+                }
+
+                parts.Add(new ListElementSyntax(text, commaToken, qualifiedIdentifierSyntax));
+            }
+
+            return new QualifiedIdentifierListSyntax(text, parts);
+        }
+
+        public static IList<T> ParseCommaSeparatedList<T>(CommonTokenStream tokenStream, SourceText text,
+            int separatorLexerType, Func<ISyntaxToken, ISyntaxToken, T> parseFunc)
+        {
+
+            var items = new List<T>();
+
+            var nextToken = tokenStream.LT(1);
+            tokenStream.Consume();
+
+            items.Add(parseFunc(SyntaxTokenFromAntlrToken(nextToken, text), null));
+
+            while (true)
+            {
+                nextToken = tokenStream.LT(1);
+                if (nextToken.Type != separatorLexerType)
+                {
+                    break;
+                }
+
+                tokenStream.Consume();
+
+                var id = ParseIdentifier(tokenStream, text);
+
+                items.Add(parseFunc(id, SyntaxTokenFromAntlrToken(nextToken, text)));
+            }
+
+            return items;
+        }
+
+        public static IList<T> ParseSeparatedList<T>(CommonTokenStream tokenStream, SourceText text,
+            int separatorLexerType, Func<ISyntaxToken, T> parseFunc)
+        {
+            var items = new List<T>();
+
+            items.Add(parseFunc(null));
+
+            while (true)
+            {
+                var nextToken = tokenStream.LT(1);
+                if (nextToken.Type != separatorLexerType)
+                {
+                    break;
+                }
+
+                tokenStream.Consume();
+
+                items.Add(parseFunc(SyntaxTokenFromAntlrToken(nextToken, text)));
+            }
+
+            return items;
+        }
+
+        internal static ILiteralSyntax ParseLiteral(CommonTokenStream tokenStream, SourceText text)
+        {
+            var nextToken = tokenStream.LT(1);
+
+            switch (nextToken.Type)
+            {
+                case 37:
+                case 38:
+                case 39:
+                case 40:
+                case 41:
+                case 42:
+                case 43:
+                case 44:
+                case 45:
+                case 46:
+                case 49:
+                case 50:
+                case 51:
+                case 52:
+                case 56:
+                case 57:
+                    tokenStream.Consume();
+                    return new LiteralSyntax(text, SyntaxTokenFromAntlrToken(nextToken, text));
+            }
+
+            return null;
+        }
+
+        internal static bool ExpectTokenOfType(CommonTokenStream tokenStream, SourceText text, int expectedType, out ISyntaxToken syntaxToken)
+        {
+            var nextToken = tokenStream.LT(1);
+            if (nextToken.Type != expectedType)
+            {
+                syntaxToken = null;
+                return false;
+            }
+
+            if (expectedType != IntStreamConstants.EOF)
+            {
+                tokenStream.Consume();
+            }
+
+            syntaxToken = SyntaxTokenFromAntlrToken(nextToken, text);
+            return true;
+        }
+
+        internal static ISyntaxToken SyntaxTokenFromAntlrToken(IToken token, SourceText text)
+        {
+            return SyntaxToken.New(text, token.Type, new TextSpan(token.StartIndex, token.StopIndex - token.StartIndex + 1));
+        }
+    }
+}

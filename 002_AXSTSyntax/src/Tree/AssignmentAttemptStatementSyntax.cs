@@ -1,0 +1,60 @@
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using AX.Text;
+
+namespace AX.ST.Syntax.Tree
+{
+    [GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+    internal class AssignmentAttemptStatementSyntax
+        : SyntaxNode, IAssignmentAttemptStatementSyntax
+    {
+        public AssignmentAttemptStatementSyntax(SourceText sourceText, IExpressionSyntax lhs, ISyntaxToken questionMarkEqualsToken, IExpressionSyntax rhs)
+            :
+                base(sourceText)
+        {
+            Lhs = lhs;
+            QuestionMarkEqualsToken = questionMarkEqualsToken;
+            Rhs = rhs;
+        }
+
+        public IExpressionSyntax Lhs { get; }
+
+        public ISyntaxToken QuestionMarkEqualsToken { get; }
+
+        public IExpressionSyntax Rhs { get; }
+
+        public override int SyntaxKind => 299;
+
+        public override string KindText => "AssignmentAttemptStatementSyntax";
+
+        public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();
+
+        private IEnumerable<ISyntaxNode> GetChildNodes()
+        {
+            if (Lhs != null)
+                yield return Lhs;
+
+            if (Rhs != null)
+                yield return Rhs;
+        }
+
+        protected override IEnumerable<ISyntaxToken> TokensInternal => GetTokens();
+
+        private IEnumerable<ISyntaxToken> GetTokens()
+        {
+            if (QuestionMarkEqualsToken != null)
+                yield return QuestionMarkEqualsToken;
+        }
+
+        public override string ToString()
+        {
+            return KindText;
+        }
+
+        [System.Diagnostics.DebuggerStepThrough]
+        public override void Visit<T>(ISyntaxNodeVisitor<T> visitor, T data)
+        {
+            visitor.Accept(this, data);
+        }
+    }
+}

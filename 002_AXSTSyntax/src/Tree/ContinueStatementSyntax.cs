@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using JetBrains.Annotations;
+using AX.Text;
+
+namespace AX.ST.Syntax.Tree
+{
+    [GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+    [PublicAPI]
+    internal class ContinueStatementSyntax : SyntaxNode, IContinueStatementSyntax
+    {
+        public ContinueStatementSyntax(SourceText sourceText, ISyntaxToken continueKeyword)
+            :
+            base(sourceText)
+        {
+            ContinueKeyword = continueKeyword;
+        }
+
+        public ISyntaxToken ContinueKeyword { get; }
+
+        public override int SyntaxKind
+        {
+            get { return 316; }
+        }
+
+        public override string KindText
+        {
+            get { return "ContinueStatementSyntax"; }
+        }
+
+        public override IEnumerable<ISyntaxNode> ChildNodes
+        {
+            get{ return GetChildNodes(); }
+        }
+
+        private IEnumerable<ISyntaxNode> GetChildNodes()
+        {
+            yield break;
+        }
+
+        protected override IEnumerable<ISyntaxToken> TokensInternal
+        {
+            get{ return GetTokens(); }
+        }
+
+        private IEnumerable<ISyntaxToken> GetTokens()
+        {
+            if (ContinueKeyword != null)
+                yield return ContinueKeyword;
+        }
+
+        public override string ToString()
+        {
+            return KindText;
+        }
+
+        [DebuggerStepThrough]
+        public override void Visit<T>(ISyntaxNodeVisitor<T> visitor, T data)
+        {
+            visitor.Accept(this, data);
+        }
+    }
+
+}

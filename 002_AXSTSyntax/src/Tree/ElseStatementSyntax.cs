@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using JetBrains.Annotations;
+using AX.Text;
+
+namespace AX.ST.Syntax.Tree
+{
+    [GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+    [PublicAPI]
+    internal class ElseStatementSyntax : SyntaxNode, IElseStatementSyntax
+    {
+        public ElseStatementSyntax(SourceText sourceText, ISyntaxToken elseKeyword, IStatementListSyntax statements)
+            :
+            base(sourceText)
+        {
+            ElseKeyword = elseKeyword;
+            Statements = statements;
+        }
+
+        public ISyntaxToken ElseKeyword { get; }
+        public IStatementListSyntax Statements { get; }
+
+        public override int SyntaxKind
+        {
+            get { return 310; }
+        }
+
+        public override string KindText
+        {
+            get { return "ElseStatementSyntax"; }
+        }
+
+        public override IEnumerable<ISyntaxNode> ChildNodes
+        {
+            get{ return GetChildNodes(); }
+        }
+
+        private IEnumerable<ISyntaxNode> GetChildNodes()
+        {
+            if (Statements != null)
+                yield return Statements;
+        }
+
+        protected override IEnumerable<ISyntaxToken> TokensInternal
+        {
+            get{ return GetTokens(); }
+        }
+
+        private IEnumerable<ISyntaxToken> GetTokens()
+        {
+            if (ElseKeyword != null)
+                yield return ElseKeyword;
+        }
+
+        public override string ToString()
+        {
+            return KindText;
+        }
+
+        [DebuggerStepThrough]
+        public override void Visit<T>(ISyntaxNodeVisitor<T> visitor, T data)
+        {
+            visitor.Accept(this, data);
+        }
+    }
+
+}

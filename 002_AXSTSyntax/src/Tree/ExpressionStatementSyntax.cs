@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+using AX.Text;
+
+namespace AX.ST.Syntax.Tree
+{
+    [GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+    internal class ExpressionStatementSyntax : SyntaxNode, IExpressionStatementSyntax
+    {
+        public ExpressionStatementSyntax(
+            SourceText sourceText,
+            IExpressionSyntax expression
+            ) : base(sourceText)
+        {
+            this.Expression = expression;
+        }
+
+        public IExpressionSyntax Expression { get; }
+
+        public override int SyntaxKind => 300;
+
+        public override string KindText => "ExpressionStatementSyntax";
+
+        public override IEnumerable<ISyntaxNode> ChildNodes { get { return this.GetChildNodes(); } }
+
+        private IEnumerable<ISyntaxNode> GetChildNodes()
+        {
+            if (this.Expression != null)
+                yield return this.Expression;
+
+        }
+
+        protected override IEnumerable<ISyntaxToken> TokensInternal { get { return this.GetTokens(); } }
+
+        private IEnumerable<ISyntaxToken> GetTokens()
+        {
+            yield break;
+        }
+
+        public override string ToString()
+        {
+            return this.KindText;
+        }
+
+        [System.Diagnostics.DebuggerStepThroughAttribute]
+        public override void Visit<T>(ISyntaxNodeVisitor<T> visitor, T data)
+        {
+            visitor.Accept((IExpressionStatementSyntax)this, data);
+        }
+    }
+}

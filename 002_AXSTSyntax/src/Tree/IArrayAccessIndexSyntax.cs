@@ -1,0 +1,11 @@
+namespace AX.ST.Syntax.Tree
+{
+    using System.CodeDom.Compiler;
+
+    [GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+    public interface IArrayAccessIndexSyntax : ISyntaxNode
+    {
+        ISyntaxToken CommaToken { get; }
+        IExpressionSyntax IndexExpression { get; }
+    }
+}

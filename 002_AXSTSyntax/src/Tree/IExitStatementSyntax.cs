@@ -1,0 +1,10 @@
+namespace AX.ST.Syntax.Tree
+{
+    using System.CodeDom.Compiler;
+
+    [GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+    public interface IExitStatementSyntax : IJumpStatementSyntax, IStatementSyntax, ISyntaxNode
+    {
+        ISyntaxToken ExitKeyword { get; }
+    }
+}

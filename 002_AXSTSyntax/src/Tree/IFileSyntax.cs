@@ -1,0 +1,12 @@
+namespace AX.ST.Syntax.Tree
+{
+    using System.CodeDom.Compiler;
+    using System.Collections.Generic;
+
+    [GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+    public interface IFileSyntax : ISyntaxNode
+    {
+        IEnumerable<IDeclarationSyntax> Declarations { get; }
+        ISyntaxToken EOF { get; }
+    }
+}

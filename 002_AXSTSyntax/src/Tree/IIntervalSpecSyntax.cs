@@ -1,0 +1,12 @@
+namespace AX.ST.Syntax.Tree
+{
+    using System.CodeDom.Compiler;
+
+    [GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+    public interface IIntervalSpecSyntax : ISyntaxNode
+    {
+        ISyntaxToken IntervalKeyword { get; }
+        ISyntaxToken ColonEqualsToken { get; }
+        ILiteralSyntax Interval { get; }
+    }
+}

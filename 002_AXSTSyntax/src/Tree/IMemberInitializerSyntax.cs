@@ -1,0 +1,13 @@
+namespace AX.ST.Syntax.Tree
+{
+    using System.CodeDom.Compiler;
+
+    [GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+    public interface IMemberInitializerSyntax : ISyntaxNode
+    {
+        ISyntaxToken CommaToken { get; }
+        ISyntaxToken Name { get; }
+        ISyntaxToken ColonEqualsToken { get; }
+        IInitializerSyntax Initializer { get; }
+    }
+}

@@ -1,0 +1,14 @@
+using JetBrains.Annotations;
+using System.CodeDom.Compiler;
+
+namespace AX.ST.Syntax.Tree
+{
+    [GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+    public interface INameOfExpressionSyntax : IExpressionSyntax
+    {
+        ISyntaxToken NameOfKeyword { get; }
+        ISyntaxToken OpenParenToken { get; }
+        IExpressionSyntax Operand { get; }
+        ISyntaxToken CloseParenToken { get; }
+    }
+}

@@ -1,0 +1,13 @@
+using JetBrains.Annotations;
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+
+namespace AX.ST.Syntax.Tree
+{
+    [GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+    public interface INamedTypeSyntax : ITypeSyntax
+    {
+        [NotNull, ItemNotNull]
+        IEnumerable<ISyntaxToken> TypeNameTokens { get; }
+    }
+}

@@ -1,0 +1,12 @@
+using JetBrains.Annotations;
+using System.CodeDom.Compiler;
+
+namespace AX.ST.Syntax.Tree
+{
+    [GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+    public interface IQualifiedIdentifierPartSyntax : ISyntaxNode
+    {
+        ISyntaxToken DotToken { get; }
+        ISyntaxToken IdentifierToken { get; }
+    }
+}

@@ -1,0 +1,12 @@
+using JetBrains.Annotations;
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+
+namespace AX.ST.Syntax.Tree
+{
+    [GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+    public interface IStatementListSyntax : ISyntaxNode
+    {
+        IEnumerable<IStatementPartSyntax> StatementParts { get; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace AX.ST.Syntax.Tree
+{
+	using System.CodeDom.Compiler;
+	using System.Collections.Generic;
+	
+	/// <summary>Represents a <c>variable list</c> syntax construct.</summary>
+	[GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
+	public interface IVariableListSyntax : ISyntaxNode
+	{
+		IEnumerable<IAdditionalVariableNameSyntax> AdditionalVariableNames { get; }
+	}
+}
