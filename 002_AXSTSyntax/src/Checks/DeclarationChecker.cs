@@ -9,7 +9,7 @@ using JetBrains.Annotations;
 
 namespace AX.ST.Syntax.Checks
 {
-	internal sealed class DeclarationChecker : SyntaxNodeBaseWalker<(ISyntaxNode parent, string name)>
+	internal sealed class DeclarationChecker : SyntaxNodeBaseWalker
 	{
 		/// <summary>Regulates a binary, octal or hexadecimal format</summary>
 		private static Regex BinOctHexFormat { get; } = new Regex(@"\A(?:2#|8#|16#)", RegexOptions.Compiled | RegexOptions.CultureInvariant);
@@ -81,7 +81,7 @@ namespace AX.ST.Syntax.Checks
 		#region Accept Override Methods
 
 		public override void Accept(IConfigDeclarationSyntax configDeclarationSyntax,
-			(ISyntaxNode parent, string name) data)
+			(ISyntaxNode Parent, string Property) data)
 		{
 			var varDeclarationSectionSyntaxes = configDeclarationSyntax.ConfigurationElements
 				.OfType<IVarDeclarationSectionSyntax>()
@@ -94,7 +94,7 @@ namespace AX.ST.Syntax.Checks
 		}
 
 		public override void Accept(IFunctionDeclarationSyntax functionDeclarationSyntax,
-			(ISyntaxNode parent, string name) data)
+			(ISyntaxNode Parent, string Property) data)
 		{
 			ReportUnsupportedSections(functionDeclarationSyntax.Declarations, FunctionSupportedSections);
 			ReportUnsupportedAccessModifiers(functionDeclarationSyntax.Declarations);
@@ -104,7 +104,7 @@ namespace AX.ST.Syntax.Checks
 		}
 
 		public override void Accept(IExternFunctionDeclarationSyntax externFunctionDeclarationSyntax,
-			(ISyntaxNode parent, string name) data)
+			(ISyntaxNode Parent, string Property) data)
 		{
 			ReportUnsupportedSections(externFunctionDeclarationSyntax.Declarations, ExternFunctionSupportedSections);
 			ReportUnsupportedAccessModifiers(externFunctionDeclarationSyntax.Declarations);
@@ -114,7 +114,7 @@ namespace AX.ST.Syntax.Checks
 		}
 
 		public override void Accept(IFunctionBlockDeclarationSyntax functionBlockDeclarationSyntax,
-			(ISyntaxNode parent, string name) data)
+			(ISyntaxNode Parent, string Property) data)
 		{
 			ReportUnsupportedSections(functionBlockDeclarationSyntax.Declarations, FunctionBlockSupportedSections);
 			ReportUnsupportedAccessModifiers(functionBlockDeclarationSyntax.Declarations);
@@ -124,7 +124,7 @@ namespace AX.ST.Syntax.Checks
 		}
 
 		public override void Accept(IProgramDeclarationSyntax programDeclarationSyntax,
-			(ISyntaxNode parent, string name) data)
+			(ISyntaxNode Parent, string Property) data)
 		{
 			ReportUnsupportedSections(programDeclarationSyntax.Declarations, ProgramSupportedSections);
 			ReportUnsupportedAccessModifiers(programDeclarationSyntax.Declarations);
@@ -134,7 +134,7 @@ namespace AX.ST.Syntax.Checks
 		}
 
 		public override void Accept(IClassDeclarationSyntax classDeclarationSyntax,
-			(ISyntaxNode parent, string name) data)
+			(ISyntaxNode Parent, string Property) data)
 		{
 			var declarations = classDeclarationSyntax.Declarations
 				.OfType<IVarDeclarationSectionSyntax>();
@@ -146,7 +146,7 @@ namespace AX.ST.Syntax.Checks
 		}
 
 		public override void Accept(IInterfaceDeclarationSyntax interfaceDeclarationSyntax,
-			(ISyntaxNode parent, string name) data)
+			(ISyntaxNode Parent, string Property) data)
 		{
 			ReportUnsupportedAccessModifiersForNamespaceElement(interfaceDeclarationSyntax.AccessModifier);
 
@@ -154,7 +154,7 @@ namespace AX.ST.Syntax.Checks
 		}
 
 		public override void Accept(IMethodDeclarationSyntax methodDeclarationSyntax,
-			(ISyntaxNode parent, string name) data)
+			(ISyntaxNode Parent, string Property) data)
 		{
 			ReportUnsupportedSections(methodDeclarationSyntax.Declarations, MethodSupportedSections);
 			ReportUnsupportedAccessModifiers(methodDeclarationSyntax.Declarations);
@@ -163,7 +163,7 @@ namespace AX.ST.Syntax.Checks
 		}
 
 		public override void Accept(IAbstractMethodDeclarationSyntax methodPrototypeDeclarationSyntax,
-			(ISyntaxNode parent, string name) data)
+			(ISyntaxNode Parent, string Property) data)
 		{
 			ReportUnsupportedSections(methodPrototypeDeclarationSyntax.Declarations, MethodPrototypeSupportedSections);
 			ReportUnsupportedAccessModifiers(methodPrototypeDeclarationSyntax.Declarations);
@@ -172,7 +172,7 @@ namespace AX.ST.Syntax.Checks
 		}
 
 		public override void Accept(IMethodPrototypeDeclarationSyntax methodPrototypeDeclarationSyntax,
-			(ISyntaxNode parent, string name) data)
+			(ISyntaxNode Parent, string Property) data)
 		{
 			ReportUnsupportedSections(methodPrototypeDeclarationSyntax.Declarations, MethodPrototypeSupportedSections);
 			ReportUnsupportedAccessModifiers(methodPrototypeDeclarationSyntax.Declarations);
@@ -181,7 +181,7 @@ namespace AX.ST.Syntax.Checks
 		}
 
 		public override void Accept(IVarDeclarationSectionSyntax varDeclarationSectionSyntax,
-			(ISyntaxNode parent, string name) data)
+			(ISyntaxNode Parent, string Property) data)
 		{
 			if (varDeclarationSectionSyntax.SectionModifier == null)
 				return;
@@ -190,14 +190,14 @@ namespace AX.ST.Syntax.Checks
 		}
 
 		public override void Accept(ITypeDeclarationSectionSyntax typeDeclarationSectionSyntax,
-			(ISyntaxNode parent, string name) data)
+			(ISyntaxNode Parent, string Property) data)
 		{
 			ReportUnsupportedAccessModifiersForNamespaceElement(typeDeclarationSectionSyntax.AccessModifier);
 
 			base.Accept(typeDeclarationSectionSyntax, data);
 		}
 
-		public override void Accept(IArrayDimensionSyntax arrayDimensionSyntax, (ISyntaxNode parent, string name) data)
+		public override void Accept(IArrayDimensionSyntax arrayDimensionSyntax, (ISyntaxNode Parent, string Property) data)
 		{
 			CheckDimensionFormat(arrayDimensionSyntax.LowerBound);
 			CheckDimensionFormat(arrayDimensionSyntax.UpperBound);

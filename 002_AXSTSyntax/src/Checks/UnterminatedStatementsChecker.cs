@@ -5,7 +5,7 @@ using AX.Text.Diagnostics;
 
 namespace AX.ST.Syntax.Checks
 {
-	internal sealed class UnterminatedStatementsChecker : SyntaxNodeBaseWalker<(ISyntaxNode parent, string name)>
+	internal sealed class UnterminatedStatementsChecker : SyntaxNodeBaseWalker
 	{
 		public UnterminatedStatementsChecker(Action<Diagnostic> reportDiagnostic)
 		{
@@ -19,7 +19,7 @@ namespace AX.ST.Syntax.Checks
 			Start(rootNode);
 		}
 
-		public override void Accept(IStatementPartSyntax statementPart, (ISyntaxNode parent, string name) data)
+		public override void Accept(IStatementPartSyntax statementPart, (ISyntaxNode Parent, string Property) data)
 		{
 			// if the part is an error statement it is not unterminated, it is broken
 

@@ -8,6 +8,7 @@ namespace AX.ST.Syntax.Parser
     using AX.ST.Syntax.Tree;
     using Antlr4.Runtime;
     using Antlr4.Runtime.Misc;
+    using NotNullAttribute = JetBrains.Annotations.NotNullAttribute;
 
     using AntlrDefaultErrorStrategy = Antlr4.Runtime.DefaultErrorStrategy;
 

@@ -3,6 +3,7 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Diagnostics;
 using AX.ST.Syntax.Text;
+using AX.Text;
 using JetBrains.Annotations;
 
 namespace AX.ST.Syntax.Tree

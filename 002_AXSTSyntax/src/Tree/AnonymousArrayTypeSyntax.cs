@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using AX.ST.Syntax.Text;
+using AX.Text;
 using JetBrains.Annotations;
 
 namespace AX.ST.Syntax.Tree

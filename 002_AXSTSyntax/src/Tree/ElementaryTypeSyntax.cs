@@ -8,7 +8,6 @@ namespace AX.ST.Syntax.Tree
 	using System.Linq;
 	using AX.Text;
 	using AX.Text.Diagnostics;
-	using Globalization;
 	using Antlr4.Runtime;
 
 	[GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using JetBrains.Annotations;
 
-using AX.ST.Syntax.MetaGrammar;
 using AX.Text;
 
 namespace AX.ST.Syntax.Tree

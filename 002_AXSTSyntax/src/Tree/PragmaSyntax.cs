@@ -7,7 +7,6 @@ namespace AX.ST.Syntax.Tree
 {
 	using AX.Text.Diagnostics;
 	using AX.Text;
-	using Globalization;
 	using JetBrains.Annotations;
 
 	[GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]

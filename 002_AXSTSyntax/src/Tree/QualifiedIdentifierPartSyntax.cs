@@ -7,7 +7,6 @@ namespace AX.ST.Syntax.Tree
 {
 	using AX.Text;
 	using AX.Text.Diagnostics;
-	using Globalization;
 
 	[GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
 	internal class QualifiedIdentifierPartSyntax : SyntaxNode, IQualifiedIdentifierPartSyntax

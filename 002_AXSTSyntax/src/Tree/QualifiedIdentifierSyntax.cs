@@ -9,7 +9,6 @@ namespace AX.ST.Syntax.Tree
 	using System.Text;
 	using AX.Text;
 	using AX.Text.Diagnostics;
-	using Globalization;
 
 	[GeneratedCode("Syntax.MetaGrammar.Tool", "0.2.0.0")]
 	internal class QualifiedIdentifierSyntax : SyntaxNode, IQualifiedIdentifierSyntax

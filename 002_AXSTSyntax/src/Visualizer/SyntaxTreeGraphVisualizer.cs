@@ -130,9 +130,9 @@ namespace AX.ST.Syntax.Visualizer
         {
             switch (trivia.SyntaxKind)
             {
-                case SyntaxKind.EndOfLine:
+                case SyntaxKind.EndOfLineTrivia:
                     return "!eol!";
-                case SyntaxKind.WhiteSpace:
+                case SyntaxKind.WhitespaceTrivia:
                     return "!ws!";
             }
             return trivia.Content;

@@ -1,0 +1,9 @@
+namespace AX.ST.Syntax.Tree
+{
+    /// <summary>
+    /// Marks the syntax nodes that are expressions.
+    /// </summary>
+    public interface IExpressionSyntax : ISyntaxNode
+    {
+    }
+}
