@@ -1,0 +1,337 @@
+using System.Collections.Generic;
+using System.Linq;
+using AX.ST.Semantic.Model;
+using AX.ST.Semantic.Model.Declarations;
+using AX.ST.Semantic.Model.Declarations.Types;
+using AX.ST.Syntax.Tree;
+using AX.Text;
+using AX.Text.Diagnostics;
+using JetBrains.Annotations;
+
+namespace AX.ST.Semantic.Binding
+{
+    /// <summary>
+    /// Binds syntax trees into the semantic model: it declares every namespace and POU first, then the variables
+    /// of each POU, then the bodies; what it cannot bind it reports as a diagnostic.
+    /// </summary>
+    internal sealed partial class Binder
+    {
+        private readonly List<Diagnostic> diagnostics;
+
+        private readonly SemanticOptions options;
+
+        private readonly List<PouSyntax> pous = new();
+
+        // The POU being bound, and where its names are looked up.
+        private PouDeclaration pou;
+
+        private NamespaceDeclaration currentNamespace;
+
+        private IReadOnlyList<NamespaceDeclaration> usedNamespaces;
+
+        private Binder([NotNull] List<Diagnostic> diagnostics, SemanticOptions options)
+        {
+            this.diagnostics = diagnostics;
+            this.options = options;
+        }
+
+        /// <summary>Gets the global namespace.</summary>
+        private NamespaceDeclaration Global { get; } = new(string.Empty, null, InternalLocation.Instance);
+
+        /// <summary>Binds the trees; the diagnostics are added to <paramref name="diagnostics"/>.</summary>
+        [NotNull]
+        public static SemanticTree Bind([NotNull] IEnumerable<ISyntaxTree> trees, SemanticOptions options, [NotNull] List<Diagnostic> diagnostics)
+        {
+            var binder = new Binder(diagnostics, options);
+            foreach (var tree in trees)
+            {
+                if (tree.GetRoot() is IFileSyntax file)
+                {
+                    binder.Declare(file.Declarations, binder.Global, new List<IUsingDirectiveSyntax>());
+                }
+            }
+
+            foreach (var item in binder.pous)
+            {
+                binder.Enter(item, true);
+                binder.DeclareVariables(item);
+            }
+
+            foreach (var item in binder.pous)
+            {
+                binder.Enter(item, false);
+                binder.BindBody(item);
+            }
+
+            return new SemanticTree(binder.Global, binder.CollectTypes());
+        }
+
+        private void Declare(IEnumerable<ISyntaxNode> declarations, NamespaceDeclaration ns, List<IUsingDirectiveSyntax> usings)
+        {
+            foreach (var node in declarations.Where(d => d != null))
+            {
+                switch (node)
+                {
+                    case IUsingDirectiveSyntax usingDirective:
+                        usings.Add(usingDirective);
+                        break;
+                    case INamespaceDeclarationSyntax nsSyntax:
+                        var inner = nsSyntax.Name.Identifiers.Aggregate(ns, (outer, id) => outer.GetOrAddNamespace(id.Text, nsSyntax.Location));
+                        Declare(nsSyntax.NamespaceElements, inner, usings.Concat(nsSyntax.UsingDirectives).ToList());
+                        break;
+                    case IFunctionDeclarationSyntax f:
+                        AddPou(new FunctionDeclaration(f.Name.Text, ns, f.Location), ns, usings.Concat(f.UsingDirectives), f.Pragmas, f.Declarations, f.CodeBody, f.ReturnType);
+                        break;
+                    case IFunctionBlockDeclarationSyntax fb:
+                        AddPou(new FunctionBlockDeclaration(fb.Name.Text, ns, fb.Location), ns, usings.Concat(fb.UsingDirectives), fb.Pragmas, fb.Declarations, fb.CodeBody, null);
+                        break;
+                    case IProgramDeclarationSyntax p:
+                        AddPou(new ProgramDeclaration(p.Name.Text, ns, p.Location), ns, usings.Concat(p.UsingDirectives), p.Pragmas, p.Declarations, p.CodeBody, null);
+                        break;
+                    default:
+                        Report(node.Location, DiagnosticCodes.NotSupported, $"'{node.KindText}' is not bound yet.");
+                        break;
+                }
+            }
+        }
+
+        private void AddPou(PouDeclaration declaration, NamespaceDeclaration ns, IEnumerable<IUsingDirectiveSyntax> usings, IEnumerable<IPragmaSyntax> pragmas,
+            IEnumerable<IVarDeclarationSectionSyntax> sections, ICodeBodySyntax body, ITypeSyntax returnType)
+        {
+            declaration.Pragmas = Pragmas(pragmas);
+            if (!ns.Add(declaration))
+            {
+                Report(declaration.Location, DiagnosticCodes.InvalidOperation, $"'{declaration.FullyQualifiedName}' is declared more than once.");
+                return;
+            }
+
+            pous.Add(new PouSyntax(declaration, ns, usings.ToList(), sections, body, returnType));
+        }
+
+        private void Enter(PouSyntax item, bool report)
+        {
+            pou = item.Pou;
+            currentNamespace = item.Namespace;
+            var used = new List<NamespaceDeclaration>();
+            foreach (var name in item.Usings.SelectMany(u => u.QualifiedIdentifierList.ListElements).Select(e => e.Name))
+            {
+                if (LookupQualified(name.Identifiers.Select(i => i.Text).ToList(), item.Namespace) is NamespaceDeclaration ns)
+                {
+                    used.Add(ns);
+                }
+                else if (report)
+                {
+                    Report(name.Location, DiagnosticCodes.UndeclaredIdentifier, $"The namespace '{name.FullyQualifiedIdentifier}' does not exist.");
+                }
+            }
+
+            usedNamespaces = used;
+        }
+
+        /// <summary>Finds a name as the body of the current POU sees it.</summary>
+        [CanBeNull]
+        private Declaration Lookup([NotNull] string name)
+        {
+            if (pou?.Lookup(name) is { } variable)
+            {
+                return variable;
+            }
+
+            for (var ns = currentNamespace; ns != null; ns = ns.Parent as NamespaceDeclaration)
+            {
+                if (ns.Lookup(name) is { } found)
+                {
+                    return found;
+                }
+            }
+
+            return usedNamespaces?.Select(u => u.Lookup(name)).FirstOrDefault(d => d != null);
+        }
+
+        /// <summary>Finds a dotted name from the given namespace outwards.</summary>
+        [CanBeNull]
+        private Declaration LookupQualified([NotNull] IReadOnlyList<string> parts, [NotNull] NamespaceDeclaration from)
+        {
+            for (var ns = from; ns != null; ns = ns.Parent as NamespaceDeclaration)
+            {
+                Declaration found = ns;
+                foreach (var part in parts)
+                {
+                    found = (found as NamespaceDeclaration)?.Lookup(part);
+                }
+
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+
+            return null;
+        }
+
+        private ITypeDeclaration BindType([NotNull] ITypeSyntax syntax)
+        {
+            switch (syntax)
+            {
+                case IStringDeclarationSyntax s:
+                    var capacity = StringTypeDeclaration.DefaultCapacity;
+                    if (s.Length != null && BindExpression(s.Length) is var length && !(length is ErrorExpression))
+                    {
+                        if (length is ConstantExpression { Value: decimal d } && d > 0)
+                        {
+                            capacity = (long)d;
+                        }
+                        else
+                        {
+                            Report(s.Length.Location, DiagnosticCodes.InvalidOperation, "The length of a string must be a positive constant.");
+                        }
+                    }
+
+                    return StringTypeDeclaration.Get(s.WStringKeyword != null ? ElementaryTypes.WChar : ElementaryTypes.Char, capacity);
+                case INamedTypeSyntax named:
+                    var parts = named.FullyQualifiedTypeName.Split('.');
+                    var type = (parts.Length == 1 ? (ElementaryTypes.Find(named.TypeName) ?? Lookup(named.TypeName)) : LookupQualified(parts, currentNamespace)) as ITypeDeclaration;
+                    if (named.TypeName.Equals("STRING", System.StringComparison.OrdinalIgnoreCase) || named.TypeName.Equals("WSTRING", System.StringComparison.OrdinalIgnoreCase))
+                    {
+                        return StringTypeDeclaration.Get(named.TypeName.Length == 6 ? ElementaryTypes.Char : ElementaryTypes.WChar, StringTypeDeclaration.DefaultCapacity);
+                    }
+
+                    if (type is ScalarTypeDeclaration or FunctionBlockDeclaration)
+                    {
+                        return type;
+                    }
+
+                    Report(syntax.Location, DiagnosticCodes.UnknownType, $"The type '{named.FullyQualifiedTypeName}' is not declared.");
+                    return null;
+                default:
+                    Report(syntax.Location, DiagnosticCodes.NotSupported, $"'{syntax.KindText}' is not bound yet.");
+                    return null;
+            }
+        }
+
+        private void DeclareVariables(PouSyntax item)
+        {
+            var callable = item.Pou.CallableType;
+            if (item.Pou is FunctionBlockDeclaration fb)
+            {
+                var self = new VariableDeclaration("this", fb, fb.Location, Section.This, StorageModifier.None);
+                self.SetType(fb);
+                fb.Add(self);
+                callable.This = self;
+            }
+
+            if (item.ReturnType != null && BindType(item.ReturnType) is { } returnType)
+            {
+                var result = new VariableDeclaration(item.Pou.Name, item.Pou, item.Pou.Location, Section.Output, StorageModifier.None);
+                result.SetType(returnType);
+                item.Pou.Add(result);
+                callable.ReturnVariable = result;
+            }
+
+            foreach (var section in item.Sections.Where(s => s != null))
+            {
+                var kind = section.SectionKeyword.SyntaxKind;
+                var modifier = section.SectionModifier?.ConstantKeyword != null ? StorageModifier.Constant
+                    : section.SectionModifier?.RetainKeyword != null ? StorageModifier.Retentive
+                    : StorageModifier.None;
+                var sectionKind = kind switch
+                {
+                    SyntaxKind.VarInputKeyword => Section.Input,
+                    SyntaxKind.VarOutputKeyword => Section.Output,
+                    SyntaxKind.VarInOutKeyword => Section.InOut,
+                    SyntaxKind.VarTempKeyword => Section.Temp,
+                    SyntaxKind.VarKeyword => Section.Local,
+                    _ => Section.Unspecified,
+                };
+                if (sectionKind == Section.Unspecified)
+                {
+                    Report(section.SectionKeyword.Location, DiagnosticCodes.NotSupported, $"'{section.SectionKeyword.Text}' is not bound yet.");
+                    continue;
+                }
+
+                foreach (var declaration in section.VariableDeclarations.Where(d => d != null))
+                {
+                    DeclareVariable(item.Pou, declaration, sectionKind, modifier);
+                }
+            }
+        }
+
+        private void DeclareVariable(PouDeclaration owner, IVariableDeclarationSyntax syntax, Section section, StorageModifier modifier)
+        {
+            var type = syntax.Type == null ? null : BindType(syntax.Type);
+            var names = syntax.VariableList?.AdditionalVariableNames.Select(n => n.Name) ?? new[] { syntax.VariableNameAt?.Name };
+            ConstantExpression constant = null;
+            ISemanticExpression initial = null;
+            if (type != null && syntax.Initializer is IExpressionInitializerSyntax { Expression: { } init })
+            {
+                initial = Convert(BindExpression(init), type, init.Location);
+                constant = initial as ConstantExpression;
+                if (constant == null && !(initial is ErrorExpression))
+                {
+                    Report(init.Location, DiagnosticCodes.InvalidOperation, "The initial value must be a constant.");
+                }
+            }
+            else if (syntax.Initializer != null && type != null)
+            {
+                Report(syntax.Initializer.Location, DiagnosticCodes.NotSupported, $"'{syntax.Initializer.KindText}' is not bound yet.");
+            }
+
+            foreach (var name in names.Where(n => n != null))
+            {
+                var variable = new VariableDeclaration(name.Text, owner, name.Location, section, modifier)
+                {
+                    Pragmas = Pragmas(syntax.Pragmas),
+                    IsInstanceMember = owner is FunctionBlockDeclaration && section is Section.Input or Section.Output or Section.Local,
+                };
+                variable.SetType(type ?? NullTypeDeclaration.Instance);
+                if (constant != null)
+                {
+                    variable.Initializer = new InitializerExpression(constant);
+                }
+
+                if (variable.IsConstant && type != null)
+                {
+                    variable.ConstantValue = constant ?? ConstantExpression.Default(type);
+                }
+
+                if (!owner.Add(variable))
+                {
+                    Report(name.Location, DiagnosticCodes.InvalidOperation, $"'{name.Text}' is declared more than once in '{owner.Name}'.");
+                    continue;
+                }
+
+                if (section is Section.Input or Section.Output or Section.InOut)
+                {
+                    owner.CallableType.Formals.Add(variable);
+                }
+            }
+        }
+
+        private IReadOnlyCollection<ITypeDeclaration> CollectTypes()
+        {
+            var types = new HashSet<ITypeDeclaration>();
+            foreach (var node in Global.GetDescendentNodes())
+            {
+                var type = node switch
+                {
+                    VariableDeclaration v => v.Type,
+                    ISemanticExpression e => e.Type,
+                    FunctionBlockDeclaration fb => fb,
+                    _ => null,
+                };
+                if (type is ScalarTypeDeclaration or StringTypeDeclaration or FunctionBlockDeclaration)
+                {
+                    types.Add(type);
+                }
+            }
+
+            return types;
+        }
+
+        private static IEnumerable<Pragmas.IPragma> Pragmas(IEnumerable<IPragmaSyntax> pragmas) =>
+            pragmas?.Where(p => p != null).Select(p => new Pragma(p.PragmaContent)).ToList() ?? new List<Pragma>();
+
+        private void Report(Location location, string code, string message, DiagnosticSeverity severity = DiagnosticSeverity.Error) =>
+            diagnostics.Add(new Diagnostic(location, message, severity, code));
+    }
+}

@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using AX.ST.Semantic.Model.Declarations;
+using AX.ST.Semantic.Model.Declarations.Types;
+using AX.ST.Semantic.Tree;
+using AX.Text;
+using JetBrains.Annotations;
+
+namespace AX.ST.Semantic.Binding
+{
+    /// <summary>
+    /// A namespace, and the scope of what is declared in it; the unnamed global namespace is internal.
+    /// </summary>
+    internal sealed class NamespaceDeclaration : Declaration, INamespaceDeclaration, IScope
+    {
+        private readonly Dictionary<string, Declaration> members = new(StringComparer.OrdinalIgnoreCase);
+
+        private readonly List<Declaration> declarations = new();
+
+        public NamespaceDeclaration([NotNull] string name, [CanBeNull] NamespaceDeclaration parent, [NotNull] Location location)
+            : base(name, parent, location)
+        {
+        }
+
+        /// <inheritdoc />
+        public override DeclarationKind Kind => DeclarationKind.Namespace;
+
+        /// <inheritdoc />
+        public override ITypeDeclaration Type => NullTypeDeclaration.Instance;
+
+        /// <inheritdoc />
+        public IScope LocalScope => this;
+
+        /// <inheritdoc />
+        public bool IsInternal => Name.Length == 0;
+
+        /// <inheritdoc />
+        public IScope Parent => ContainingScope;
+
+        /// <inheritdoc />
+        public string FullyQualifiedNameExcludingInternals => FullyQualifiedName;
+
+        /// <inheritdoc />
+        public override IEnumerable<ISemanticNode> ChildNodes => declarations;
+
+        /// <inheritdoc />
+        public IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => declarations;
+
+        /// <summary>Finds a member by name, ignoring case.</summary>
+        [CanBeNull]
+        public Declaration Lookup([NotNull] string name) => members.TryGetValue(name, out var d) ? d : null;
+
+        /// <summary>Adds a member; false when the name is taken.</summary>
+        public bool Add([NotNull] Declaration declaration)
+        {
+            if (!members.TryAdd(declaration.Name, declaration))
+            {
+                return false;
+            }
+
+            declarations.Add(declaration);
+            return true;
+        }
+
+        /// <summary>Gets the named child namespace, made when first asked for.</summary>
+        [NotNull]
+        public NamespaceDeclaration GetOrAddNamespace([NotNull] string name, [NotNull] Location location)
+        {
+            if (Lookup(name) is NamespaceDeclaration ns)
+            {
+                return ns;
+            }
+
+            ns = new NamespaceDeclaration(name, this, location);
+            Add(ns);
+            return ns;
+        }
+
+        /// <inheritdoc />
+        public override void Accept<T>(ISemanticNodeVisitor<T> visitor, T data) => visitor.Visit(this, data);
+
+        /// <summary>Gets the declarations of this namespace and of the namespaces in it.</summary>
+        public IEnumerable<Declaration> AllDeclarations =>
+            declarations.SelectMany(d => d is NamespaceDeclaration ns ? ns.AllDeclarations : new[] { d });
+    }
+}

@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Linq;
+using AX.ST.Semantic.Model.Declarations;
+using AX.ST.Semantic.Model.Declarations.Types;
+using AX.ST.Semantic.Tree;
+using JetBrains.Annotations;
+
+namespace AX.ST.Semantic.Binding
+{
+    /// <summary>
+    /// The bound program: the global namespace, and lists of what it declares and uses.
+    /// </summary>
+    internal sealed class SemanticTree : ISemanticTree
+    {
+        private readonly NamespaceDeclaration global;
+
+        public SemanticTree([NotNull] NamespaceDeclaration global, [NotNull] IReadOnlyCollection<ITypeDeclaration> types)
+        {
+            this.global = global;
+            Types = types;
+            var declarations = global.AllDeclarations.ToList();
+            Functions = declarations.OfType<IFunctionDeclaration>().ToList();
+            FunctionBlocks = declarations.OfType<IFunctionBlockDeclaration>().ToList();
+            Programs = declarations.OfType<IProgramDeclaration>().ToList();
+        }
+
+        /// <inheritdoc />
+        public ISemanticNode GetRoot() => global;
+
+        /// <inheritdoc />
+        public IScope GlobalScope => global;
+
+        /// <inheritdoc />
+        public IEnumerable<IConfigurationDeclaration> Configurations => Enumerable.Empty<IConfigurationDeclaration>();
+
+        /// <inheritdoc />
+        public IEnumerable<ITypeDeclaration> Types { get; }
+
+        /// <inheritdoc />
+        public IEnumerable<ITaskDeclaration> Tasks => Enumerable.Empty<ITaskDeclaration>();
+
+        /// <inheritdoc />
+        public IEnumerable<IProgramDeclaration> Programs { get; }
+
+        /// <inheritdoc />
+        public IReadOnlyCollection<IFunctionDeclaration> Functions { get; }
+
+        /// <inheritdoc />
+        public IReadOnlyCollection<IFunctionBlockDeclaration> FunctionBlocks { get; }
+    }
+}

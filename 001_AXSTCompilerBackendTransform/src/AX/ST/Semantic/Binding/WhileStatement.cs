@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using AX.ST.Semantic.Model;
+using AX.ST.Semantic.Tree;
+using AX.Text;
+using JetBrains.Annotations;
+
+namespace AX.ST.Semantic.Binding
+{
+    /// <summary>
+    /// WHILE condition DO ... END_WHILE.
+    /// </summary>
+    internal sealed class WhileStatement : SemanticNode, ISemanticWhileStatement
+    {
+        public WhileStatement([NotNull] ISemanticExpression condition, [NotNull] ISemanticInstructionList instructions, [NotNull] Location location)
+            : base(location)
+        {
+            Condition = condition;
+            Instructions = instructions;
+        }
+
+        /// <inheritdoc />
+        public ISemanticExpression Condition { get; }
+
+        /// <inheritdoc />
+        public ISemanticInstructionList Instructions { get; }
+
+        /// <inheritdoc />
+        public override IEnumerable<ISemanticNode> ChildNodes => new ISemanticNode[] { Condition, Instructions };
+
+        /// <inheritdoc />
+        public override void Accept<T>(ISemanticNodeVisitor<T> visitor, T data) => visitor.Visit(this, data);
+    }
+}
