@@ -1,7 +1,6 @@
 namespace AX.ST.Syntax.Parser
 {
     using System;
-    using System.Diagnostics.CodeAnalysis;
     using AX.ST.Syntax.Tree;
     using AX.Text;
 

@@ -7,6 +7,7 @@ namespace AX.ST.Syntax.Parser
     using System.Linq;
     using System.Threading.Tasks;
     using JetBrains.Annotations;
+    using NotNullAttribute = JetBrains.Annotations.NotNullAttribute;
     using AX.ST.Syntax.Checks;
     using AX.ST.Syntax.Parser2;
     using AX.ST.Syntax.Tree;
@@ -44,8 +45,8 @@ namespace AX.ST.Syntax.Parser
 
             return Task.FromResult((ISyntaxTree)new STSyntaxTree(
                 text: sourceText,
-                root: syntaxNode,
-                parseDiagnostics: diagnosticsCollector.Diagnostics));
+                rootNode: syntaxNode,
+                diagnostics: diagnosticsCollector.Diagnostics));
         }
 
         /// <summary>

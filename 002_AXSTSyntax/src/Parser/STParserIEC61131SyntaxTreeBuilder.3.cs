@@ -8,10 +8,6 @@ namespace AX.ST.Syntax.Parser
 	using Antlr4.Runtime;
 	using Antlr4.Runtime.Misc;
 	using Antlr4.Runtime.Tree;
-	using MissingErrorType = Syntax.Tree.MissingErrorType;
-	using ParseError = Syntax.Tree.ParseError;
-	using ParseErrorTreats = Syntax.Tree.ParseErrorTreats;
-	using DIAGNOSTICS = AX.ST.Syntax.Diagnostics.DIAGNOSTICS;
 	using AX.ST.Syntax.Tree;
 	using AX.Text;
 

@@ -70,7 +70,7 @@ namespace AX.ST.Syntax.Parser
 	        }
         }
 
-        static bool IsEmpty(ParserRuleContext context)
+        bool IsEmpty(ParserRuleContext context)
         {
 	        if (context == null)
 	        {

@@ -124,11 +124,11 @@ namespace AX.ST.Syntax.Parser
 			{
 				if (subContext1.T1 != null)
 				{
-						RepetitionVariableNameIdentifierToken1 = this.NewToken(subContext1.T1);
+						RepetitionVariableNameIdentifierToken1 = this.NewToken((IToken)subContext1.T1);
 				}
 				if (subContext1.T2 != null)
 				{
-						AdditionalVariableNameCommaToken2 = this.NewToken(subContext1.T2);
+						AdditionalVariableNameCommaToken2 = this.NewToken((IToken)subContext1.T2);
 				}
 				var result3 = new AdditionalVariableNameSyntax(this.SourceText, RepetitionVariableNameIdentifierToken1, AdditionalVariableNameCommaToken2);
 				AddErrors(result3, null);
@@ -136,7 +136,7 @@ namespace AX.ST.Syntax.Parser
 				RepetitionVariableNameIdentifierToken1 = null;
 				AdditionalVariableNameCommaToken2 = null;
 			}
-			var patchedUnexpectedTokens4 = PatchUnexpectedTokensIntoElements(context, additionalVariableName0);
+			var patchedUnexpectedTokens4 = PatchUnexpectedTokensIntoElements(context, (IReadOnlyList<ISyntaxNode>)additionalVariableName0);
 			if (patchedUnexpectedTokens4 != null)
 			{
 				var result5 = new AdditionalVariableNameSyntax(this.SourceText, RepetitionVariableNameIdentifierToken1, AdditionalVariableNameCommaToken2);
@@ -308,15 +308,15 @@ namespace AX.ST.Syntax.Parser
 			{
 				if (subContext9.T5 != null)
 				{
-						IndexCommaToken9 = this.NewToken(subContext9.T5);
+						IndexCommaToken9 = this.NewToken((IToken)subContext9.T5);
 				}
 				if (subContext9.T6 != null)
 				{
-						IndexToken4 = this.NewToken(subContext9.T6);
+						IndexToken4 = this.NewToken((IToken)subContext9.T6);
 				}
 				if (subContext9.T7 != null)
 				{
-						IndexEqualToken5 = this.NewToken(subContext9.T7);
+						IndexEqualToken5 = this.NewToken((IToken)subContext9.T7);
 				}
 				if (subContext9.T8 is STParserIEC61131.InitializerContext subContext10)
 				{
@@ -332,7 +332,7 @@ namespace AX.ST.Syntax.Parser
 				}
 				if (subContext9.T9 != null)
 				{
-						IndexCommaToken7 = this.NewToken(subContext9.T9);
+						IndexCommaToken7 = this.NewToken((IToken)subContext9.T9);
 				}
 				if (subContext9.T10 is STParserIEC61131.InitializerContext subContext11)
 				{
@@ -356,7 +356,7 @@ namespace AX.ST.Syntax.Parser
 				IndexCommaToken7 = null;
 				initializer6 = null;
 			}
-			var patchedUnexpectedTokens14 = PatchUnexpectedTokensIntoElements(context, arrayElementInitializer0);
+			var patchedUnexpectedTokens14 = PatchUnexpectedTokensIntoElements(context, (IReadOnlyList<ISyntaxNode>)arrayElementInitializer0);
 			if (patchedUnexpectedTokens14 != null)
 			{
 				var result15 = new ArrayElementInitializerSyntax(this.SourceText, IndexCommaToken9, IndexToken4, IndexEqualToken5, IndexCommaToken7, initializer6);
@@ -453,15 +453,15 @@ namespace AX.ST.Syntax.Parser
 			{
 				if (subContext7.T3 != null)
 				{
-						MemberNameCommaToken7 = this.NewToken(subContext7.T3);
+						MemberNameCommaToken7 = this.NewToken((IToken)subContext7.T3);
 				}
 				if (subContext7.T4 != null)
 				{
-						MemberNameIdentifierToken2 = this.NewToken(subContext7.T4);
+						MemberNameIdentifierToken2 = this.NewToken((IToken)subContext7.T4);
 				}
 				if (subContext7.T5 != null)
 				{
-						MemberNameEqualToken3 = this.NewToken(subContext7.T5);
+						MemberNameEqualToken3 = this.NewToken((IToken)subContext7.T5);
 				}
 				if (subContext7.T6 is STParserIEC61131.InitializerContext subContext8)
 				{
@@ -483,7 +483,7 @@ namespace AX.ST.Syntax.Parser
 				MemberNameEqualToken3 = null;
 				initializer4 = null;
 			}
-			var patchedUnexpectedTokens10 = PatchUnexpectedTokensIntoElements(context, memberInitializer0);
+			var patchedUnexpectedTokens10 = PatchUnexpectedTokensIntoElements(context, (IReadOnlyList<ISyntaxNode>)memberInitializer0);
 			if (patchedUnexpectedTokens10 != null)
 			{
 				var result11 = new MemberInitializerSyntax(this.SourceText, MemberNameCommaToken7, MemberNameIdentifierToken2, MemberNameEqualToken3, initializer4);

@@ -75,10 +75,10 @@ namespace AX.ST.Syntax.Parser
         void CollectTrivia(IToken token1, out Trivia[] leading, out Trivia[] trailing)
         {
             var lefts = TokenStream.GetHiddenTokensToLeft(token1.TokenIndex, 2);
-            leading = NewTriviaList(lefts, false);
+            leading = CollectTrivia(lefts, false);
 
             var rights = TokenStream.GetHiddenTokensToRight(token1.TokenIndex, 2);
-            trailing = NewTriviaList(rights, true);
+            trailing = CollectTrivia(rights, true);
         }
 
 
