@@ -228,8 +228,12 @@ namespace AX.ST.Semantic.Binding
                 return new ErrorExpression(syntax.Location);
             }
 
-            left = Adopt(left, right.Type);
-            right = Adopt(right, left.Type);
+            if (kind is not (Kind.Shl or Kind.Shr or Kind.Rol or Kind.Ror or Kind.Expt))
+            {
+                left = Adopt(left, right.Type);
+                right = Adopt(right, left.Type);
+            }
+
             var l = left.Type;
             var r = right.Type;
             var common = Conversions.Common(l, r);
@@ -247,7 +251,7 @@ namespace AX.ST.Semantic.Binding
                     type = operandType = l;
                     break;
                 case Kind.Expt when Conversions.IsNumber(l) && Conversions.IsNumber(r):
-                    type = operandType = l.IsOfGenericType(GenericDataType.Real) ? l : ElementaryTypes.LReal;
+                    type = operandType = l;
                     break;
                 case Kind.And or Kind.Or or Kind.Xor when common != null && Conversions.IsBits(common):
                     type = common;

@@ -24,17 +24,18 @@ namespace AX.ST.Semantic.Binding
                     or SemanticBinaryExpressionKind.MulDuration or SemanticBinaryExpressionKind.DivDuration
                 ? right.Value
                 : right.WithType(operandType, location).Value;
+            var duration = kind is SemanticBinaryExpressionKind.MulDuration or SemanticBinaryExpressionKind.DivDuration;
+            var op = duration ? kind == SemanticBinaryExpressionKind.MulDuration ? SemanticBinaryExpressionKind.Mul : SemanticBinaryExpressionKind.Div : kind;
             object value = (l, r) switch
             {
-                (bool a, bool b) => Logic(kind, a, b),
-                (double a, _) => Real(kind, a, System.Convert.ToDouble(r)),
-                (_, double b) when kind is SemanticBinaryExpressionKind.MulDuration or SemanticBinaryExpressionKind.DivDuration =>
-                    Math.Truncate((decimal)Real(kind == SemanticBinaryExpressionKind.MulDuration ? SemanticBinaryExpressionKind.Mul : SemanticBinaryExpressionKind.Div, (double)(decimal)l, b)),
-                (decimal a, decimal b) => Integer(kind, a, b, operandType),
-                (string a, string b) => Compare(kind, string.CompareOrdinal(a, b)),
+                (bool a, bool b) => Logic(op, a, b),
+                (decimal a, double b) when duration => Math.Truncate((decimal)(double)Real(op, (double)a, b)),
+                (double a, _) => Real(op, a, System.Convert.ToDouble(r)),
+                (decimal a, decimal b) => Integer(op, a, b, operandType),
+                (string a, string b) => Compare(op, string.CompareOrdinal(a, b)),
                 _ => throw new InvalidOperationException($"{kind} of {l} and {r}"),
             };
-            if (value is decimal ticks && type.Equals(ElementaryTypes.Time) && kind is SemanticBinaryExpressionKind.MulDuration or SemanticBinaryExpressionKind.DivDuration)
+            if (value is decimal ticks && duration && type.Equals(ElementaryTypes.Time))
             {
                 value = ticks - ticks % 1_000_000m;
             }
