@@ -65,17 +65,17 @@ namespace AX.ST.Syntax.Parser2
         {
             switch (tokenStream.LT(1).Type)
             {
-                case STLexerIEC61131.SEMI: // empty statement
+                case STLexerIEC61131.SemicolonToken: // empty statement
                 {
-                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semicolonToken);
+                    ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out var semicolonToken);
                     return new StatementPartSyntax(text, new EmptyStatementSyntax(text, semicolonToken), null);
                 }
 
-                case STLexerIEC61131.KW_case:
+                case STLexerIEC61131.CaseKeyword:
                 {
-                    ExpectTokenOfType(STLexerIEC61131.KW_case, out var caseToken);
+                    ExpectTokenOfType(STLexerIEC61131.CaseKeyword, out var caseToken);
                     var conditionExpr = ParseExpression();
-                    ExpectTokenOfType(STLexerIEC61131.KW_of, out var ofToken);
+                    ExpectTokenOfType(STLexerIEC61131.OfKeyword, out var ofToken);
                     var caseSelections = new List<ICaseSelectionSyntax>();
 
                     while (true)
@@ -87,14 +87,14 @@ namespace AX.ST.Syntax.Parser2
                             if (caseListElem == null)
                                 break;
 
-                            if (tokenStream.LT(1).Type != STLexerIEC61131.COMMA)
+                            if (tokenStream.LT(1).Type != STLexerIEC61131.CommaToken)
                             {
                                 commaCaseListElemChildren.Add(
                                     new CommaCaseListElemSyntax(text, null, caseListElem));
                                 break;
                             }
 
-                            ExpectTokenOfType(STLexerIEC61131.COMMA, out var commaSepSyntaxToken);
+                            ExpectTokenOfType(STLexerIEC61131.CommaToken, out var commaSepSyntaxToken);
                             commaCaseListElemChildren.Add(
                                 new CommaCaseListElemSyntax(text, commaSepSyntaxToken, caseListElem));
                         }
@@ -102,7 +102,7 @@ namespace AX.ST.Syntax.Parser2
                         if (commaCaseListElemChildren.Count == 0)
                             break;
 
-                        ExpectTokenOfType(STLexerIEC61131.COLON, out var colonToken);
+                        ExpectTokenOfType(STLexerIEC61131.ColonToken, out var colonToken);
                         var statementList = ParseStatements();
                         caseSelections.Add(new CaseSelectionSyntax(
                             text,
@@ -114,9 +114,9 @@ namespace AX.ST.Syntax.Parser2
                     // Parse ELSE.
 
                     IElseStatementSyntax elseStatement = null;
-                    if (tokenStream.LT(1).Type == STLexerIEC61131.KW_else)
+                    if (tokenStream.LT(1).Type == STLexerIEC61131.ElseKeyword)
                     {
-                        ExpectTokenOfType(STLexerIEC61131.KW_else, out var elseToken);
+                        ExpectTokenOfType(STLexerIEC61131.ElseKeyword, out var elseToken);
                         var statementList = ParseStatements();
 
                         elseStatement = new ElseStatementSyntax(
@@ -126,10 +126,10 @@ namespace AX.ST.Syntax.Parser2
                     }
 
                     // ENDCASE
-                    ExpectTokenOfType(STLexerIEC61131.KW_endcase, out var endCaseToken);
+                    ExpectTokenOfType(STLexerIEC61131.EndCaseKeyword, out var endCaseToken);
 
                     // Semicolon
-                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+                    ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out var semiToken);
 
                     return new StatementPartSyntax(
                         text,
@@ -144,29 +144,29 @@ namespace AX.ST.Syntax.Parser2
                         semiToken);
                 }
 
-                case STLexerIEC61131.KW_for:
+                case STLexerIEC61131.ForKeyword:
                 {
-                    ExpectTokenOfType(STLexerIEC61131.KW_for, out var forToken);
+                    ExpectTokenOfType(STLexerIEC61131.ForKeyword, out var forToken);
                     var referenceExpression = ParseAssignment();
 
-                    ExpectTokenOfType(STLexerIEC61131.KW_to, out var toToken);
+                    ExpectTokenOfType(STLexerIEC61131.ToKeyword, out var toToken);
                     var toExpression = ParseExpression();
 
                     var beforeByToken = tokenStream.LT(1);
                     IExpressionSyntax byExpression = null;
-                    if (beforeByToken.Type == STLexerIEC61131.KW_by)
+                    if (beforeByToken.Type == STLexerIEC61131.ByKeyword)
                     {
                         tokenStream.Consume();
                         byExpression = ParseExpression();
                     }
 
-                    ExpectTokenOfType(STLexerIEC61131.KW_do, out var doToken);
+                    ExpectTokenOfType(STLexerIEC61131.DoKeyword, out var doToken);
                     var doStatementList = ParseStatements();
 
-                    ExpectTokenOfType(STLexerIEC61131.KW_endfor, out var endForToken);
+                    ExpectTokenOfType(STLexerIEC61131.EndForKeyword, out var endForToken);
 
                     // Semicolon
-                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+                    ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out var semiToken);
 
                     return new StatementPartSyntax(
                         text,
@@ -184,18 +184,18 @@ namespace AX.ST.Syntax.Parser2
                         semiToken);
                 }
 
-                case STLexerIEC61131.KW_while:
+                case STLexerIEC61131.WhileKeyword:
                 {
-                    ExpectTokenOfType(STLexerIEC61131.KW_while, out var whileToken);
+                    ExpectTokenOfType(STLexerIEC61131.WhileKeyword, out var whileToken);
                     var condExpression = ParseExpression();
 
-                    ExpectTokenOfType(STLexerIEC61131.KW_do, out var doToken);
+                    ExpectTokenOfType(STLexerIEC61131.DoKeyword, out var doToken);
                     var doStatementList = ParseStatements();
 
-                    ExpectTokenOfType(STLexerIEC61131.KW_endwhile, out var endWhileToken);
+                    ExpectTokenOfType(STLexerIEC61131.EndWhileKeyword, out var endWhileToken);
 
                     // Semicolon
-                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+                    ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out var semiToken);
 
                     return new StatementPartSyntax(
                         text,
@@ -209,18 +209,18 @@ namespace AX.ST.Syntax.Parser2
                         semiToken);
                 }
 
-                case STLexerIEC61131.KW_repeat:
+                case STLexerIEC61131.RepeatKeyword:
                 {
-                    ExpectTokenOfType(STLexerIEC61131.KW_repeat, out var repeatToken);
+                    ExpectTokenOfType(STLexerIEC61131.RepeatKeyword, out var repeatToken);
                     var doStatementList = ParseStatements();
 
-                    ExpectTokenOfType(STLexerIEC61131.KW_until, out var untilToken);
+                    ExpectTokenOfType(STLexerIEC61131.UntilKeyword, out var untilToken);
                     var condExpression = ParseExpression();
 
-                    ExpectTokenOfType(STLexerIEC61131.KW_end_repeat, out var endRepeatToken);
+                    ExpectTokenOfType(STLexerIEC61131.EndRepeatKeyword, out var endRepeatToken);
 
                     // Semicolon
-                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+                    ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out var semiToken);
 
                     return new StatementPartSyntax(
                         text,
@@ -234,13 +234,13 @@ namespace AX.ST.Syntax.Parser2
                         semiToken);
                 }
 
-                case STLexerIEC61131.KW_if:
+                case STLexerIEC61131.IfKeyword:
                 {
-                    ExpectTokenOfType(STLexerIEC61131.KW_if, out var ifToken);
+                    ExpectTokenOfType(STLexerIEC61131.IfKeyword, out var ifToken);
                     var condExpression = ParseExpression();
 
                     // THEN
-                    ExpectTokenOfType(STLexerIEC61131.KW_then, out var thenToken);
+                    ExpectTokenOfType(STLexerIEC61131.ThenKeyword, out var thenToken);
                     var thenStatementList = ParseStatements();
 
                     // ELSIF
@@ -248,13 +248,13 @@ namespace AX.ST.Syntax.Parser2
                     while (true)
                     {
 
-                        if (tokenStream.LT(1).Type != STLexerIEC61131.KW_elsif)
+                        if (tokenStream.LT(1).Type != STLexerIEC61131.ElsifKeyword)
                             break;
 
-                        ExpectTokenOfType(STLexerIEC61131.KW_elsif, out var elsifToken);
+                        ExpectTokenOfType(STLexerIEC61131.ElsifKeyword, out var elsifToken);
                         var elsifCondExpression = ParseExpression();
 
-                        ExpectTokenOfType(STLexerIEC61131.KW_then, out var elsifThenToken);
+                        ExpectTokenOfType(STLexerIEC61131.ThenKeyword, out var elsifThenToken);
                         var statementList = ParseStatements();
 
                         elsifStatements.Add(new ElsifStatementSyntax(
@@ -267,9 +267,9 @@ namespace AX.ST.Syntax.Parser2
 
                     // ELSE
                     IElseStatementSyntax elseStatement = null;
-                    if (tokenStream.LT(1).Type == STLexerIEC61131.KW_else)
+                    if (tokenStream.LT(1).Type == STLexerIEC61131.ElseKeyword)
                     {
-                        ExpectTokenOfType(STLexerIEC61131.KW_else, out var elseToken);
+                        ExpectTokenOfType(STLexerIEC61131.ElseKeyword, out var elseToken);
                         var statementList = ParseStatements();
 
                         elseStatement = new ElseStatementSyntax(
@@ -279,10 +279,10 @@ namespace AX.ST.Syntax.Parser2
                     }
 
                     // END_IF
-                    ExpectTokenOfType(STLexerIEC61131.KW_end_if, out var endIfToken);
+                    ExpectTokenOfType(STLexerIEC61131.EndIfKeyword, out var endIfToken);
 
                     // Semicolon
-                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+                    ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out var semiToken);
 
                     return new StatementPartSyntax(
                         text,
@@ -298,12 +298,12 @@ namespace AX.ST.Syntax.Parser2
                         semiToken);
                 }
 
-                case STLexerIEC61131.KW_return:
+                case STLexerIEC61131.ReturnKeyword:
                 {
-                    ExpectTokenOfType(STLexerIEC61131.KW_return, out var returnToken);
+                    ExpectTokenOfType(STLexerIEC61131.ReturnKeyword, out var returnToken);
 
                     // Semicolon
-                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+                    ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out var semiToken);
 
                     return new StatementPartSyntax(
                         text,
@@ -313,12 +313,12 @@ namespace AX.ST.Syntax.Parser2
                         semiToken);
                 }
 
-                case STLexerIEC61131.KW_continue:
+                case STLexerIEC61131.ContinueKeyword:
                 {
-                    ExpectTokenOfType(STLexerIEC61131.KW_continue, out var continueToken);
+                    ExpectTokenOfType(STLexerIEC61131.ContinueKeyword, out var continueToken);
 
                     // Semicolon
-                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+                    ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out var semiToken);
 
                     return new StatementPartSyntax(
                         text,
@@ -328,12 +328,12 @@ namespace AX.ST.Syntax.Parser2
                         semiToken);
                 }
 
-                case STLexerIEC61131.KW_exit:
+                case STLexerIEC61131.ExitKeyword:
                 {
-                    ExpectTokenOfType(STLexerIEC61131.KW_exit, out var exitToken);
+                    ExpectTokenOfType(STLexerIEC61131.ExitKeyword, out var exitToken);
 
                     // Semicolon
-                    ExpectTokenOfType(STLexerIEC61131.SEMI, out var semiToken);
+                    ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out var semiToken);
 
                     return new StatementPartSyntax(
                         text,
@@ -351,17 +351,17 @@ namespace AX.ST.Syntax.Parser2
                     if (expressionParseResult != null)
                     {
                         var nextTokenType = tokenStream.LT(1).Type;
-                        if (nextTokenType == STLexerIEC61131.ASSIGN) // assignment
+                        if (nextTokenType == STLexerIEC61131.ColonEqualsToken) // assignment
                         {
                             var assignmentParseResult = ParseAssignment(expressionParseResult);
 
-                            ExpectTokenOfType(STLexerIEC61131.SEMI, out var semicolonToken);
+                            ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out var semicolonToken);
                             return new StatementPartSyntax(text, assignmentParseResult, semicolonToken);
                         }
 
-                        if (nextTokenType == STLexerIEC61131.SEMI) // Expression statement
+                        if (nextTokenType == STLexerIEC61131.SemicolonToken) // Expression statement
                         {
-                            ExpectTokenOfType(STLexerIEC61131.SEMI, out var semicolonToken);
+                            ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out var semicolonToken);
                             return new StatementPartSyntax(text,
                                 new ExpressionStatementSyntax(text, expressionParseResult),
                                 semicolonToken);
@@ -392,9 +392,9 @@ namespace AX.ST.Syntax.Parser2
             if (baseElemParseResult == null)
                 return null;
 
-            if (tokenStream.LT(1).Type == STLexerIEC61131.DOTDOT)
+            if (tokenStream.LT(1).Type == STLexerIEC61131.DotDotToken)
             {
-                ExpectTokenOfType(STLexerIEC61131.DOTDOT, out var dotDotSeparator);
+                ExpectTokenOfType(STLexerIEC61131.DotDotToken, out var dotDotSeparator);
                 var rhsElemParseResult = ParsePrimaryExpression();
 
                 return new CaseListElemSyntax(
@@ -410,7 +410,7 @@ namespace AX.ST.Syntax.Parser2
         public IAssignStatementSyntax ParseAssignment(IExpressionSyntax preparsedLhs = null)
         {
             var lhs = preparsedLhs ?? ParseExpression();
-            ExpectTokenOfType(STLexerIEC61131.ASSIGN, out var assignmentToken);
+            ExpectTokenOfType(STLexerIEC61131.ColonEqualsToken, out var assignmentToken);
             var rhs = ParseExpression();
 
             return new AssignStatementSyntax(text, lhs, assignmentToken, rhs);
@@ -420,10 +420,10 @@ namespace AX.ST.Syntax.Parser2
         {
             var binaryTokenRules = new List<(int, bool, int, Func<SourceText, IExpressionSyntax, IExpressionSyntax, IToken, IExpressionSyntax>)>()
             {
-                (STLexerIEC61131.DOT, false, 130, (text, lhs, rhs, token) => new MemberAccessExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
-                (STLexerIEC61131.EXPON, true, 120, (text, lhs, rhs, token) => new ExponentiationExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
-                (STLexerIEC61131.KW_xor, true, 78, (text, lhs, rhs, token) => new XOrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
-                (STLexerIEC61131.KW_or, true, 77, (text, lhs, rhs, token) => new OrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
+                (STLexerIEC61131.DotToken, false, 130, (text, lhs, rhs, token) => new MemberAccessExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
+                (STLexerIEC61131.StarStarToken, true, 120, (text, lhs, rhs, token) => new ExponentiationExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
+                (STLexerIEC61131.XOrKeyword, true, 78, (text, lhs, rhs, token) => new XOrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
+                (STLexerIEC61131.OrKeyword, true, 77, (text, lhs, rhs, token) => new OrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
             };
 
             var binaryTokenTypes = new HashSet<int>(binaryTokenRules.Select(t => t.Item1));
@@ -441,20 +441,20 @@ namespace AX.ST.Syntax.Parser2
                 var nextToken = tokenStream.LT(1);
                 var currentTokenType = nextToken.Type;
 
-                if (currentTokenType == STLexerIEC61131.SQUARE_BRACKET_OPEN) // Array access
+                if (currentTokenType == STLexerIEC61131.OpenBracketToken) // Array access
                 {
-                    ExpectTokenOfType(STLexerIEC61131.SQUARE_BRACKET_OPEN, out var squareBracketOpen);
+                    ExpectTokenOfType(STLexerIEC61131.OpenBracketToken, out var squareBracketOpen);
                     var indexList = ParseIndexList();
-                    ExpectTokenOfType(STLexerIEC61131.SQUARE_BRACKET_CLOSE, out var squareBracketClose);
+                    ExpectTokenOfType(STLexerIEC61131.CloseBracketToken, out var squareBracketClose);
 
                     var lastElem = elems.Last();
                     elems[elems.Count - 1] = (lastElem.Item1, new ArrayAccessExpressionSyntax(text, lastElem.Item2, squareBracketOpen, indexList, squareBracketClose));
                 }
-                else if (currentTokenType == STLexerIEC61131.P_OPEN) // call expression
+                else if (currentTokenType == STLexerIEC61131.OpenParenToken) // call expression
                 {
-                    ExpectTokenOfType(STLexerIEC61131.P_OPEN, out var pOpenToken);
+                    ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out var pOpenToken);
                     var paramList = ParseParamList();
-                    ExpectTokenOfType(STLexerIEC61131.P_CLOSE, out var pCloseToken);
+                    ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out var pCloseToken);
                     var callExpression = new CallExpressionSyntax(text, elems.Last().Item2, pOpenToken, paramList, pCloseToken);
 
                     var lastElem = elems.Last();
@@ -510,7 +510,7 @@ namespace AX.ST.Syntax.Parser2
         {
             // Check next two tokens to determine if it is named param assignment style or unnamed
             var nextTokenType = tokenStream.LT(2).Type;
-            if (nextTokenType == STLexerIEC61131.ASSIGN || nextTokenType == STLexerIEC61131.KW_outputassign)
+            if (nextTokenType == STLexerIEC61131.ColonEqualsToken || nextTokenType == STLexerIEC61131.EqualsGreaterThanToken)
             {
                 // At least one param is a named param assignment
                 return ParseNamedParamList();
@@ -528,11 +528,11 @@ namespace AX.ST.Syntax.Parser2
 
             while (true)
             {
-                if (tokenStream.LT(1).Type != STLexerIEC61131.COMMA)
+                if (tokenStream.LT(1).Type != STLexerIEC61131.CommaToken)
                     break;
 
                 // COMMA
-                ExpectTokenOfType(STLexerIEC61131.COMMA, out var commaSepSyntaxToken);
+                ExpectTokenOfType(STLexerIEC61131.CommaToken, out var commaSepSyntaxToken);
 
                 // THEN expression
                 var additionalExpressionParseResult = this.ParseExpression();
@@ -555,12 +555,12 @@ namespace AX.ST.Syntax.Parser2
                 tokenStream.Consume(); // Consume assignment token
 
                 var rhsExpression = this.ParseExpression();
-                ExpectTokenOfType(STLexerIEC61131.COMMA, out commaToken);
+                ExpectTokenOfType(STLexerIEC61131.CommaToken, out commaToken);
 
-                var outputAssignmentToken = assignmentToken.Type == STLexerIEC61131.KW_outputassign
+                var outputAssignmentToken = assignmentToken.Type == STLexerIEC61131.EqualsGreaterThanToken
                     ? SyntaxTokenFromAntlrToken(assignmentToken, text)
                     : null;
-                var inputAssignmentToken = assignmentToken.Type == STLexerIEC61131.ASSIGN
+                var inputAssignmentToken = assignmentToken.Type == STLexerIEC61131.ColonEqualsToken
                     ? SyntaxTokenFromAntlrToken(assignmentToken, text)
                     : null;
                 namedParamAssignments.Add(new ParameterAssignmentSyntax(
@@ -583,11 +583,11 @@ namespace AX.ST.Syntax.Parser2
 
             while (true)
             {
-                if (tokenStream.LT(1).Type != STLexerIEC61131.COMMA)
+                if (tokenStream.LT(1).Type != STLexerIEC61131.CommaToken)
                     break;
 
                 // COMMA
-                ExpectTokenOfType(STLexerIEC61131.COMMA, out var commaSepSyntaxToken);
+                ExpectTokenOfType(STLexerIEC61131.CommaToken, out var commaSepSyntaxToken);
 
                 // THEN expression
                 var additionalExpressionParseResult = this.ParseExpression();
@@ -602,14 +602,14 @@ namespace AX.ST.Syntax.Parser2
         {
             switch (tokenStream.LT(1).Type)
             {
-                case STLexerIEC61131.P_OPEN:
-                    ExpectTokenOfType(STLexerIEC61131.P_OPEN, out var pOpenToken);
+                case STLexerIEC61131.OpenParenToken:
+                    ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out var pOpenToken);
                     var bracketedExpression = this.ParseExpression();
-                    ExpectTokenOfType(STLexerIEC61131.P_CLOSE, out var pCloseToken);
+                    ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out var pCloseToken);
                     return new ParenthesesExpressionSyntax(text, pOpenToken, bracketedExpression, pCloseToken);
 
-                case STLexerIEC61131.KW_not:
-                    ExpectTokenOfType(STLexerIEC61131.KW_not, out var notToken);
+                case STLexerIEC61131.NotKeyword:
+                    ExpectTokenOfType(STLexerIEC61131.NotKeyword, out var notToken);
                     var notExpression = ParseNonLeftRecursiveExpression();
                     return new NotExpressionSyntax(text, notToken, notExpression);
 

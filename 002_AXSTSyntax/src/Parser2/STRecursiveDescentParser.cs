@@ -101,20 +101,20 @@ namespace AX.ST.Syntax.Parser2
 			switch (this.tokenStream.LT(1).Type)
 			{
 				case 143:
-					IIntervalSpecSyntax intervalSpecSyntax = this.ParseIntervalSpec();
+					IIntervalSpecSyntax intervalSpecSyntax = ParseIntervalSpec();
 					intervalSpec = intervalSpecSyntax;
 					bool flag2 = this.ExpectTokenOfType(7, out tokenComma);
 					if (!flag2)
 						return (ITaskInitSyntax)null;
-					IPrioritySpecSyntax prioritySpecSyntax1 = this.ParsePrioritySpec();
+					IPrioritySpecSyntax prioritySpecSyntax1 = ParsePrioritySpec();
 					prioritySpec = prioritySpecSyntax1;
 					break;
 				case 144:
-					IPrioritySpecSyntax prioritySpecSyntax2 = this.ParsePrioritySpec();
+					IPrioritySpecSyntax prioritySpecSyntax2 = ParsePrioritySpec();
 					prioritySpec = prioritySpecSyntax2;
 					if (!this.ExpectTokenOfType(7, out tokenComma))
 						break;
-					IIntervalSpecSyntax intervalSpecSyntax1 = this.ParseIntervalSpec();
+					IIntervalSpecSyntax intervalSpecSyntax1 = ParseIntervalSpec();
 					intervalSpec = intervalSpecSyntax1;
 					break;
 			}
@@ -324,7 +324,7 @@ namespace AX.ST.Syntax.Parser2
 			ITypeSyntax type1 = this.ParseType();
 			ISyntaxToken tokenSemicolon;
 			bool flag2 = this.ExpectTokenOfType(2, out tokenSemicolon);
-			return !flag2 ? (IVariableDeclarationSyntax)null : (IVariableDeclarationSyntax)new VariableDeclarationSyntax(this.text, pragmas, variableList, (IExpressionSyntax)null, tokenColonOperator, type1, (ISyntaxToken)null, (ISyntaxToken)null, tokenSemicolon);
+			return !flag2 ? (IVariableDeclarationSyntax)null : (IVariableDeclarationSyntax)new VariableDeclarationSyntax(this.text, pragmas, variableList, (IVariableNameAtSyntax)null, tokenColonOperator, type1, (ISyntaxToken)null, (IInitializerSyntax)null, tokenSemicolon);
 		}
 
 		public IList<IPragmaSyntax> ParsePragmas()
@@ -552,7 +552,7 @@ namespace AX.ST.Syntax.Parser2
 			}
 			ISyntaxToken tokenEnd;
 			bool flag2 = this.ExpectTokenOfType(125, out tokenEnd);
-			return !flag2 ? (ClassDeclarationSyntax)null : new ClassDeclarationSyntax(this.text, pragmas, tokenKeywordClass, accessModifier, tokenKeywordFinal, tokenKeywordAbstract, identifier, usingDirectiveList, (IList<IVarDeclarationSectionSyntax>)null, (ICodeBodySyntax)null, inheritedInterfaces, (IList<IClassMemberDeclarationSyntax>)classMembers, tokenEnd);
+			return !flag2 ? (ClassDeclarationSyntax)null : new ClassDeclarationSyntax(this.text, pragmas, tokenKeywordClass, accessModifier, tokenKeywordFinal, tokenKeywordAbstract, identifier, usingDirectiveList, (ISyntaxToken)null, (IQualifiedIdentifierSyntax)null, inheritedInterfaces, (IList<IClassMemberDeclarationSyntax>)classMembers, tokenEnd);
 		}
 
 		public MethodDeclarationSyntax ParseMethod(IList<IPragmaSyntax> pragmas)
@@ -735,7 +735,7 @@ namespace AX.ST.Syntax.Parser2
 			ArrayDeclarationSyntax namedArray = this.ParseUnnamedArray();
 			ISyntaxToken tokenSemicolon;
 			bool flag2 = this.ExpectTokenOfType(2, out tokenSemicolon);
-			return !flag2 ? (ArrayTypeDeclarationSyntax)null : new ArrayTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, namedArray, (IList<IExpressionSyntax>)null, (ISyntaxToken)null, tokenSemicolon);
+			return !flag2 ? (ArrayTypeDeclarationSyntax)null : new ArrayTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, namedArray, (ISyntaxToken)null, (IArrayInitializerSyntax)null, tokenSemicolon);
 		}
 
 		public EnumTypeDeclarationSyntax ParseEnum()
@@ -756,7 +756,7 @@ namespace AX.ST.Syntax.Parser2
 				return (EnumTypeDeclarationSyntax)null;
 			ISyntaxToken tokenSemicolon;
 			bool flag4 = this.ExpectTokenOfType(2, out tokenSemicolon);
-			return !flag4 ? (EnumTypeDeclarationSyntax)null : new EnumTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, tokenLeftParen, (IList<IEnumValueSyntax>)enumValues, tokenRightParen, (ISyntaxToken)null, (IElementaryTypeSyntax)null, tokenSemicolon);
+			return !flag4 ? (EnumTypeDeclarationSyntax)null : new EnumTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, tokenLeftParen, (IList<IEnumValueSyntax>)enumValues, tokenRightParen, (ISyntaxToken)null, (IExpressionInitializerSyntax)null, tokenSemicolon);
 		}
 
 		public StructTypeDeclarationSyntax ParseNamedStruct()
