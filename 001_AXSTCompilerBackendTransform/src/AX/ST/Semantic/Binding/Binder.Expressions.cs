@@ -113,7 +113,7 @@ namespace AX.ST.Semantic.Binding
                 return lhs;
             }
 
-            if (lhs.Type is FunctionBlockDeclaration fb && fb.Lookup(memberName) is { Section: Section.Input or Section.Output } member)
+            if (lhs.Type is FunctionBlockDeclaration fb && fb.Lookup(memberName) is { IsInstanceMember: true } member && (fb == pou || member.Section != Section.Local))
             {
                 return new MemberAccessExpression(lhs, new IdentifierAccess(member, member.Type, syntax.MemberAccess.Location), syntax.Location);
             }
@@ -285,7 +285,7 @@ namespace AX.ST.Semantic.Binding
         private ISemanticExpression BindNot(INotExpressionSyntax syntax)
         {
             var operand = BindExpression(syntax.Operand);
-            var negate = syntax.NotKeyword?.SyntaxKind == SyntaxKind.MinusToken;
+            var negate = syntax.NotKeyword?.SyntaxKind is SyntaxKind.MinusToken or SyntaxKind.PlusToken;
             if (operand is ErrorExpression)
             {
                 return operand;
@@ -294,6 +294,11 @@ namespace AX.ST.Semantic.Binding
             if (negate ? !Conversions.IsNumber(operand.Type) && !operand.Type.IsOfGenericType(GenericDataType.Duration) : !Conversions.IsBits(operand.Type))
             {
                 return Error(syntax.Location, DiagnosticCodes.TypeMismatch, $"'{syntax.GetText()}': the operator cannot be applied to '{operand.Type.Name}'.");
+            }
+
+            if (syntax.NotKeyword.SyntaxKind == SyntaxKind.PlusToken)
+            {
+                return operand;
             }
 
             if (operand is ConstantExpression constant)
