@@ -19,5 +19,8 @@ namespace AX.Text.Diagnostics
 
         /// <summary>A keyword is not allowed where it stands.</summary>
         public const string InvalidKeyword = "ST0005";
+
+        /// <summary>A referenced library cannot be used.</summary>
+        public const string LibraryError = "ST0006";
     }
 }

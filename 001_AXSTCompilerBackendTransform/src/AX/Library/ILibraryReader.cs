@@ -1,0 +1,18 @@
+using AX.Library.Meta;
+using JetBrains.Annotations;
+
+namespace AX.Library
+{
+    /// <summary>
+    /// Reads the content of a library.
+    /// </summary>
+    [PublicAPI]
+    public interface ILibraryReader
+    {
+        /// <summary>
+        /// The library's metadata, as its <c>library.json</c> holds it.
+        /// </summary>
+        [NotNull]
+        LibraryMeta GetMetaInfo();
+    }
+}
