@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AX.Library.Collections;
 using AX.ST.Compiler.Backend.Transform.Extensions;
 using AX.ST.Semantic;
 using AX.ST.Semantic.Model.Declarations;

@@ -1,17 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics.CodeAnalysis;
 using AX.ST.Compiler.Backend.Transform.Extensions;
 using AX.ST.Compiler.Backend.Transform.Lowering;
 
-using AX.ST.Compiler.Backend.Transform.Storages;
-using AX.ST.Compiler.Backend.Transform.Types;
-using AX.ST.Compiler.Backend.Transform.Types.FunctionBlocks;
 using AX.ST.Semantic.Model;
-using AX.ST.Semantic.Model.Definitions;
 using AX.ST.Semantic.Model.Declarations;
 using AX.ST.Semantic.Model.Declarations.Types;
-using AX.ST.Semantic.Model.Expressions;
 using AX.Target.Builder.Itf;
 using JetBrains.Annotations;
 
@@ -54,7 +48,7 @@ namespace AX.ST.Compiler.Backend.Transform.Lowering
                 accessValue = this.CreateArrayAccess(builder, arrayAccess, arrayType, arrayInstance);
             }
 
-            context.Type = this.TypeMapper.MapToBuilderType(arrayAccess.Type, this.TypeSystem);
+            context.Type = TypeMapper.MapToBuilderType(arrayAccess.Type, this.TypeSystem);
             context.Value = accessValue;
         }
 
@@ -97,7 +91,7 @@ namespace AX.ST.Compiler.Backend.Transform.Lowering
             // Evaluate indices
             foreach (var index in arrayAccessExpression.Indices)
             {
-                var indexType = this.TypeMapper.MapToBuilderType(index.Type, this.TypeSystem);
+                var indexType = TypeMapper.MapToBuilderType(index.Type, this.TypeSystem);
                 var (type, instance) = this.Evaluate(builder, index, indexType);
                 indices.Add((type, instance));
             }
@@ -125,7 +119,7 @@ namespace AX.ST.Compiler.Backend.Transform.Lowering
             }
 
             // Evaluate index value for the parameter "pos"
-            var indexValue = this.Evaluate(builder, arrayAccessExpression.Indices[0], charType).Instance;
+            var indexValue = this.Evaluate(builder, arrayAccessExpression.Indices[0], charType).value;
             var arguments = new []
             {
                 new Argument("src", stringInstance), 
@@ -155,7 +149,7 @@ namespace AX.ST.Compiler.Backend.Transform.Lowering
             }
 
             // Evaluate index value for the parameter "pos"
-            var indexValue = this.Evaluate(builder, arrayAccessExpression.Indices[0], charType).Instance;
+            var indexValue = this.Evaluate(builder, arrayAccessExpression.Indices[0], charType).value;
             var arguments = new[]
             {
                 new Argument("src", stringInstance),

@@ -1,11 +1,9 @@
 using System;
 using AX.ST.Compiler.Backend.Transform.Extensions;
 using AX.ST.Compiler.Backend.Transform.Lowering;
-using AX.ST.Compiler.Backend.Transform.Storages;
 using AX.ST.Semantic.Model;
 using AX.ST.Semantic.Model.Declarations;
 using AX.ST.Semantic.Model.Declarations.Types;
-using AX.ST.Semantic.Model.Expressions;
 using AX.Target.Builder.Itf;
 
 namespace AX.ST.Compiler.Backend.Transform.Lowering
@@ -56,7 +54,7 @@ namespace AX.ST.Compiler.Backend.Transform.Lowering
                     var (leftType, leftValue) = this.Evaluate(builder, binaryExpression.Left, null);
                     var (rightType, rightValue) = this.Evaluate(builder, binaryExpression.Right, null);
                     context.Value = builder.CreateExpt(leftType, rightType, leftValue, rightValue);
-                    context.Type = this.TypeMapper.MapToBuilderType(binaryExpression.Type, this.TypeSystem);
+                    context.Type = TypeMapper.MapToBuilderType(binaryExpression.Type, this.TypeSystem);
                     break;
                 case SemanticBinaryExpressionKind.Greater:
                     (context.Type, context.Value) = this.CreateCompareFunc(binaryExpression, builder, builder.CreateCompareGreaterThan);
@@ -116,8 +114,8 @@ namespace AX.ST.Compiler.Backend.Transform.Lowering
             [NotNull] ISemanticBinaryExpression expression, 
             [NotNull] IBasicBlockBuilder builder)
         {
-            var arrayPointer = this.Evaluate(builder, expression.Left, null).Instance;
-            var dimension = this.Evaluate(builder, expression.Right, this.TypeSystem.UInt32).Instance;
+            var arrayPointer = this.Evaluate(builder, expression.Left, null).value;
+            var dimension = this.Evaluate(builder, expression.Right, this.TypeSystem.UInt32).value;
             var arguments = new[]
             {
                 new Argument("arrayPointer", arrayPointer),
@@ -187,10 +185,10 @@ namespace AX.ST.Compiler.Backend.Transform.Lowering
             [NotNull] IBasicBlockBuilder builder,
             [NotNull] Func<IType, IValue, IValue, IValue> createFunc)
         {
-            var resultType = this.TypeMapper.MapToBuilderType(expression.Type, this.TypeSystem);
+            var resultType = TypeMapper.MapToBuilderType(expression.Type, this.TypeSystem);
 
-            var leftValue = this.Evaluate(builder, expression.Left, resultType).Instance;
-            var rightValue = this.Evaluate(builder, expression.Right, resultType).Instance;
+            var leftValue = this.Evaluate(builder, expression.Left, resultType).value;
+            var rightValue = this.Evaluate(builder, expression.Right, resultType).value;
 
             var resultValue = createFunc.Invoke(resultType, leftValue, rightValue);
             return (resultType, resultValue);
@@ -224,10 +222,10 @@ namespace AX.ST.Compiler.Backend.Transform.Lowering
             {
                 var leftType = lhsType is NullTypeDeclaration
                     ? null
-                    : this.TypeMapper.MapToBuilderType(lhsType, this.TypeSystem);
+                    : TypeMapper.MapToBuilderType(lhsType, this.TypeSystem);
                 var rightType = expression.Right.Type is NullTypeDeclaration
                     ? null
-                    : this.TypeMapper.MapToBuilderType(expression.Right.Type, this.TypeSystem);
+                    : TypeMapper.MapToBuilderType(expression.Right.Type, this.TypeSystem);
 
                 if (leftType != null && lhsType is IReferenceTypeDeclaration refType &&
                     refType.ReferencedType?.Type is IArrayTypeDeclaration && rightType != null &&
@@ -249,15 +247,15 @@ namespace AX.ST.Compiler.Backend.Transform.Lowering
             else if (lhsType.IsAssignableTo(expression.Right.Type))
             {
                 // comparing i.a. an enum with it's base type
-                cmpType = this.TypeMapper.MapToBuilderType(expression.Right.Type, this.TypeSystem);
+                cmpType = TypeMapper.MapToBuilderType(expression.Right.Type, this.TypeSystem);
             }
             else
             {
-                cmpType = this.TypeMapper.MapToBuilderType(lhsType, this.TypeSystem);
+                cmpType = TypeMapper.MapToBuilderType(lhsType, this.TypeSystem);
             }
 
-            var leftValue = this.Evaluate(builder, expression.Left, cmpType).Instance;
-            var rightValue = this.Evaluate(builder, expression.Right, cmpType).Instance;
+            var leftValue = this.Evaluate(builder, expression.Left, cmpType).value;
+            var rightValue = this.Evaluate(builder, expression.Right, cmpType).value;
             var resultValue = createFunc.Invoke(cmpType, leftValue, rightValue);
 
             // Return boolean type.

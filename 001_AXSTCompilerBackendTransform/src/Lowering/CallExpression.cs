@@ -228,7 +228,7 @@ namespace AX.ST.Compiler.Backend.Transform.Lowering
                 if (formalParameter.Section == Section.VarOutput) continue;
 
                 var parameterType = TypeMapper.MapToBuilderType(formalParameter.Type, TypeSystem);
-                var parmValue = Evaluate(builder, instanceArg.Argument, parameterType).IValue;
+                var parmValue = Evaluate(builder, instanceArg.Argument, parameterType).value;
                 switch (formalParameter.Section)
                 {
                     case Section.VarInput:

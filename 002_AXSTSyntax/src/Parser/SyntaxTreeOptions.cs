@@ -18,5 +18,6 @@ namespace AX.ST.Syntax.Parser
         Default = 0,
         WithTrivia = 1,
         UsingRecDescentParser = 2,
+        ParseNamespaces = 4,
     }
 } // namespace AX.ST.Syntax.Parser

@@ -343,7 +343,7 @@ namespace AX.ST.Compiler {
         /// </summary>
         private ISyntaxTree ParseTextInput(IInput input) {
             try {
-                var syntaxTreeOptions = SyntaxTreeOptions.None;
+                var syntaxTreeOptions = SyntaxTreeOptions.Default;
                 // Namespace parsing is switched on only when the SemanticNamespaces feature is
                 // enabled.
                 if (CompilerSettings.EnabledFeatures.HasFlag(FeatureFlags.SemanticNamespaces))
