@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using AX.Library;
@@ -10,61 +11,76 @@ using JetBrains.Annotations;
 namespace AX.ST.Semantic
 {
     /// <summary>
-    /// The semantic compilation of a set of syntax trees: the bound semantic tree and what could not be bound.
+    /// The semantic compilation of a set of syntax trees: the bound model and its diagnostics.
     /// </summary>
     [PublicAPI]
     public sealed class Compilation
     {
-        private readonly List<Diagnostic> diagnostics = new();
+        private readonly List<Diagnostic> diagnostics = new List<Diagnostic>();
 
+        [NotNull]
         private readonly ISemanticTree semanticTree;
 
-        private Compilation([NotNull] IReadOnlyCollection<ISyntaxTree> syntaxTrees, [NotNull] Settings settings)
+        private Compilation([NotNull] [ItemNotNull] IReadOnlyCollection<ISyntaxTree> syntaxTrees, [NotNull] Settings settings)
         {
             semanticTree = Binder.Bind(syntaxTrees, settings.Options, diagnostics);
         }
 
-        /// <summary>Binds the syntax trees.</summary>
-        /// <param name="syntaxTrees">The parsed files.</param>
-        /// <param name="settings">The libraries, features and options to bind with.</param>
-        /// <returns>The compilation.</returns>
+        /// <summary>
+        /// Compiles the syntax trees.
+        /// </summary>
         [NotNull]
-        public static Task<Compilation> Create([NotNull] IReadOnlyCollection<ISyntaxTree> syntaxTrees, [NotNull] Settings settings) =>
-            Task.Run(() => new Compilation(syntaxTrees, settings));
+        [ItemNotNull]
+        public static Task<Compilation> Create([NotNull] [ItemNotNull] IReadOnlyCollection<ISyntaxTree> syntaxTrees, [NotNull] Settings settings)
+        {
+            if (syntaxTrees == null)
+                throw new ArgumentNullException(nameof(syntaxTrees));
+            if (settings == null)
+                throw new ArgumentNullException(nameof(settings));
 
-        /// <summary>Gets what could not be bound, and the warnings.</summary>
+            return Task.Run(() => new Compilation(syntaxTrees, settings));
+        }
+
+        /// <summary>
+        /// The diagnostics of binding.
+        /// </summary>
         [NotNull]
+        [ItemNotNull]
         public IEnumerable<Diagnostic> GetDiagnostics() => diagnostics;
 
-        /// <summary>Gets the bound semantic tree; the same tree each time.</summary>
+        /// <summary>
+        /// The bound model; the same tree each time.
+        /// </summary>
         [NotNull]
         public ISemanticTree GetSemanticTree() => semanticTree;
 
         /// <summary>
-        /// What a compilation binds with.
+        /// What a compilation is given besides its syntax trees.
         /// </summary>
         [PublicAPI]
         public sealed class Settings
         {
-            /// <summary>Initializes a new instance of the <see cref="Settings"/> class.</summary>
+            /// <summary>
+            /// Creates the settings.
+            /// </summary>
             /// <param name="libraries">The referenced libraries.</param>
-            /// <param name="enabledFeatures">The language features enabled.</param>
+            /// <param name="enabledFeatures">The language features switched on.</param>
             /// <param name="options">The options.</param>
             public Settings([NotNull] ILibraryProvider libraries, FeatureFlags enabledFeatures, SemanticOptions options)
             {
-                Libraries = libraries;
+                Libraries = libraries ?? throw new ArgumentNullException(nameof(libraries));
                 EnabledFeatures = enabledFeatures;
                 Options = options;
             }
 
-            /// <summary>Gets the referenced libraries.</summary>
+            /// <summary>The referenced libraries.</summary>
             [NotNull]
             public ILibraryProvider Libraries { get; }
 
-            /// <summary>Gets the language features enabled.</summary>
+            /// <summary>The language features switched on.</summary>
             public FeatureFlags EnabledFeatures { get; }
 
-            /// <summary>Gets the options.</summary>
+            /// <summary>The options.</summary>
             public SemanticOptions Options { get; }
         }
     }

@@ -20,6 +20,9 @@ namespace AX.Text.Diagnostics
         /// <summary>A keyword is not allowed where it stands.</summary>
         public const string InvalidKeyword = "ST0005";
 
+        /// <summary>A referenced library cannot be used.</summary>
+        public const string LibraryError = "ST0006";
+
         /// <summary>A name is not declared where it is used.</summary>
         public const string UndeclaredIdentifier = "ST0101";
 

@@ -326,7 +326,7 @@ namespace AX.ST.Semantic.Binding
                 operand = Adopt(untyped, type);
             }
 
-            if (operand.Type is not ScalarTypeDeclaration)
+            if (operand.Type is not IScalarTypeDeclaration)
             {
                 return Error(syntax.Location, DiagnosticCodes.TypeMismatch, $"'{operand.Type.Name}' cannot be converted to '{type.Name}'.");
             }

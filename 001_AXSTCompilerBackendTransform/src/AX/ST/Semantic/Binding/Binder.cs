@@ -190,13 +190,13 @@ namespace AX.ST.Semantic.Binding
                     return StringTypeDeclaration.Get(s.WStringKeyword != null ? ElementaryTypes.WChar : ElementaryTypes.Char, capacity);
                 case INamedTypeSyntax named:
                     var parts = named.FullyQualifiedTypeName.Split('.');
-                    var type = (parts.Length == 1 ? (ElementaryTypes.Find(named.TypeName) ?? Lookup(named.TypeName)) : LookupQualified(parts, currentNamespace)) as ITypeDeclaration;
+                    var type = (parts.Length == 1 ? (ElementaryTypes.Find(named.TypeName) ?? (object)Lookup(named.TypeName)) : LookupQualified(parts, currentNamespace)) as ITypeDeclaration;
                     if (named.TypeName.Equals("STRING", System.StringComparison.OrdinalIgnoreCase) || named.TypeName.Equals("WSTRING", System.StringComparison.OrdinalIgnoreCase))
                     {
                         return StringTypeDeclaration.Get(named.TypeName.Length == 6 ? ElementaryTypes.Char : ElementaryTypes.WChar, StringTypeDeclaration.DefaultCapacity);
                     }
 
-                    if (type is ScalarTypeDeclaration or FunctionBlockDeclaration)
+                    if (type is IScalarTypeDeclaration or FunctionBlockDeclaration)
                     {
                         return type;
                     }
@@ -319,7 +319,7 @@ namespace AX.ST.Semantic.Binding
                     FunctionBlockDeclaration fb => fb,
                     _ => null,
                 };
-                if (type is ScalarTypeDeclaration or StringTypeDeclaration or FunctionBlockDeclaration)
+                if (type is IScalarTypeDeclaration or StringTypeDeclaration or FunctionBlockDeclaration)
                 {
                     types.Add(type);
                 }

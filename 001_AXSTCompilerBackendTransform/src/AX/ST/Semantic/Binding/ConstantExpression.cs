@@ -49,7 +49,7 @@ namespace AX.ST.Semantic.Binding
         /// <summary>Tells whether a value keeps its meaning in the given type.</summary>
         public static bool Fits([NotNull] object value, [NotNull] ITypeDeclaration type)
         {
-            if (value is not decimal d || type is not ScalarTypeDeclaration scalar || !Conversions.IsNumber(type) && !Conversions.IsBits(type))
+            if (value is not decimal d || type is not IScalarTypeDeclaration scalar || !Conversions.IsNumber(type) && !Conversions.IsBits(type))
             {
                 return true;
             }
@@ -103,7 +103,7 @@ namespace AX.ST.Semantic.Binding
                         BinaryPrimitives.WriteUInt64LittleEndian(bytes, (ulong)d);
                     }
 
-                    Array.Resize(ref bytes, ((ScalarTypeDeclaration)Type).ByteCount);
+                    Array.Resize(ref bytes, Math.Max(1, ((IScalarTypeDeclaration)Type).BitWidth / 8));
                     return bytes;
             }
         }
@@ -126,7 +126,7 @@ namespace AX.ST.Semantic.Binding
             return result;
         }
 
-        private static bool IsSigned(ScalarTypeDeclaration type) =>
+        private static bool IsSigned(IScalarTypeDeclaration type) =>
             type.GenericType is GenericDataType.Signed or GenericDataType.Duration or GenericDataType.Date or GenericDataType.DateAndTime;
 
         // Converts a value to the representation of the type; integers wrap around as in the type's bits.
@@ -137,7 +137,7 @@ namespace AX.ST.Semantic.Binding
                 return value is decimal code ? ((char)(int)code).ToString() : value as string ?? string.Empty;
             }
 
-            if (type is not ScalarTypeDeclaration scalar)
+            if (type is not IScalarTypeDeclaration scalar)
             {
                 return value;
             }

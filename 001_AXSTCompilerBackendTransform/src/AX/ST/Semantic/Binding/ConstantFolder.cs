@@ -90,7 +90,7 @@ namespace AX.ST.Semantic.Binding
 
         private static object Integer(SemanticBinaryExpressionKind kind, decimal a, decimal b, ITypeDeclaration type)
         {
-            var bits = (type as ScalarTypeDeclaration)?.BitWidth ?? 64;
+            var bits = (type as IScalarTypeDeclaration)?.BitWidth ?? 64;
             var range = ConstantExpression.Pow2(bits);
             var unsigned = a < 0 ? a + range : a;
             var n = (int)(b % bits);

@@ -6,40 +6,41 @@ using JetBrains.Annotations;
 namespace AX.ST.Semantic.Binding
 {
     /// <summary>
-    /// The elementary and date/time types of IEC 61131-3, found by their names and short forms.
+    /// The elementary and date/time types of IEC 61131-3 (the <see cref="PredefinedTypeDeclarations"/>), found by their
+    /// names and short forms.
     /// </summary>
     internal static class ElementaryTypes
     {
         /// <summary>Gets the unnamed namespace the elementary types are declared in.</summary>
         public static NamespaceDeclaration Namespace { get; } = new(string.Empty, null, InternalLocation.Instance);
 
-        public static readonly ScalarTypeDeclaration Bool = new("BOOL", 1, GenericDataType.Bit);
-        public static readonly ScalarTypeDeclaration Byte = new("BYTE", 8, GenericDataType.Bit);
-        public static readonly ScalarTypeDeclaration Word = new("WORD", 16, GenericDataType.Bit);
-        public static readonly ScalarTypeDeclaration DWord = new("DWORD", 32, GenericDataType.Bit);
-        public static readonly ScalarTypeDeclaration LWord = new("LWORD", 64, GenericDataType.Bit);
-        public static readonly ScalarTypeDeclaration SInt = new("SINT", 8, GenericDataType.Signed);
-        public static readonly ScalarTypeDeclaration Int = new("INT", 16, GenericDataType.Signed);
-        public static readonly ScalarTypeDeclaration DInt = new("DINT", 32, GenericDataType.Signed);
-        public static readonly ScalarTypeDeclaration LInt = new("LINT", 64, GenericDataType.Signed);
-        public static readonly ScalarTypeDeclaration USInt = new("USINT", 8, GenericDataType.Unsigned);
-        public static readonly ScalarTypeDeclaration UInt = new("UINT", 16, GenericDataType.Unsigned);
-        public static readonly ScalarTypeDeclaration UDInt = new("UDINT", 32, GenericDataType.Unsigned);
-        public static readonly ScalarTypeDeclaration ULInt = new("ULINT", 64, GenericDataType.Unsigned);
-        public static readonly ScalarTypeDeclaration Real = new("REAL", 32, GenericDataType.Real);
-        public static readonly ScalarTypeDeclaration LReal = new("LREAL", 64, GenericDataType.Real);
-        public static readonly ScalarTypeDeclaration Char = new("CHAR", 8, GenericDataType.Char);
-        public static readonly ScalarTypeDeclaration WChar = new("WCHAR", 16, GenericDataType.Char);
-        public static readonly ScalarTypeDeclaration Time = new("TIME", 64, GenericDataType.Duration);
-        public static readonly ScalarTypeDeclaration LTime = new("LTIME", 64, GenericDataType.Duration);
-        public static readonly ScalarTypeDeclaration Date = new("DATE", 64, GenericDataType.Date);
-        public static readonly ScalarTypeDeclaration LDate = new("LDATE", 64, GenericDataType.Date);
-        public static readonly ScalarTypeDeclaration TOD = new("TIME_OF_DAY", 64, GenericDataType.Date);
-        public static readonly ScalarTypeDeclaration LTOD = new("LTIME_OF_DAY", 64, GenericDataType.Date);
-        public static readonly ScalarTypeDeclaration DT = new("DATE_AND_TIME", 64, GenericDataType.DateAndTime);
-        public static readonly ScalarTypeDeclaration LDT = new("LDATE_AND_TIME", 64, GenericDataType.DateAndTime);
+        public static readonly IScalarTypeDeclaration Bool = PredefinedTypeDeclarations.Bool;
+        public static readonly IScalarTypeDeclaration Byte = PredefinedTypeDeclarations.Byte;
+        public static readonly IScalarTypeDeclaration Word = PredefinedTypeDeclarations.Word;
+        public static readonly IScalarTypeDeclaration DWord = PredefinedTypeDeclarations.DWord;
+        public static readonly IScalarTypeDeclaration LWord = PredefinedTypeDeclarations.LWord;
+        public static readonly IScalarTypeDeclaration SInt = PredefinedTypeDeclarations.SInt;
+        public static readonly IScalarTypeDeclaration Int = PredefinedTypeDeclarations.Int;
+        public static readonly IScalarTypeDeclaration DInt = PredefinedTypeDeclarations.DInt;
+        public static readonly IScalarTypeDeclaration LInt = PredefinedTypeDeclarations.LInt;
+        public static readonly IScalarTypeDeclaration USInt = PredefinedTypeDeclarations.USInt;
+        public static readonly IScalarTypeDeclaration UInt = PredefinedTypeDeclarations.UInt;
+        public static readonly IScalarTypeDeclaration UDInt = PredefinedTypeDeclarations.UDInt;
+        public static readonly IScalarTypeDeclaration ULInt = PredefinedTypeDeclarations.ULInt;
+        public static readonly IScalarTypeDeclaration Real = PredefinedTypeDeclarations.Real;
+        public static readonly IScalarTypeDeclaration LReal = PredefinedTypeDeclarations.LReal;
+        public static readonly IScalarTypeDeclaration Char = PredefinedTypeDeclarations.Char;
+        public static readonly IScalarTypeDeclaration WChar = PredefinedTypeDeclarations.WChar;
+        public static readonly IScalarTypeDeclaration Time = PredefinedTypeDeclarations.Time;
+        public static readonly IScalarTypeDeclaration LTime = PredefinedTypeDeclarations.LTime;
+        public static readonly IScalarTypeDeclaration Date = PredefinedTypeDeclarations.Date;
+        public static readonly IScalarTypeDeclaration LDate = PredefinedTypeDeclarations.LDate;
+        public static readonly IScalarTypeDeclaration TOD = PredefinedTypeDeclarations.TOD;
+        public static readonly IScalarTypeDeclaration LTOD = PredefinedTypeDeclarations.LTOD;
+        public static readonly IScalarTypeDeclaration DT = PredefinedTypeDeclarations.DT;
+        public static readonly IScalarTypeDeclaration LDT = PredefinedTypeDeclarations.LDT;
 
-        private static readonly Dictionary<string, ScalarTypeDeclaration> ByName = new(StringComparer.OrdinalIgnoreCase)
+        private static readonly Dictionary<string, IScalarTypeDeclaration> ByName = new(StringComparer.OrdinalIgnoreCase)
         {
             ["TOD"] = TOD, ["LTOD"] = LTOD, ["DT"] = DT, ["LDT"] = LDT,
             ["T"] = Time, ["LT"] = LTime, ["D"] = Date, ["LD"] = LDate,
@@ -47,18 +48,21 @@ namespace AX.ST.Semantic.Binding
 
         static ElementaryTypes()
         {
-            foreach (var type in new[]
-                     {
-                         Bool, Byte, Word, DWord, LWord, SInt, Int, DInt, LInt, USInt, UInt, UDInt, ULInt, Real, LReal,
-                         Char, WChar, Time, LTime, Date, LDate, TOD, LTOD, DT, LDT,
-                     })
+            foreach (var type in All)
             {
                 ByName[type.Name] = type;
             }
         }
 
+        /// <summary>Gets every elementary type, each integer and real type before the wider ones.</summary>
+        public static IReadOnlyList<IScalarTypeDeclaration> All { get; } = new[]
+        {
+            Bool, Byte, Word, DWord, LWord, SInt, Int, DInt, LInt, USInt, UInt, UDInt, ULInt, Real, LReal,
+            Char, WChar, Time, LTime, Date, LDate, TOD, LTOD, DT, LDT,
+        };
+
         /// <summary>Finds an elementary type by its name or short form.</summary>
         [CanBeNull]
-        public static ScalarTypeDeclaration Find([NotNull] string name) => ByName.TryGetValue(name, out var t) ? t : null;
+        public static IScalarTypeDeclaration Find([NotNull] string name) => ByName.TryGetValue(name, out var t) ? t : null;
     }
 }

@@ -14,11 +14,11 @@ namespace AX.ST.Semantic.Binding
         /// <summary>The capacity of a STRING or WSTRING declared without one.</summary>
         public const long DefaultCapacity = 80;
 
-        private static readonly ConcurrentDictionary<(ScalarTypeDeclaration, long), StringTypeDeclaration> Types = new();
+        private static readonly ConcurrentDictionary<(IScalarTypeDeclaration, long), StringTypeDeclaration> Types = new();
 
         private ISemanticInitializer initializer;
 
-        private StringTypeDeclaration([NotNull] ScalarTypeDeclaration charType, long capacity)
+        private StringTypeDeclaration([NotNull] IScalarTypeDeclaration charType, long capacity)
             : base((charType == ElementaryTypes.Char ? "STRING" : "WSTRING") + "[" + capacity + "]", ElementaryTypes.Namespace, InternalLocation.Instance)
         {
             CharType = charType;
@@ -27,7 +27,7 @@ namespace AX.ST.Semantic.Binding
 
         /// <summary>Gets the string type of the given character type and capacity.</summary>
         [NotNull]
-        public static StringTypeDeclaration Get([NotNull] ScalarTypeDeclaration charType, long capacity) =>
+        public static StringTypeDeclaration Get([NotNull] IScalarTypeDeclaration charType, long capacity) =>
             Types.GetOrAdd((charType, capacity), k => new StringTypeDeclaration(k.Item1, k.Item2));
 
         /// <inheritdoc />

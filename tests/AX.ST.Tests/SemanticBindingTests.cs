@@ -1,0 +1,129 @@
+using System;
+using System.Linq;
+using AX.ST.Semantic;
+using AX.ST.Semantic.LibHandling;
+using AX.ST.Semantic.Model;
+using AX.ST.Semantic.Model.Declarations;
+using AX.ST.Syntax.Parser;
+using AX.Text;
+using Xunit;
+
+namespace AX.ST.Tests
+{
+    public class SemanticBindingTests
+    {
+        private static Compilation Bind(string source, SemanticOptions options = SemanticOptions.None)
+        {
+            var tree = STParser.ParseTextAsync(new SourceText(source, "test.st")).Result;
+            Assert.Empty(tree.GetDiagnostics());
+            return Compilation.Create(new[] { tree }, new Compilation.Settings(DefaultLibraryProvider.Empty, 0, options)).Result;
+        }
+
+        private static string Errors(Compilation compilation) =>
+            string.Join(" ", compilation.GetDiagnostics().Select(d => $"{d.Code}@{d.Location.GetLineSpan().StartLinePosition.Line + 1}"));
+
+        private static ISemanticExpression Assigned(string type, string expression, string declarations = "")
+        {
+            var compilation = Bind($"PROGRAM P VAR CONSTANT LIMIT : INT := 7; END_VAR VAR x : {type}; {declarations} END_VAR\nx := {expression};\nEND_PROGRAM");
+            Assert.Equal(string.Empty, Errors(compilation));
+            return compilation.GetSemanticTree().Programs.Single().Instructions.OfType<ISemanticAssignmentInstruction>().Single().Expression;
+        }
+
+        [Fact]
+        public void NamesResolveThroughNamespacesAndUsingToOneDeclaration()
+        {
+            var compilation = Bind(@"NAMESPACE A.B FUNCTION F : INT F := 1; END_FUNCTION END_NAMESPACE
+PROGRAM P USING A.B; VAR i : INT; END_VAR
+i := F() + A.B.F();
+i := G();
+END_PROGRAM");
+            Assert.Equal("ST0101@4", Errors(compilation));
+            var tree = compilation.GetSemanticTree();
+            var calls = tree.GetRoot().GetDescendentNodes().OfType<ISemanticCallExpression>().ToList();
+            Assert.Equal(2, calls.Count);
+            Assert.All(calls, c => Assert.Same(tree.Functions.Single(), ((ISemanticIdentifierAccess)c.Callee).AccessedSymbol.Declaration));
+            Assert.Equal("A.B.F", tree.Functions.Single().FullyQualifiedName);
+        }
+
+        [Theory]
+        [InlineData("DINT", "i", "")]
+        [InlineData("LREAL", "i", "")]
+        [InlineData("REAL", "5", "")]
+        [InlineData("BYTE", "255", "")]
+        [InlineData("STRING", "'abc'", "")]
+        [InlineData("INT", "d", "ST0103@2")]
+        [InlineData("INT", "s", "ST0103@2")]
+        [InlineData("BYTE", "256", "ST0103@2")]
+        [InlineData("INT", "1.5", "ST0103@2")]
+        [InlineData("BOOL", "i AND TRUE", "ST0103@2")]
+        [InlineData("DINT", "i + d", "")]
+        [InlineData("INT", "LIMIT", "")]
+        public void ValuesConvertOnlyByWidening(string type, string expression, string errors)
+        {
+            var compilation = Bind($"PROGRAM P VAR CONSTANT LIMIT : INT := 7; END_VAR VAR x : {type}; i : INT; d : DINT; s : STRING; END_VAR\nx := {expression};\nEND_PROGRAM");
+            Assert.Equal(errors, Errors(compilation));
+        }
+
+        [Theory]
+        [InlineData("INT", "16#7FFF", "INT", "FF7F")]
+        [InlineData("INT", "-2#1010", "INT", "F6FF")]
+        [InlineData("DINT", "7 / 2 + 7 MOD 3 * 2 ** 1", "DINT", "05000000")]
+        [InlineData("INT", "LIMIT * 2", "INT", "0E00")]
+        [InlineData("SINT", "TO_SINT(300)", "SINT", "2C")]
+        [InlineData("BYTE", "ROL(BYTE#16#81, 1)", "BYTE", "03")]
+        [InlineData("ULINT", "ULINT#18446744073709551615", "ULINT", "FFFFFFFFFFFFFFFF")]
+        [InlineData("REAL", "REAL#-0.5", "REAL", "000000BF")]
+        [InlineData("LREAL", "2.0 ** 10", "LREAL", "0000000000009040")]
+        [InlineData("BOOL", "NOT (3 > 2)", "BOOL", "00")]
+        [InlineData("STRING", "'it$'s$N'", "STRING[80]", "697427730A")]
+        [InlineData("WSTRING", "\"$0041\"", "WSTRING[80]", "4100")]
+        [InlineData("WCHAR", "WCHAR#\"b\"", "WCHAR", "6200")]
+        [InlineData("TIME", "T#1h2m3s4ms", "TIME", "00B754D462030000")]
+        [InlineData("TIME", "T#1s / 3", "TIME", "402DD91300000000")]
+        [InlineData("DATE", "D#1970-01-02", "DATE", "00004F91944E0000")]
+        [InlineData("TOD", "TO_TOD(DT#2024-01-31-00:00:01)", "TIME_OF_DAY", "00CA9A3B00000000")]
+        public void ConstantsFoldIntoTheBytesOfTheirType(string type, string expression, string typeName, string bytes)
+        {
+            var value = Assigned(type, expression);
+            Assert.True(value.IsConstant);
+            Assert.Equal((typeName, bytes), (value.Type.Name, Convert.ToHexString(value.GetBytes())));
+        }
+
+        [Fact]
+        public void ConstantsGiveTheirValue()
+        {
+            Assert.Equal(1.5e9m, Assigned("TIME", "T#1.5s").GetValue<decimal>());
+            Assert.Equal(0.25, Assigned("LREAL", "1.0 / 4").GetValue<double>());
+        }
+
+        [Fact]
+        public void ArgumentsMatchFormalParameters()
+        {
+            var compilation = Bind(@"FUNCTION F : INT VAR_INPUT a : INT; b : INT := 4; END_VAR VAR_OUTPUT q : DINT; END_VAR F := a; q := b; END_FUNCTION
+FUNCTION_BLOCK B VAR_INPUT x : INT; END_VAR VAR_OUTPUT y : INT; END_VAR y := x; END_FUNCTION_BLOCK
+PROGRAM P VAR i : INT; d : DINT; fb : B; END_VAR
+i := F(1, 2, d);
+i := F(q => d, a := 3);
+fb(x := i, y => i);
+i := F(c := 1);
+i(1);
+i := F(a := 'x');
+END_PROGRAM");
+            Assert.Equal("ST0104@7 ST0105@8 ST0103@9", Errors(compilation));
+            var calls = compilation.GetSemanticTree().Programs.Single().Instructions.SelectMany(s => s.GetDescendentNodes().Prepend(s))
+                .OfType<ISemanticCallExpression>().ToList();
+            Assert.Equal(new[] { "a b q", "q a", "x y" }, calls.Take(3).Select(c => string.Join(" ", c.ParameterList.Select(p => p.Parameter.Name))));
+            Assert.Null(calls[1].ParameterList.GetParameterAssignmentByName("b"));
+            Assert.Equal("d", ((ISemanticIdentifierAccess)calls[1].ParameterList.GetParameterAssignmentByName("Q").Argument).AccessedSymbol.Name);
+            Assert.Equal(DeclarationKind.FunctionBlock, calls[2].Callee.Type.Kind);
+        }
+
+        [Fact]
+        public void OutputsNeverAssignedWarnWhenAsked()
+        {
+            const string source = "FUNCTION_BLOCK B VAR_OUTPUT y : INT; z : INT; END_VAR y := 1; END_FUNCTION_BLOCK";
+            Assert.Equal(string.Empty, Errors(Bind(source)));
+            Assert.Equal("ST0106@1", Errors(Bind(source, SemanticOptions.WarnNotAssignedOutputs)));
+        }
+    }
+}
