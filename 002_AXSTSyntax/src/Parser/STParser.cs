@@ -37,7 +37,7 @@ namespace AX.ST.Syntax.Parser
             var diagnosticsCollector = new DiagnosticsCollector(sourceText);
 
             var syntaxNode = ParseInternal(
-                sourceText, options, diagnosticsCollector, p => p.file());
+                sourceText, options, diagnosticsCollector, p => p.file(), STRecursiveDescentParser.Parse);
 
             // Run syntax checks to collect syntax errors as diagnostics
             new DeclarationChecker(diagnosticsCollector.Diagnostics.Add).Check(syntaxNode);
@@ -60,7 +60,7 @@ namespace AX.ST.Syntax.Parser
         {
             if (expressionText == null) { throw new ArgumentNullException(nameof(expressionText)); }
 
-            return (IExpressionSyntax)ParseInternal(expressionText, options, null, p => p.expression());
+            return (IExpressionSyntax)ParseInternal(expressionText, options, null, p => p.expression(), STRecursiveDescentBodyParser.ParseExpression);
         }
 
         [NotNull]
@@ -68,7 +68,8 @@ namespace AX.ST.Syntax.Parser
             SyntaxTreeOptions options,
             [CanBeNull]
                 IParseErrorListener errorListener,
-            [NotNull] Func<STParserIEC61131, ParserRuleContext> rule)
+            [NotNull] Func<STParserIEC61131, ParserRuleContext> rule,
+            [NotNull] Func<SourceText, ISyntaxNode> recDescentRule)
         {
             var lexer = new STLexerIEC61131(new Antlr4.Runtime.AntlrInputStream(sourceText.Content));
             var tokenStream = new Antlr4.Runtime.CommonTokenStream(lexer);
@@ -77,7 +78,7 @@ namespace AX.ST.Syntax.Parser
 
             if (options.HasFlag(SyntaxTreeOptions.UsingRecDescentParser))
             {
-                resultTargetNode = STRecursiveDescentParser.Parse(sourceText);
+                resultTargetNode = recDescentRule(sourceText);
             }
             else
             {

@@ -58,7 +58,7 @@ namespace AX.ST.Syntax.Parser2
                 children.Add(statementPart);
             }
 
-            return new StatementListSyntax(text, children);
+            return children.Count == 0 ? null : new StatementListSyntax(text, children);
         }
 
         public IStatementPartSyntax ParseStatement()
@@ -176,7 +176,7 @@ namespace AX.ST.Syntax.Parser2
                             referenceExpression,
                             toToken,
                             toExpression,
-                            SyntaxTokenFromAntlrToken(beforeByToken, text),
+                            byExpression == null ? null : SyntaxTokenFromAntlrToken(beforeByToken, text),
                             byExpression,
                             doToken,
                             doStatementList,
@@ -420,8 +420,7 @@ namespace AX.ST.Syntax.Parser2
         {
             var binaryTokenRules = new List<(int, bool, int, Func<SourceText, IExpressionSyntax, IExpressionSyntax, IToken, IExpressionSyntax>)>()
             {
-                (STLexerIEC61131.DotToken, false, 130, (text, lhs, rhs, token) => new MemberAccessExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
-                (STLexerIEC61131.StarStarToken, true, 120, (text, lhs, rhs, token) => new ExponentiationExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
+                (STLexerIEC61131.StarStarToken, false, 120, (text, lhs, rhs, token) => new ExponentiationExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
                 (STLexerIEC61131.XOrKeyword, true, 78, (text, lhs, rhs, token) => new XOrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
                 (STLexerIEC61131.OrKeyword, true, 77, (text, lhs, rhs, token) => new OrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
             };
@@ -441,26 +440,7 @@ namespace AX.ST.Syntax.Parser2
                 var nextToken = tokenStream.LT(1);
                 var currentTokenType = nextToken.Type;
 
-                if (currentTokenType == STLexerIEC61131.OpenBracketToken) // Array access
-                {
-                    ExpectTokenOfType(STLexerIEC61131.OpenBracketToken, out var squareBracketOpen);
-                    var indexList = ParseIndexList();
-                    ExpectTokenOfType(STLexerIEC61131.CloseBracketToken, out var squareBracketClose);
-
-                    var lastElem = elems.Last();
-                    elems[elems.Count - 1] = (lastElem.Item1, new ArrayAccessExpressionSyntax(text, lastElem.Item2, squareBracketOpen, indexList, squareBracketClose));
-                }
-                else if (currentTokenType == STLexerIEC61131.OpenParenToken) // call expression
-                {
-                    ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out var pOpenToken);
-                    var paramList = ParseParamList();
-                    ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out var pCloseToken);
-                    var callExpression = new CallExpressionSyntax(text, elems.Last().Item2, pOpenToken, paramList, pCloseToken);
-
-                    var lastElem = elems.Last();
-                    elems[elems.Count - 1] = (lastElem.Item1, callExpression);
-                }
-                else if (binaryTokenTypes.Contains(nextToken.Type)) // Binary expression
+                if (binaryTokenTypes.Contains(currentTokenType)) // Binary expression
                 {
                     tokenStream.Consume();
                     var nextElem = ParseNonLeftRecursiveExpression();
@@ -606,7 +586,7 @@ namespace AX.ST.Syntax.Parser2
                     ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out var pOpenToken);
                     var bracketedExpression = this.ParseExpression();
                     ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out var pCloseToken);
-                    return new ParenthesesExpressionSyntax(text, pOpenToken, bracketedExpression, pCloseToken);
+                    return ParsePostfixExpression(new ParenthesesExpressionSyntax(text, pOpenToken, bracketedExpression, pCloseToken));
 
                 case STLexerIEC61131.NotKeyword:
                     ExpectTokenOfType(STLexerIEC61131.NotKeyword, out var notToken);
@@ -615,7 +595,39 @@ namespace AX.ST.Syntax.Parser2
 
                 default:
                     // Parse alternative: primary expression ...
-                    return ParsePrimaryExpression();
+                    return ParsePostfixExpression(ParsePrimaryExpression());
+            }
+        }
+
+        private IExpressionSyntax ParsePostfixExpression(IExpressionSyntax expression)
+        {
+            while (true)
+            {
+                var currentTokenType = tokenStream.LT(1).Type;
+
+                if (currentTokenType == STLexerIEC61131.DotToken) // Member access
+                {
+                    ExpectTokenOfType(STLexerIEC61131.DotToken, out var dotToken);
+                    expression = new MemberAccessExpressionSyntax(text, expression, dotToken, ParsePrimaryExpression());
+                }
+                else if (currentTokenType == STLexerIEC61131.OpenBracketToken) // Array access
+                {
+                    ExpectTokenOfType(STLexerIEC61131.OpenBracketToken, out var squareBracketOpen);
+                    var indexList = ParseIndexList();
+                    ExpectTokenOfType(STLexerIEC61131.CloseBracketToken, out var squareBracketClose);
+                    expression = new ArrayAccessExpressionSyntax(text, expression, squareBracketOpen, indexList, squareBracketClose);
+                }
+                else if (currentTokenType == STLexerIEC61131.OpenParenToken) // call expression
+                {
+                    ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out var pOpenToken);
+                    var paramList = tokenStream.LT(1).Type == STLexerIEC61131.CloseParenToken ? null : ParseParamList();
+                    ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out var pCloseToken);
+                    expression = new CallExpressionSyntax(text, expression, pOpenToken, paramList, pCloseToken);
+                }
+                else
+                {
+                    return expression;
+                }
             }
         }
 

@@ -288,15 +288,11 @@ namespace AX.ST.Syntax.Parser2
 		{
 			ISyntaxToken tokenConstant;
 			bool flag1 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, 111, out tokenConstant);
-			if (!flag1)
-				return (ISectionModifierSyntax)null;
 			ISyntaxToken tokenRetain;
 			bool flag2 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, 97, out tokenRetain);
-			if (!flag2)
-				return (ISectionModifierSyntax)null;
 			ISyntaxToken tokenPersistent;
 			bool flag3 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, 98, out tokenPersistent);
-			return !flag3 ? (ISectionModifierSyntax)null : (ISectionModifierSyntax)new SectionModifierSyntax(this.text, tokenConstant, tokenRetain, tokenPersistent);
+			return !flag1 && !flag2 && !flag3 ? (ISectionModifierSyntax)null : (ISectionModifierSyntax)new SectionModifierSyntax(this.text, tokenConstant, tokenRetain, tokenPersistent);
 		}
 
 		public IList<IVariableDeclarationSyntax> ParseVariableDeclarations()
@@ -402,7 +398,7 @@ namespace AX.ST.Syntax.Parser2
 			switch (current.Type)
 			{
 				case 55:
-					tokenType = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					tokenTypeReserved = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case 58:
 					tokenType = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
@@ -438,20 +434,18 @@ namespace AX.ST.Syntax.Parser2
 					tokenTypeReal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case 69:
-					tokenType = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					name = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case 70:
-					tokenType = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					tokenTypeChar = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case 71:
-					tokenType = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					tokenTypeWchar = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case 72:
-					STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
 				case 73:
-					STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
+					this.tokenStream.Consume();
+					return (ITypeSyntax)new StringDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, current.Type == 72 ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, current.Type == 73 ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, (ISyntaxToken)null, (IExpressionSyntax)null, (ISyntaxToken)null);
 				case 74:
 					tokenTypeString = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
