@@ -123,7 +123,7 @@ namespace AX.ST.Syntax.Visualizer
 
         protected IEnumerable<string> OutputTrivia(IEnumerable<Trivia> trivia)
         {
-            return trivia?.Select(t => $"{t.Span.ToString()}: '{FormatTrivia(t)}'") ?? Enumerable.Empty<string>();
+            return trivia?.Select(t => $"{t.Span.ToString()}: '{EscapeToken(FormatTrivia(t))}'") ?? Enumerable.Empty<string>();
         }
 
         protected string FormatTrivia(Trivia trivia)
