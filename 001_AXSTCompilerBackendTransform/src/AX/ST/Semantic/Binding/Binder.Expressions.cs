@@ -29,7 +29,7 @@ namespace AX.ST.Semantic.Binding
                 case IParenthesesExpressionSyntax parentheses:
                     return BindExpression(parentheses.Expression);
                 case IIdentifierAccessSyntax identifier:
-                    return BindName(Lookup(identifier.Identifier.Text), identifier.Identifier.Text, identifier.Location);
+                    return BindName(Lookup(identifier.Identifier?.Text ?? string.Empty), identifier.Identifier?.Text, identifier.Location);
                 case IThisAccessSyntax:
                     return pou is FunctionBlockDeclaration fb
                         ? new IdentifierAccess(fb.CallableType.This.Symbol, fb, syntax.Location)
@@ -96,7 +96,7 @@ namespace AX.ST.Semantic.Binding
 
         private ISemanticExpression BindMemberAccess(IMemberAccessExpressionSyntax syntax)
         {
-            var memberName = (syntax.MemberAccess as IIdentifierAccessSyntax)?.Identifier.Text;
+            var memberName = (syntax.MemberAccess as IIdentifierAccessSyntax)?.Identifier?.Text;
             if (memberName == null)
             {
                 return Error(syntax.MemberAccess?.Location ?? syntax.Location, DiagnosticCodes.NotSupported, $"'{syntax.MemberAccess?.KindText}' is not bound yet.");
@@ -200,12 +200,12 @@ namespace AX.ST.Semantic.Binding
                     argument = BindStorage(expression);
                     if (!(argument is ErrorExpression) && !(isOutput ? formal.Type.IsAssignableTo(argument.Type) : formal.Type.Equals(argument.Type)))
                     {
-                        Report(expression.Location, DiagnosticCodes.TypeMismatch, $"'{formal.Name}' of type '{formal.Type.Name}' cannot be bound to '{argument.Type.Name}'.");
+                        Report(argument.Location, DiagnosticCodes.TypeMismatch, $"'{formal.Name}' of type '{formal.Type.Name}' cannot be bound to '{argument.Type.Name}'.");
                     }
                 }
                 else
                 {
-                    argument = Convert(BindExpression(expression), formal.Type, expression?.Location ?? node.Location);
+                    argument = Convert(BindExpression(expression), formal.Type);
                 }
 
                 parameters.Add(new ParameterAssignment(formal, argument));
@@ -276,7 +276,7 @@ namespace AX.ST.Semantic.Binding
                     return Error(syntax.Location, DiagnosticCodes.InvalidOperation, "Division by zero.");
                 }
 
-                return ConstantFolder.Binary(kind, lc, rc, operandType, type, syntax.Location);
+                return Fold(() => ConstantFolder.Binary(kind, lc, rc, operandType, type, syntax.Location), syntax.Location);
             }
 
             return new BinaryExpression(kind, left, right, type, syntax.Location);
@@ -296,7 +296,7 @@ namespace AX.ST.Semantic.Binding
                 return Error(syntax.Location, DiagnosticCodes.TypeMismatch, $"'{syntax.GetText()}': the operator cannot be applied to '{operand.Type.Name}'.");
             }
 
-            if (syntax.NotKeyword.SyntaxKind == SyntaxKind.PlusToken)
+            if (syntax.NotKeyword?.SyntaxKind == SyntaxKind.PlusToken)
             {
                 return operand;
             }
@@ -333,7 +333,7 @@ namespace AX.ST.Semantic.Binding
 
             if (operand is ConstantExpression constant)
             {
-                return ConstantFolder.Convert(constant, type, syntax.Location);
+                return Fold(() => ConstantFolder.Convert(constant, type, syntax.Location), syntax.Location);
             }
 
             var date = operand.Type.IsOfGenericType(GenericDataType.DateAndTime) && (type.IsOfGenericType(GenericDataType.Date) || type.IsOfGenericType(GenericDataType.DateAndTime))
@@ -357,7 +357,7 @@ namespace AX.ST.Semantic.Binding
         }
 
         /// <summary>Checks that a value may be stored in the type, giving untyped literals that type.</summary>
-        private ISemanticExpression Convert(ISemanticExpression expression, ITypeDeclaration type, Location location)
+        private ISemanticExpression Convert(ISemanticExpression expression, ITypeDeclaration type)
         {
             if (expression is ErrorExpression || type == null || type is NullTypeDeclaration)
             {
@@ -376,9 +376,21 @@ namespace AX.ST.Semantic.Binding
                 return expression;
             }
 
-            return Error(location, DiagnosticCodes.TypeMismatch, expression.Type is NullTypeDeclaration
+            return Error(expression.Location, DiagnosticCodes.TypeMismatch, expression.Type is NullTypeDeclaration
                 ? "The expression has no value."
                 : $"A value of type '{expression.Type.Name}' cannot be converted to '{type.Name}'.");
+        }
+
+        private ISemanticExpression Fold(Func<ConstantExpression> fold, Location location)
+        {
+            try
+            {
+                return fold();
+            }
+            catch (OverflowException)
+            {
+                return Error(location, DiagnosticCodes.InvalidOperation, "The constant value is out of range.");
+            }
         }
 
         private ErrorExpression Error(Location location, string code, string message)

@@ -95,7 +95,7 @@ namespace AX.ST.Semantic.Binding
                 case IReturnStatementSyntax:
                     return new ReturnStatement(syntax.Location);
                 case IAsmStatementSyntax asm:
-                    return new AsmStatement(Unquote(asm.Lang.Text), Unquote(asm.CodeBody.Text), syntax.Location);
+                    return new AsmStatement(Unquote(asm.Lang?.Text ?? string.Empty), Unquote(asm.CodeBody?.Text ?? string.Empty), syntax.Location);
                 default:
                     Report(syntax.Location, DiagnosticCodes.NotSupported, $"'{syntax.KindText}' is not bound yet.");
                     return null;
@@ -105,7 +105,7 @@ namespace AX.ST.Semantic.Binding
         private ISemanticInstruction BindAssignment(IAssignStatementSyntax assign)
         {
             var target = BindStorage(assign.Lhs);
-            var value = Convert(BindExpression(assign.Rhs), target.Type, assign.Rhs.Location);
+            var value = Convert(BindExpression(assign.Rhs), target.Type);
             return new AssignmentInstruction(target, value, assign.Location);
         }
 
@@ -114,14 +114,14 @@ namespace AX.ST.Semantic.Binding
             var selector = BindExpression(syntax.CaseSelector);
             if (!(selector is ErrorExpression) && !selector.Type.IsOfGenericType(GenericDataType.Integer) && !Conversions.IsBits(selector.Type))
             {
-                Report(syntax.CaseSelector.Location, DiagnosticCodes.TypeMismatch, $"A CASE selector must be an integer or a bit string, not '{selector.Type.Name}'.");
+                Report(selector.Location, DiagnosticCodes.TypeMismatch, $"A CASE selector must be an integer or a bit string, not '{selector.Type.Name}'.");
             }
 
             var selections = new List<CaseSelection>();
             foreach (var selection in syntax.CaseSelections.Where(s => s != null))
             {
                 var labels = new List<ISemanticSubrange>();
-                foreach (var element in selection.CaseList.CommaCaseListElems.Select(e => e?.CaseListElem).Where(e => e != null))
+                foreach (var element in (selection.CaseList?.CommaCaseListElems ?? Enumerable.Empty<ICommaCaseListElemSyntax>()).Select(e => e?.CaseListElem).Where(e => e != null))
                 {
                     labels.Add(new Subrange(BindLabel(element.RangeBegin, selector), element.RangeEnd == null ? null : BindLabel(element.RangeEnd, selector)));
                 }
@@ -135,10 +135,10 @@ namespace AX.ST.Semantic.Binding
 
         private ISemanticExpression BindLabel(IExpressionSyntax syntax, ISemanticExpression selector)
         {
-            var label = Convert(BindExpression(syntax), selector.Type, syntax.Location);
+            var label = Convert(BindExpression(syntax), selector.Type);
             if (!label.IsConstant && !(label is ErrorExpression))
             {
-                Report(syntax.Location, DiagnosticCodes.InvalidOperation, "A CASE label must be a constant.");
+                Report(label.Location, DiagnosticCodes.InvalidOperation, "A CASE label must be a constant.");
             }
 
             return label;
@@ -147,15 +147,15 @@ namespace AX.ST.Semantic.Binding
         private ISemanticInstruction BindFor(IForStatementSyntax syntax)
         {
             var init = syntax.InitalValueAssignment;
-            var control = BindStorage(init.Lhs);
+            var control = BindStorage(init?.Lhs);
             if (!(control is ErrorExpression) && !control.Type.IsOfGenericType(GenericDataType.Integer))
             {
-                Report(init.Lhs.Location, DiagnosticCodes.TypeMismatch, $"The control variable of FOR must be an integer, not '{control.Type.Name}'.");
+                Report(control.Location, DiagnosticCodes.TypeMismatch, $"The control variable of FOR must be an integer, not '{control.Type.Name}'.");
             }
 
-            var initial = new AssignmentInstruction(control, Convert(BindExpression(init.Rhs), control.Type, init.Rhs.Location), init.Location);
-            var final = Convert(BindExpression(syntax.FinalValue), control.Type, syntax.FinalValue.Location);
-            var increment = syntax.IncrementValue == null ? null : Convert(BindExpression(syntax.IncrementValue), control.Type, syntax.IncrementValue.Location);
+            var initial = new AssignmentInstruction(control, Convert(BindExpression(init?.Rhs), control.Type), init?.Location ?? syntax.Location);
+            var final = Convert(BindExpression(syntax.FinalValue), control.Type);
+            var increment = syntax.IncrementValue == null ? null : Convert(BindExpression(syntax.IncrementValue), control.Type);
             return new ForStatement(initial, final, increment, BindLoopBody(syntax.Statements, syntax.Location), syntax.Location);
         }
 
@@ -167,7 +167,7 @@ namespace AX.ST.Semantic.Binding
             return body;
         }
 
-        private ISemanticExpression BindCondition(IExpressionSyntax syntax) => Convert(BindExpression(syntax), ElementaryTypes.Bool, syntax.Location);
+        private ISemanticExpression BindCondition(IExpressionSyntax syntax) => Convert(BindExpression(syntax), ElementaryTypes.Bool);
 
         /// <summary>Binds an expression that is written to: a variable that is not constant.</summary>
         private ISemanticExpression BindStorage(IExpressionSyntax syntax)
@@ -179,10 +179,10 @@ namespace AX.ST.Semantic.Binding
             {
                 if (!(target is ErrorExpression))
                 {
-                    Report(syntax.Location, DiagnosticCodes.InvalidOperation, $"'{syntax.GetText()}' cannot be assigned to.");
+                    Report(target.Location, DiagnosticCodes.InvalidOperation, $"'{syntax.GetText()}' cannot be assigned to.");
                 }
 
-                return new ErrorExpression(syntax.Location);
+                return new ErrorExpression(target.Location);
             }
 
             if (variable.ContainingScope == pou)

@@ -75,9 +75,12 @@ namespace AX.ST.Semantic.Binding
                     case IUsingDirectiveSyntax usingDirective:
                         usings.Add(usingDirective);
                         break;
-                    case INamespaceDeclarationSyntax nsSyntax:
+                    case INamespaceDeclarationSyntax nsSyntax when nsSyntax.Name != null:
                         var inner = nsSyntax.Name.Identifiers.Aggregate(ns, (outer, id) => outer.GetOrAddNamespace(id.Text, nsSyntax.Location));
                         Declare(nsSyntax.NamespaceElements, inner, usings.Concat(nsSyntax.UsingDirectives).ToList());
+                        break;
+                    case IFunctionDeclarationSyntax { Name: null or { IsMissing: true } } or IFunctionBlockDeclarationSyntax { Name: null or { IsMissing: true } }
+                        or IProgramDeclarationSyntax { Name: null or { IsMissing: true } }:
                         break;
                     case IFunctionDeclarationSyntax f:
                         AddPou(new FunctionDeclaration(f.Name.Text, ns, f.Location), ns, usings.Concat(f.UsingDirectives), f.Pragmas, f.Declarations, f.CodeBody, f.ReturnType);
@@ -113,7 +116,7 @@ namespace AX.ST.Semantic.Binding
             pou = item.Pou;
             currentNamespace = item.Namespace;
             var used = new List<NamespaceDeclaration>();
-            foreach (var name in item.Usings.SelectMany(u => u.QualifiedIdentifierList.ListElements).Select(e => e.Name))
+            foreach (var name in item.Usings.SelectMany(u => u.QualifiedIdentifierList?.ListElements ?? Enumerable.Empty<IListElementSyntax>()).Select(e => e?.Name).Where(n => n != null))
             {
                 if (LookupQualified(name.Identifiers.Select(i => i.Text).ToList(), item.Namespace) is NamespaceDeclaration ns)
                 {
@@ -230,7 +233,7 @@ namespace AX.ST.Semantic.Binding
 
             foreach (var section in item.Sections.Where(s => s != null))
             {
-                var kind = section.SectionKeyword.SyntaxKind;
+                var kind = section.SectionKeyword?.SyntaxKind;
                 var modifier = section.SectionModifier?.ConstantKeyword != null ? StorageModifier.Constant
                     : section.SectionModifier?.RetainKeyword != null ? StorageModifier.Retentive
                     : StorageModifier.None;
@@ -245,11 +248,11 @@ namespace AX.ST.Semantic.Binding
                 };
                 if (sectionKind == Section.Unspecified)
                 {
-                    Report(section.SectionKeyword.Location, DiagnosticCodes.NotSupported, $"'{section.SectionKeyword.Text}' is not bound yet.");
+                    Report(section.Location, DiagnosticCodes.NotSupported, $"'{section.SectionKeyword?.Text}' is not bound yet.");
                     continue;
                 }
 
-                foreach (var declaration in section.VariableDeclarations.Where(d => d != null))
+                foreach (var declaration in section.VariableDeclarations?.Where(d => d != null) ?? Enumerable.Empty<IVariableDeclarationSyntax>())
                 {
                     DeclareVariable(item.Pou, declaration, sectionKind, modifier);
                 }
@@ -259,12 +262,12 @@ namespace AX.ST.Semantic.Binding
         private void DeclareVariable(PouDeclaration owner, IVariableDeclarationSyntax syntax, Section section, StorageModifier modifier)
         {
             var type = syntax.Type == null ? null : BindType(syntax.Type);
-            var names = syntax.VariableList?.AdditionalVariableNames.Select(n => n.Name) ?? new[] { syntax.VariableNameAt?.Name };
+            var names = syntax.VariableList?.AdditionalVariableNames.Select(n => n?.Name) ?? new[] { syntax.VariableNameAt?.Name };
             ConstantExpression constant = null;
             ISemanticExpression initial = null;
             if (type != null && syntax.Initializer is IExpressionInitializerSyntax { Expression: { } init })
             {
-                initial = Convert(BindExpression(init), type, init.Location);
+                initial = Convert(BindExpression(init), type);
                 constant = initial as ConstantExpression;
                 if (constant == null && !(initial is ErrorExpression))
                 {
@@ -276,7 +279,7 @@ namespace AX.ST.Semantic.Binding
                 Report(syntax.Initializer.Location, DiagnosticCodes.NotSupported, $"'{syntax.Initializer.KindText}' is not bound yet.");
             }
 
-            foreach (var name in names.Where(n => n != null))
+            foreach (var name in names.Where(n => n != null && !n.IsMissing))
             {
                 var variable = new VariableDeclaration(name.Text, owner, name.Location, section, modifier)
                 {

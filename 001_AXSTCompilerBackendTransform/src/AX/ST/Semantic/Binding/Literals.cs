@@ -78,7 +78,7 @@ namespace AX.ST.Semantic.Binding
 
                 return new ConstantExpression(type, result, location);
             }
-            catch (Exception e) when (e is FormatException or OverflowException or IndexOutOfRangeException)
+            catch (Exception e) when (e is FormatException or OverflowException or IndexOutOfRangeException or ArgumentException)
             {
                 error = $"'{text}' is not a valid literal.";
                 return null;
@@ -100,7 +100,12 @@ namespace AX.ST.Semantic.Binding
                     continue;
                 }
 
-                c = quoted[++i];
+                if (++i >= quoted.Length - 1)
+                {
+                    break;
+                }
+
+                c = quoted[i];
                 switch (char.ToUpperInvariant(c))
                 {
                     case 'L':
@@ -117,10 +122,11 @@ namespace AX.ST.Semantic.Binding
                         result.Append('\t');
                         break;
                     default:
-                        if (Uri.IsHexDigit(c))
+                        var digits = wide ? 4 : 2;
+                        if (i + digits < quoted.Length &&
+                            int.TryParse(quoted.AsSpan(i, digits), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out var code))
                         {
-                            var digits = wide ? 4 : 2;
-                            result.Append((char)Convert.ToInt32(quoted.Substring(i, digits), 16));
+                            result.Append((char)code);
                             i += digits - 1;
                         }
                         else
