@@ -66,7 +66,7 @@ namespace AX.ST.Compiler.Backend.Transform
       {
         // FB
         IFunctionBlockDeclaration functionBlockDeclaration =>
-          FullyQualifiedName.From("$FB_" + functionBlockDeclaration.FunctionBlockType.GetFullyQualifiedName().Value),
+          functionBlockDeclaration.FunctionBlockType.GetFullyQualifiedName(),
 
         // Interface
         IInterfaceDeclaration interfaceDeclaration =>
