@@ -1,17 +1,75 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using AX.IoAbstraction.File;
+using AX.ST.Compiler;
 using AX.ST.Semantic;
 using AX.ST.Semantic.LibHandling;
 using AX.ST.Semantic.Model;
 using AX.ST.Semantic.Model.Declarations;
 using AX.ST.Syntax.Parser;
+using AX.Target.Listing;
 using AX.Text;
+using AX.Text.Analyzer;
+using AX.Text.Diagnostics;
+using Microsoft.Extensions.Logging.Abstractions;
 using Xunit;
 
 namespace AX.ST.Tests
 {
     public class SemanticBindingTests
     {
+        private const string Counting = @"NAMESPACE Lib.Math
+    FUNCTION Scale : DINT
+        VAR_INPUT value : INT; factor : INT := 2; END_VAR
+        Scale := value * factor;
+    END_FUNCTION
+END_NAMESPACE
+FUNCTION_BLOCK Counter
+    VAR_INPUT step : INT; END_VAR
+    VAR_OUTPUT count : DINT; END_VAR
+    VAR total : DINT; END_VAR
+    total := total + step;
+    count := total;
+END_FUNCTION_BLOCK
+PROGRAM Main
+    USING Lib.Math;
+    VAR CONSTANT LIMIT : INT := 10 + 5; END_VAR
+    VAR i : INT; sum : DINT; c : Counter; r : REAL; END_VAR
+    FOR i := 1 TO LIMIT BY 2 DO
+        sum := sum + Scale(factor := 3, value := i);
+    END_FOR;
+    c(step := i);
+    sum := c.count;
+    IF sum > 100 THEN
+        r := 1.5;
+    END_IF;
+    CASE i OF
+        1, 2: sum := 0;
+        3..5: sum := DINT#-1;
+    END_CASE;
+END_PROGRAM";
+
+        [Theory]
+        [InlineData(Counting, "", "store Int16 Int16 15 -> %0|store Int16 Int16 1 -> i|%4 = add Int16 i, Int16 2|call Lib.Math.Scale(value := i, factor := Int16 3)"
+            + "|%0 = mul Int16 value, factor|store Int16 i -> %5|call Counter(this := c)|%7 = member Counter c.count|gt Int32 sum, Int32 100"
+            + "|store Float Float 1.5 -> r|eq Int16 i, Int16 1|ge Int16 i, Int16 3|store Int32 Int32 -1 -> sum")]
+        [InlineData("PROGRAM P VAR i : INT; END_VAR\ni := j;\nEND_PROGRAM", "ST0101@2", "")]
+        [InlineData("PROGRAM P VAR i : INT; s : STRING; END_VAR\ni := 1;\ni := s;\nEND_PROGRAM", "ST0103@3", "")]
+        [InlineData("FUNCTION F : INT VAR_INPUT a : INT; END_VAR F := a; END_FUNCTION\nPROGRAM P VAR i : INT; END_VAR\ni := F(b := 1);\nEND_PROGRAM", "ST0104@3", "")]
+        public void CompilesIntoTheStandInTarget(string source, string errors, string listing)
+        {
+            var diagnostics = new List<Diagnostic>();
+            var console = new StringWriter();
+            var settings = new CompilerSettings(new IInput[] { new FileInput(new SourceText(source, "test.st")) }, new ListingBuilder(null, console),
+                new IAnalyzer[0], CompilerFlags.None);
+            var result = STCompiler.Compile(NullLogger.Instance, new DiagnosticList(diagnostics), settings);
+            Assert.Equal(errors, string.Join(" ", diagnostics.Select(d => $"{d.Code}@{d.Location.GetLineSpan().StartLinePosition.Line + 1}")));
+            Assert.Equal(errors.Length == 0 ? 0 : 1, result.NumErrors);
+            Assert.All(listing.Split('|', StringSplitOptions.RemoveEmptyEntries), line => Assert.Contains(line, console.ToString()));
+        }
+
         private static Compilation Bind(string source, SemanticOptions options = SemanticOptions.None)
         {
             var tree = STParser.ParseTextAsync(new SourceText(source, "test.st")).Result;
@@ -124,6 +182,15 @@ END_PROGRAM");
             const string source = "FUNCTION_BLOCK B VAR_OUTPUT y : INT; z : INT; END_VAR y := 1; END_FUNCTION_BLOCK";
             Assert.Equal(string.Empty, Errors(Bind(source)));
             Assert.Equal("ST0106@1", Errors(Bind(source, SemanticOptions.WarnNotAssignedOutputs)));
+        }
+
+        private sealed class DiagnosticList : IDiagLogger
+        {
+            private readonly List<Diagnostic> list;
+
+            public DiagnosticList(List<Diagnostic> list) => this.list = list;
+
+            public void Log(Diagnostic diagnostic) => list.Add(diagnostic);
         }
     }
 }
