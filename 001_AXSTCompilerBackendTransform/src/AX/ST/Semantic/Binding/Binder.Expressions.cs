@@ -24,6 +24,8 @@ namespace AX.ST.Semantic.Binding
             {
                 case null:
                     return new ErrorExpression(Location.None);
+                case ILiteralSyntax { LiteralToken.SyntaxKind: SyntaxKind.NullKeyword }:
+                    return Error(syntax.Location, DiagnosticCodes.NotSupported, "NULL is not bound yet.");
                 case ILiteralSyntax literal:
                     return (ISemanticExpression)Literals.Read(literal, out var error) ?? Error(literal.Location, DiagnosticCodes.InvalidOperation, error);
                 case IParenthesesExpressionSyntax parentheses:

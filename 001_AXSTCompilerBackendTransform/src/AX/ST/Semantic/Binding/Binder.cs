@@ -194,11 +194,6 @@ namespace AX.ST.Semantic.Binding
                 case INamedTypeSyntax named:
                     var parts = named.FullyQualifiedTypeName.Split('.');
                     var type = (parts.Length == 1 ? (ElementaryTypes.Find(named.TypeName) ?? (object)Lookup(named.TypeName)) : LookupQualified(parts, currentNamespace)) as ITypeDeclaration;
-                    if (named.TypeName.Equals("STRING", System.StringComparison.OrdinalIgnoreCase) || named.TypeName.Equals("WSTRING", System.StringComparison.OrdinalIgnoreCase))
-                    {
-                        return StringTypeDeclaration.Get(named.TypeName.Length == 6 ? ElementaryTypes.Char : ElementaryTypes.WChar, StringTypeDeclaration.DefaultCapacity);
-                    }
-
                     if (type is IScalarTypeDeclaration or FunctionBlockDeclaration)
                     {
                         return type;

@@ -20,16 +20,22 @@ namespace AX.ST.Semantic.Binding
             ReturnType = returnType;
         }
 
+        /// <summary>Gets the declared POU.</summary>
         public PouDeclaration Pou { get; }
 
+        /// <summary>Gets the namespace it is declared in.</summary>
         public NamespaceDeclaration Namespace { get; }
 
+        /// <summary>Gets the USING directives around it and in it.</summary>
         public IReadOnlyList<IUsingDirectiveSyntax> Usings { get; }
 
+        /// <summary>Gets its variable sections.</summary>
         public IEnumerable<IVarDeclarationSectionSyntax> Sections { get; }
 
+        /// <summary>Gets its body, if it has one.</summary>
         public ICodeBodySyntax Body { get; }
 
+        /// <summary>Gets the result type of a function.</summary>
         public ITypeSyntax ReturnType { get; }
     }
 }
