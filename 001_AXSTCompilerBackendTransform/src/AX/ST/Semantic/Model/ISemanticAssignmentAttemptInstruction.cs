@@ -1,4 +1,3 @@
-using AX.ST.Semantic.Tree;
 using JetBrains.Annotations;
 
 namespace AX.ST.Semantic.Model

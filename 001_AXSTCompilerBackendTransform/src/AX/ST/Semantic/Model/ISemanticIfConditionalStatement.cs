@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AX.ST.Semantic.Tree;
 using JetBrains.Annotations;
 
 namespace AX.ST.Semantic.Model

@@ -1,4 +1,3 @@
-using AX.ST.Semantic.Model;
 using JetBrains.Annotations;
 
 namespace AX.ST.Semantic.Model.Declarations

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AX.ST.Semantic.Model;
 using AX.ST.Semantic.Model.Declarations.Types;
 using JetBrains.Annotations;
 

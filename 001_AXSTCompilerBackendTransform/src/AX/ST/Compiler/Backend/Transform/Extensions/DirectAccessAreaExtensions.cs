@@ -1,6 +1,5 @@
 using AX.ST.Semantic.Model.Declarations;
 using AX.Target.Builder.Itf;
-using JetBrains.Annotations;
 
 namespace AX.ST.Compiler.Backend.Transform.Extensions
 {

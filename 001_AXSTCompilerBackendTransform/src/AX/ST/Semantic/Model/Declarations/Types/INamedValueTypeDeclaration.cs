@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AX.ST.Semantic.Model.Declarations;
 using JetBrains.Annotations;
 
 namespace AX.ST.Semantic.Model.Declarations.Types

@@ -1,4 +1,3 @@
-using AX.ST.Semantic.Model.Declarations;
 using JetBrains.Annotations;
 
 namespace AX.ST.Semantic.Model.Declarations.Types

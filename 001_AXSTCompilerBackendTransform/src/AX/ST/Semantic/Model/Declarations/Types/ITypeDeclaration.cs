@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AX.ST.Semantic.Model.Declarations;
 using AX.ST.Semantic.Model.Init;
 using JetBrains.Annotations;
 
