@@ -116,6 +116,7 @@ END_PROGRAM");
         [InlineData("BOOL", "i AND TRUE", "ST0103@2")]
         [InlineData("DINT", "i + d", "")]
         [InlineData("INT", "LIMIT", "")]
+        [InlineData("Missing", "i", "ST0102@1")]
         public void ValuesConvertOnlyByWidening(string type, string expression, string errors)
         {
             var compilation = Bind($"PROGRAM P VAR CONSTANT LIMIT : INT := 7; END_VAR VAR x : {type}; i : INT; d : DINT; s : STRING; END_VAR\nx := {expression};\nEND_PROGRAM");

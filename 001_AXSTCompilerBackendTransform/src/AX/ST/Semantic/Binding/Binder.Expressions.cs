@@ -262,7 +262,7 @@ namespace AX.ST.Semantic.Binding
                     type = operandType = l;
                     break;
                 case Kind.Equal or Kind.NotEqual or Kind.Less or Kind.LessEqual or Kind.Greater or Kind.GreaterEqual when common != null:
-                    type = ElementaryTypes.Bool;
+                    type = PredefinedTypeDeclarations.Bool;
                     break;
             }
 

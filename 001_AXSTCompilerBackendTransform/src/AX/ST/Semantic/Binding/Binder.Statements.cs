@@ -167,7 +167,7 @@ namespace AX.ST.Semantic.Binding
             return body;
         }
 
-        private ISemanticExpression BindCondition(IExpressionSyntax syntax) => Convert(BindExpression(syntax), ElementaryTypes.Bool);
+        private ISemanticExpression BindCondition(IExpressionSyntax syntax) => Convert(BindExpression(syntax), PredefinedTypeDeclarations.Bool);
 
         /// <summary>Binds an expression that is written to: a variable that is not constant.</summary>
         private ISemanticExpression BindStorage(IExpressionSyntax syntax)

@@ -190,7 +190,7 @@ namespace AX.ST.Semantic.Binding
                         }
                     }
 
-                    return StringTypeDeclaration.Get(s.WStringKeyword != null ? ElementaryTypes.WChar : ElementaryTypes.Char, capacity);
+                    return StringTypeDeclaration.Get(s.WStringKeyword != null ? PredefinedTypeDeclarations.WChar : PredefinedTypeDeclarations.Char, capacity);
                 case INamedTypeSyntax named:
                     var parts = named.FullyQualifiedTypeName.Split('.');
                     var type = (parts.Length == 1 ? (ElementaryTypes.Find(named.TypeName) ?? (object)Lookup(named.TypeName)) : LookupQualified(parts, currentNamespace)) as ITypeDeclaration;

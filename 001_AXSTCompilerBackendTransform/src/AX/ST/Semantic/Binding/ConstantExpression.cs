@@ -84,10 +84,10 @@ namespace AX.ST.Semantic.Binding
                 case bool b:
                     return new[] { (byte)(b ? 1 : 0) };
                 case string s:
-                    return ((StringTypeDeclaration)Type).CharType.Equals(ElementaryTypes.Char)
+                    return ((StringTypeDeclaration)Type).CharType.Equals(PredefinedTypeDeclarations.Char)
                         ? Encoding.Latin1.GetBytes(s)
                         : Encoding.Unicode.GetBytes(s);
-                case double x when Type.Equals(ElementaryTypes.Real):
+                case double x when Type.Equals(PredefinedTypeDeclarations.Real):
                     return BitConverter.GetBytes((float)x);
                 case double x:
                     return BitConverter.GetBytes(x);
@@ -142,7 +142,7 @@ namespace AX.ST.Semantic.Binding
                 return value;
             }
 
-            if (scalar.Equals(ElementaryTypes.Bool))
+            if (scalar.Equals(PredefinedTypeDeclarations.Bool))
             {
                 return value is bool b ? b : System.Convert.ToDecimal(value, CultureInfo.InvariantCulture) != 0;
             }

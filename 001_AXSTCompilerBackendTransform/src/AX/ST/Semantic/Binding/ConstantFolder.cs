@@ -35,7 +35,7 @@ namespace AX.ST.Semantic.Binding
                 (string a, string b) => Compare(op, string.CompareOrdinal(a, b)),
                 _ => throw new InvalidOperationException($"{kind} of {l} and {r}"),
             };
-            if (value is decimal ticks && duration && type.Equals(ElementaryTypes.Time))
+            if (value is decimal ticks && duration && type.Equals(PredefinedTypeDeclarations.Time))
             {
                 value = ticks - ticks % 1_000_000m;
             }

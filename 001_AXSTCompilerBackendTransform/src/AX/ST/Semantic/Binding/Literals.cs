@@ -36,19 +36,19 @@ namespace AX.ST.Semantic.Binding
                 {
                     case SyntaxKind.TrueKeyword:
                     case SyntaxKind.FalseKeyword:
-                        return new ConstantExpression(ElementaryTypes.Bool, token.SyntaxKind == SyntaxKind.TrueKeyword, location);
+                        return new ConstantExpression(PredefinedTypeDeclarations.Bool, token.SyntaxKind == SyntaxKind.TrueKeyword, location);
                     case SyntaxKind.UntypedIntToken:
                         var value = Integer(text);
                         return new ConstantExpression(DefaultIntegerType(value), value, location, isUntyped: true);
                     case SyntaxKind.UntypedRealToken:
-                        return new ConstantExpression(ElementaryTypes.LReal, Real(text), location, isUntyped: true);
+                        return new ConstantExpression(PredefinedTypeDeclarations.LReal, Real(text), location, isUntyped: true);
                     case SyntaxKind.UntypedStringSToken:
                     case SyntaxKind.UntypedStringDToken:
                     case SyntaxKind.TypedStringSToken:
                     case SyntaxKind.TypedStringDToken:
                         var wide = body.StartsWith("\"", StringComparison.Ordinal);
                         var s = String(body);
-                        return new ConstantExpression(StringTypeDeclaration.Get(wide ? ElementaryTypes.WChar : ElementaryTypes.Char, Math.Max(1, s.Length)), s, location,
+                        return new ConstantExpression(StringTypeDeclaration.Get(wide ? PredefinedTypeDeclarations.WChar : PredefinedTypeDeclarations.Char, Math.Max(1, s.Length)), s, location,
                             isUntyped: hash < 0);
                 }
 
@@ -142,8 +142,8 @@ namespace AX.ST.Semantic.Binding
         }
 
         private static ITypeDeclaration DefaultIntegerType(decimal value) =>
-            value >= int.MinValue && value <= int.MaxValue ? ElementaryTypes.DInt :
-            value >= long.MinValue && value <= long.MaxValue ? ElementaryTypes.LInt : ElementaryTypes.ULInt;
+            value >= int.MinValue && value <= int.MaxValue ? PredefinedTypeDeclarations.DInt :
+            value >= long.MinValue && value <= long.MaxValue ? PredefinedTypeDeclarations.LInt : PredefinedTypeDeclarations.ULInt;
 
         private static decimal Integer(string text)
         {

@@ -19,7 +19,7 @@ namespace AX.ST.Semantic.Binding
         private ISemanticInitializer initializer;
 
         private StringTypeDeclaration([NotNull] IScalarTypeDeclaration charType, long capacity)
-            : base((charType == ElementaryTypes.Char ? "STRING" : "WSTRING") + "[" + capacity + "]", ElementaryTypes.Namespace, InternalLocation.Instance)
+            : base((charType == PredefinedTypeDeclarations.Char ? "STRING" : "WSTRING") + "[" + capacity + "]", ElementaryTypes.Namespace, InternalLocation.Instance)
         {
             CharType = charType;
             Capacity = capacity;
