@@ -279,7 +279,7 @@ namespace AX.ST.Semantic.Binding
                 var variable = new VariableDeclaration(name.Text, owner, name.Location, section, modifier)
                 {
                     Pragmas = Pragmas(syntax.Pragmas),
-                    IsInstanceMember = owner is FunctionBlockDeclaration && section is Section.Input or Section.Output or Section.Local,
+                    IsInstanceMember = owner is FunctionBlockDeclaration && section is Section.Input or Section.Output or Section.Local && modifier != StorageModifier.Constant,
                 };
                 variable.SetType(type ?? NullTypeDeclaration.Instance);
                 if (constant != null)
