@@ -165,9 +165,9 @@ namespace AX.ST.Semantic.Binding
             };
             var parameters = new ParameterList();
             var position = 0;
-            foreach (var (name, named, expression, node) in arguments)
+            foreach (var (name, arrow, expression, node) in arguments)
             {
-                var isOutput = named;
+                var isOutput = arrow;
                 var formal = name == null ? callable.Formals.ElementAtOrDefault(position++) : callable.Find(name.Text);
                 if (formal == null)
                 {
