@@ -25,7 +25,7 @@ namespace AX.ST.Semantic.Binding
                 case null:
                     return new ErrorExpression(Location.None);
                 case ILiteralSyntax { LiteralToken.SyntaxKind: SyntaxKind.NullKeyword }:
-                    return Error(syntax.Location, DiagnosticCodes.NotSupported, "NULL is not bound yet.");
+                    return new NullValue(syntax.Location);
                 case ILiteralSyntax literal:
                     return (ISemanticExpression)Literals.Read(literal, out var error) ?? Error(literal.Location, DiagnosticCodes.InvalidOperation, error);
                 case IParenthesesExpressionSyntax parentheses:
@@ -71,6 +71,18 @@ namespace AX.ST.Semantic.Binding
                     return BindNot(not);
                 case IConvertExpressionSyntax convert:
                     return BindConvert(convert);
+                case IArrayAccessExpressionSyntax arrayAccess:
+                    return BindArrayAccess(arrayAccess);
+                case IPartialAccessExpressionSyntax partialAccess:
+                    return BindPartialAccess(partialAccess);
+                case IReferenceExpressionSyntax reference:
+                    return BindReference(reference);
+                case IDereferenceExpressionSyntax dereference:
+                    return BindDereference(dereference);
+                case IQualifiedEnumAccessSyntax qualified:
+                    return BindQualifiedValue(qualified);
+                case IBoundExpressionSyntax bound:
+                    return BindBound(bound);
                 default:
                     return Error(syntax.Location, DiagnosticCodes.NotSupported, $"'{syntax.KindText}' is not bound yet.");
             }
@@ -85,6 +97,10 @@ namespace AX.ST.Semantic.Binding
                     return Error(location, DiagnosticCodes.UndeclaredIdentifier, $"The name '{name}' is not declared.");
                 case VariableDeclaration { ConstantValue: { } constant } variable:
                     return constant.WithType(variable.Type, location);
+                case EnumValueDeclaration value:
+                    return value.Value.WithType(value.Type, location);
+                case NamedValueDeclaration value:
+                    return value.Constant.WithType(value.Type, location);
                 case VariableDeclaration { IsInstanceMember: true } member when pou is FunctionBlockDeclaration fb && member.ContainingScope == fb:
                     return new MemberAccessExpression(new IdentifierAccess(fb.CallableType.This.Symbol, fb, location), new IdentifierAccess(member, member.Type, location), location);
                 case VariableDeclaration variable:
@@ -118,6 +134,11 @@ namespace AX.ST.Semantic.Binding
             if (lhs.Type is FunctionBlockDeclaration fb && fb.Lookup(memberName) is { IsInstanceMember: true } member && (fb == pou || member.Section != Section.Local))
             {
                 return new MemberAccessExpression(lhs, new IdentifierAccess(member, member.Type, syntax.MemberAccess.Location), syntax.Location);
+            }
+
+            if (lhs.Type is StructTypeDeclaration structure && structure.Lookup(memberName) is { } field)
+            {
+                return new MemberAccessExpression(lhs, new IdentifierAccess(field, field.Type, syntax.MemberAccess.Location), syntax.Location);
             }
 
             return Error(syntax.MemberAccess.Location, DiagnosticCodes.UndeclaredIdentifier, $"'{syntax.Lhs.GetText()}' has no member '{memberName}' that can be accessed.");
@@ -200,7 +221,8 @@ namespace AX.ST.Semantic.Binding
                 if (isOutput || formal.Section == Section.InOut)
                 {
                     argument = BindStorage(expression);
-                    if (!(argument is ErrorExpression) && !(isOutput ? formal.Type.IsAssignableTo(argument.Type) : formal.Type.Equals(argument.Type)))
+                    if (!(argument is ErrorExpression) && !(isOutput ? formal.Type.IsAssignableTo(argument.Type)
+                            : formal.Type.Equals(argument.Type) || formal.Type is IArrayTypeDeclaration { IsArrayStar: true } && Conversions.IsImplicit(argument.Type, formal.Type)))
                     {
                         Report(argument.Location, DiagnosticCodes.TypeMismatch, $"'{formal.Name}' of type '{formal.Type.Name}' cannot be bound to '{argument.Type.Name}'.");
                     }
@@ -362,6 +384,11 @@ namespace AX.ST.Semantic.Binding
         private ISemanticExpression Convert(ISemanticExpression expression, ITypeDeclaration type)
         {
             if (expression is ErrorExpression || type == null || type is NullTypeDeclaration)
+            {
+                return expression;
+            }
+
+            if (expression is NullValue && type is IReferenceTypeDeclaration or IInterfaceDeclaration)
             {
                 return expression;
             }

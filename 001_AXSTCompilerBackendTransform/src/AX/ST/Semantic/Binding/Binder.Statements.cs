@@ -112,7 +112,7 @@ namespace AX.ST.Semantic.Binding
         private ISemanticInstruction BindCase(ICaseStatementSyntax syntax)
         {
             var selector = BindExpression(syntax.CaseSelector);
-            if (!(selector is ErrorExpression) && !selector.Type.IsOfGenericType(GenericDataType.Integer) && !Conversions.IsBits(selector.Type))
+            if (!(selector is ErrorExpression) && !selector.Type.IsOfGenericType(GenericDataType.Integer) && !Conversions.IsBits(selector.Type) && selector.Type is not EnumTypeDeclaration)
             {
                 Report(selector.Location, DiagnosticCodes.TypeMismatch, $"A CASE selector must be an integer or a bit string, not '{selector.Type.Name}'.");
             }
@@ -173,9 +173,10 @@ namespace AX.ST.Semantic.Binding
         private ISemanticExpression BindStorage(IExpressionSyntax syntax)
         {
             var target = BindExpression(syntax);
-            var variable = (target as IdentifierAccess)?.AccessedSymbol as VariableDeclaration
-                           ?? ((target as MemberAccessExpression)?.Member as IdentifierAccess)?.AccessedSymbol as VariableDeclaration;
-            if (variable == null || variable.IsConstant)
+            var root = StorageRoot(target);
+            var variable = (root as IdentifierAccess)?.AccessedSymbol as VariableDeclaration
+                           ?? ((root as MemberAccessExpression)?.Member as IdentifierAccess)?.AccessedSymbol as VariableDeclaration;
+            if ((variable == null || variable.IsConstant) && root is not UnaryExpression { Kind: SemanticUnaryExpressionKind.Dereference })
             {
                 if (!(target is ErrorExpression))
                 {
@@ -185,7 +186,7 @@ namespace AX.ST.Semantic.Binding
                 return new ErrorExpression(target.Location);
             }
 
-            if (variable.ContainingScope == pou)
+            if (variable?.ContainingScope == pou)
             {
                 assignedOutputs.Add(variable);
             }

@@ -51,15 +51,27 @@ namespace AX.ST.Semantic.Binding
                 }
             }
 
-            foreach (var item in binder.pous)
+            foreach (var item in binder.userTypes)
             {
-                binder.Enter(item, true);
-                binder.DeclareVariables(item);
+                binder.Enter(null, item.Namespace, item.Usings, true);
+                binder.DefineType(item.Type, item.Syntax);
             }
 
             foreach (var item in binder.pous)
             {
-                binder.Enter(item, false);
+                binder.Enter(item.Pou, item.Namespace, item.Usings, true);
+                binder.DeclareVariables(item);
+            }
+
+            foreach (var item in binder.userTypes)
+            {
+                binder.Enter(null, item.Namespace, item.Usings, false);
+                binder.InitializeType(item.Type, item.Syntax);
+            }
+
+            foreach (var item in binder.pous)
+            {
+                binder.Enter(item.Pou, item.Namespace, item.Usings, false);
                 binder.BindBody(item);
             }
 
@@ -91,6 +103,9 @@ namespace AX.ST.Semantic.Binding
                     case IProgramDeclarationSyntax p:
                         AddPou(new ProgramDeclaration(p.Name.Text, ns, p.Location), ns, usings.Concat(p.UsingDirectives), p.Pragmas, p.Declarations, p.CodeBody, null);
                         break;
+                    case ITypeDeclarationSectionSyntax typeSection:
+                        DeclareTypes(typeSection, ns, usings.ToList());
+                        break;
                     default:
                         Report(node.Location, DiagnosticCodes.NotSupported, $"'{node.KindText}' is not bound yet.");
                         break;
@@ -111,16 +126,16 @@ namespace AX.ST.Semantic.Binding
             pous.Add(new PouSyntax(declaration, ns, usings.ToList(), sections, body, returnType));
         }
 
-        private void Enter(PouSyntax item, bool report)
+        private void Enter([CanBeNull] PouDeclaration declaration, NamespaceDeclaration ns, IEnumerable<IUsingDirectiveSyntax> usings, bool report)
         {
-            pou = item.Pou;
-            currentNamespace = item.Namespace;
+            pou = declaration;
+            currentNamespace = ns;
             var used = new List<NamespaceDeclaration>();
-            foreach (var name in item.Usings.SelectMany(u => u.QualifiedIdentifierList?.ListElements ?? Enumerable.Empty<IListElementSyntax>()).Select(e => e?.Name).Where(n => n != null))
+            foreach (var name in usings.SelectMany(u => u.QualifiedIdentifierList?.ListElements ?? Enumerable.Empty<IListElementSyntax>()).Select(e => e?.Name).Where(n => n != null))
             {
-                if (LookupQualified(name.Identifiers.Select(i => i.Text).ToList(), item.Namespace) is NamespaceDeclaration ns)
+                if (LookupQualified(name.Identifiers.Select(i => i.Text).ToList(), ns) is NamespaceDeclaration usedNamespace)
                 {
-                    used.Add(ns);
+                    used.Add(usedNamespace);
                 }
                 else if (report)
                 {
@@ -148,7 +163,7 @@ namespace AX.ST.Semantic.Binding
                 }
             }
 
-            return usedNamespaces?.Select(u => u.Lookup(name)).FirstOrDefault(d => d != null);
+            return usedNamespaces?.Select(u => u.Lookup(name)).FirstOrDefault(d => d != null) ?? LookupValue(name);
         }
 
         /// <summary>Finds a dotted name from the given namespace outwards.</summary>
@@ -194,13 +209,17 @@ namespace AX.ST.Semantic.Binding
                 case INamedTypeSyntax named:
                     var parts = named.FullyQualifiedTypeName.Split('.');
                     var type = (parts.Length == 1 ? (ElementaryTypes.Find(named.TypeName) ?? (object)Lookup(named.TypeName)) : LookupQualified(parts, currentNamespace)) as ITypeDeclaration;
-                    if (type is IScalarTypeDeclaration or FunctionBlockDeclaration)
+                    if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or TypeDeclaration)
                     {
                         return type;
                     }
 
                     Report(syntax.Location, DiagnosticCodes.UnknownType, $"The type '{named.FullyQualifiedTypeName}' is not declared.");
                     return null;
+                case IAnonymousArrayTypeSyntax array:
+                    return ArrayOf(array.ArrayDeclaration);
+                case IAnonymousReferenceTypeSyntax reference:
+                    return reference.Type == null || BindType(reference.Type) is not { } target ? null : ReferenceTo(target);
                 default:
                     Report(syntax.Location, DiagnosticCodes.NotSupported, $"'{syntax.KindText}' is not bound yet.");
                     return null;
@@ -258,20 +277,12 @@ namespace AX.ST.Semantic.Binding
         {
             var type = syntax.Type == null ? null : BindType(syntax.Type);
             var names = syntax.VariableList?.AdditionalVariableNames.Select(n => n?.Name) ?? new[] { syntax.VariableNameAt?.Name };
-            ConstantExpression constant = null;
-            ISemanticExpression initial = null;
-            if (type != null && syntax.Initializer is IExpressionInitializerSyntax { Expression: { } init })
+            var initializer = type == null || syntax.Initializer == null ? null : BindInitializer(syntax.Initializer, type);
+            var constant = (initializer as InitializerExpression)?.Expression as ConstantExpression;
+            if (modifier == StorageModifier.Constant && type != null && !(type is IScalarTypeDeclaration or StringTypeDeclaration or NamedValueTypeDeclaration))
             {
-                initial = Convert(BindExpression(init), type);
-                constant = initial as ConstantExpression;
-                if (constant == null && !(initial is ErrorExpression))
-                {
-                    Report(init.Location, DiagnosticCodes.InvalidOperation, "The initial value must be a constant.");
-                }
-            }
-            else if (syntax.Initializer != null && type != null)
-            {
-                Report(syntax.Initializer.Location, DiagnosticCodes.NotSupported, $"'{syntax.Initializer.KindText}' is not bound yet.");
+                Report(syntax.Type.Location, DiagnosticCodes.NotSupported, $"A CONSTANT of type '{type.Name}' is not bound yet.");
+                type = null;
             }
 
             foreach (var name in names.Where(n => n != null && !n.IsMissing))
@@ -282,10 +293,7 @@ namespace AX.ST.Semantic.Binding
                     IsInstanceMember = owner is FunctionBlockDeclaration && section is Section.Input or Section.Output or Section.Local && modifier != StorageModifier.Constant,
                 };
                 variable.SetType(type ?? NullTypeDeclaration.Instance);
-                if (constant != null)
-                {
-                    variable.Initializer = new InitializerExpression(constant);
-                }
+                variable.Initializer = initializer;
 
                 if (variable.IsConstant && type != null)
                 {
@@ -315,9 +323,10 @@ namespace AX.ST.Semantic.Binding
                     VariableDeclaration v => v.Type,
                     ISemanticExpression e => e.Type,
                     FunctionBlockDeclaration fb => fb,
+                    TypeDeclaration t => t,
                     _ => null,
                 };
-                if (type is IScalarTypeDeclaration or StringTypeDeclaration or FunctionBlockDeclaration)
+                if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or TypeDeclaration and not CallableTypeDeclaration and not InstanceTypeDeclaration)
                 {
                     types.Add(type);
                 }

@@ -79,15 +79,16 @@ namespace AX.ST.Semantic.Binding
         /// <inheritdoc />
         public override byte[] GetBytes()
         {
+            var type = Type is NamedValueTypeDeclaration named ? named.ValueType : Type;
             switch (Value)
             {
                 case bool b:
                     return new[] { (byte)(b ? 1 : 0) };
                 case string s:
-                    return ((StringTypeDeclaration)Type).CharType.Equals(PredefinedTypeDeclarations.Char)
+                    return ((StringTypeDeclaration)type).CharType.Equals(PredefinedTypeDeclarations.Char)
                         ? Encoding.Latin1.GetBytes(s)
                         : Encoding.Unicode.GetBytes(s);
-                case double x when Type.Equals(PredefinedTypeDeclarations.Real):
+                case double x when type.Equals(PredefinedTypeDeclarations.Real):
                     return BitConverter.GetBytes((float)x);
                 case double x:
                     return BitConverter.GetBytes(x);
@@ -103,7 +104,7 @@ namespace AX.ST.Semantic.Binding
                         BinaryPrimitives.WriteUInt64LittleEndian(bytes, (ulong)d);
                     }
 
-                    Array.Resize(ref bytes, Math.Max(1, ((IScalarTypeDeclaration)Type).BitWidth / 8));
+                    Array.Resize(ref bytes, Math.Max(1, ((IScalarTypeDeclaration)type).BitWidth / 8));
                     return bytes;
             }
         }
@@ -132,6 +133,7 @@ namespace AX.ST.Semantic.Binding
         // Converts a value to the representation of the type; integers wrap around as in the type's bits.
         private static object Convert(object value, ITypeDeclaration type)
         {
+            type = type is NamedValueTypeDeclaration named ? named.ValueType : type;
             if (type is StringTypeDeclaration)
             {
                 return value is decimal code ? ((char)(int)code).ToString() : value as string ?? string.Empty;

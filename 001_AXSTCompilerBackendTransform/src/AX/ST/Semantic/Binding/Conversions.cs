@@ -14,16 +14,23 @@ namespace AX.ST.Semantic.Binding
         {
             return from.Equals(to) ||
                    from is StringTypeDeclaration s && to is StringTypeDeclaration t && s.CharType.Equals(t.CharType) ||
-                   from is IScalarTypeDeclaration && from.IsAssignableTo(to);
+                   from is IScalarTypeDeclaration or ReferenceTypeDeclaration or NamedValueTypeDeclaration && from.IsAssignableTo(to) ||
+                   from is IArrayTypeDeclaration a && to is IArrayTypeDeclaration { IsArrayStar: true } star && a.ElementTypeAccess.Type.Equals(star.ElementTypeAccess.Type) &&
+                   a.Dimensions.Count == star.Dimensions.Count;
         }
 
         /// <summary>Gets the narrowest type both operands convert to, or null.</summary>
         [CanBeNull]
         public static ITypeDeclaration Common([NotNull] ITypeDeclaration left, [NotNull] ITypeDeclaration right)
         {
-            if (IsImplicit(right, left))
+            if (IsImplicit(right, left) || right is NullTypeDeclaration && left is IReferenceTypeDeclaration)
             {
                 return left;
+            }
+
+            if (left is NullTypeDeclaration && right is IReferenceTypeDeclaration)
+            {
+                return right;
             }
 
             return IsImplicit(left, right) ? right : ElementaryTypes.All.FirstOrDefault(t => IsImplicit(left, t) && IsImplicit(right, t));

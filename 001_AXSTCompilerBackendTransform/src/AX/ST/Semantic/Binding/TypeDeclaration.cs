@@ -30,13 +30,13 @@ namespace AX.ST.Semantic.Binding
         public virtual GenericDataType GenericType => default;
 
         /// <inheritdoc />
-        public IEnumerable<ITypeAccess> ExtendedTypeAccesses => new ITypeAccess[0];
+        public virtual IEnumerable<ITypeAccess> ExtendedTypeAccesses => new ITypeAccess[0];
 
         /// <inheritdoc />
         public virtual bool IsOfGenericType(GenericDataType genericType) => false;
 
         /// <inheritdoc />
-        public bool IsAssignableTo(ITypeDeclaration other) => Conversions.IsImplicit(this, other);
+        public virtual bool IsAssignableTo(ITypeDeclaration other) => Conversions.IsImplicit(this, other);
 
         /// <inheritdoc />
         public bool IsEqualType(ITypeDeclaration other) => Equals(other);
