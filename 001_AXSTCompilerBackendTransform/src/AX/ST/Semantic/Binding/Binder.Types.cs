@@ -80,10 +80,10 @@ namespace AX.ST.Semantic.Binding
                         {
                             var field = new VariableDeclaration(name.Text, structure, name.Location, Section.Unspecified, StorageModifier.None) { Pragmas = Pragmas(member.Pragmas) };
                             field.SetType(memberType ?? NullTypeDeclaration.Instance);
-                            if (memberType == structure || !structure.Add(field))
+                            if (memberType == structure || memberType is IArrayTypeDeclaration { IsArrayStar: true } || !structure.Add(field))
                             {
-                                Report(name.Location, DiagnosticCodes.InvalidOperation, memberType == structure
-                                    ? $"'{structure.Name}' cannot contain itself."
+                                Report(name.Location, DiagnosticCodes.InvalidOperation, memberType == structure ? $"'{structure.Name}' cannot contain itself."
+                                    : memberType is IArrayTypeDeclaration ? "ARRAY[*] can only be the type of a VAR_IN_OUT parameter."
                                     : $"'{name.Text}' is declared more than once in '{structure.Name}'.");
                             }
                         }
@@ -125,6 +125,21 @@ namespace AX.ST.Semantic.Binding
                     reference.Target = (r.Type == null ? null : BindType(r.Type)) ?? NullTypeDeclaration.Instance;
                     break;
             }
+
+            // The initial values of enumerations and named values are their own values, which other initial values use.
+            switch (type, syntax)
+            {
+                case (EnumTypeDeclaration enumeration, IEnumTypeDeclarationSyntax { ExpressionInitializer: { } e }):
+                    if (BindInitializer(e, enumeration) is { } initial)
+                    {
+                        enumeration.SetInitializer(initial);
+                    }
+
+                    break;
+                case (NamedValueTypeDeclaration named, INamedValueTypeDeclarationSyntax { ExpressionInitializer: { } e }):
+                    named.ExplicitInitializer = BindInitializer(e, named);
+                    break;
+            }
         }
 
         /// <summary>Binds the initial values written with the declared types and their members.</summary>
@@ -141,16 +156,6 @@ namespace AX.ST.Semantic.Binding
                         }
                     }
 
-                    break;
-                case (EnumTypeDeclaration enumeration, IEnumTypeDeclarationSyntax { ExpressionInitializer: { } e }):
-                    if (BindInitializer(e, enumeration) is { } initial)
-                    {
-                        enumeration.SetInitializer(initial);
-                    }
-
-                    break;
-                case (NamedValueTypeDeclaration named, INamedValueTypeDeclarationSyntax { ExpressionInitializer: { } e }):
-                    named.ExplicitInitializer = BindInitializer(e, named);
                     break;
                 case (ArrayTypeDeclaration array, IArrayTypeDeclarationSyntax { ArrayInitializer: { } a }) when array.ElementType is not NullTypeDeclaration:
                     array.ExplicitInitializer = BindInitializer(a, array);

@@ -57,7 +57,8 @@ namespace AX.ST.Semantic.Binding
                 binder.DefineType(item.Type, item.Syntax);
             }
 
-            foreach (var item in binder.pous)
+            // Function blocks first: their members may be initialized in the types and variables that follow.
+            foreach (var item in binder.pous.Where(p => p.Pou is FunctionBlockDeclaration))
             {
                 binder.Enter(item.Pou, item.Namespace, item.Usings, true);
                 binder.DeclareVariables(item);
@@ -67,6 +68,12 @@ namespace AX.ST.Semantic.Binding
             {
                 binder.Enter(null, item.Namespace, item.Usings, false);
                 binder.InitializeType(item.Type, item.Syntax);
+            }
+
+            foreach (var item in binder.pous.Where(p => p.Pou is not FunctionBlockDeclaration))
+            {
+                binder.Enter(item.Pou, item.Namespace, item.Usings, true);
+                binder.DeclareVariables(item);
             }
 
             foreach (var item in binder.pous)
@@ -277,6 +284,12 @@ namespace AX.ST.Semantic.Binding
         {
             var type = syntax.Type == null ? null : BindType(syntax.Type);
             var names = syntax.VariableList?.AdditionalVariableNames.Select(n => n?.Name) ?? new[] { syntax.VariableNameAt?.Name };
+            if (type is IArrayTypeDeclaration { IsArrayStar: true } && section != Section.InOut)
+            {
+                Report(syntax.Type.Location, DiagnosticCodes.InvalidOperation, "ARRAY[*] can only be the type of a VAR_IN_OUT parameter.");
+                type = null;
+            }
+
             var initializer = type == null || syntax.Initializer == null ? null : BindInitializer(syntax.Initializer, type);
             var constant = (initializer as InitializerExpression)?.Expression as ConstantExpression;
             if (modifier == StorageModifier.Constant && type != null && !(type is IScalarTypeDeclaration or StringTypeDeclaration or NamedValueTypeDeclaration))

@@ -49,6 +49,7 @@ namespace AX.ST.Semantic.Binding
         /// <summary>Tells whether a value keeps its meaning in the given type.</summary>
         public static bool Fits([NotNull] object value, [NotNull] ITypeDeclaration type)
         {
+            type = type is NamedValueTypeDeclaration named ? named.ValueType : type;
             if (value is not decimal d || type is not IScalarTypeDeclaration scalar || !Conversions.IsNumber(type) && !Conversions.IsBits(type))
             {
                 return true;
