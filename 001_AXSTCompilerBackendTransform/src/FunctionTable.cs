@@ -140,7 +140,6 @@ namespace AX.ST.Compiler.Backend.Transform
                 returnParam.AddAttributes(pouItem.Pragmas);
             }
 
-            var isMethod = pouItem.Kind == DeclarationKind.Method;
             var thisVariable = functionType.This;
             if (thisVariable != null)
             {
@@ -163,17 +162,9 @@ namespace AX.ST.Compiler.Backend.Transform
                 switch (param.Section)
                 {
                     case Section.Input:
-                        if (isMethod)
-                        {
-                            continue;
-                        }
                         parameter = new Parameter(builderParamType, paramName, ParameterDirection.In, ParameterPassing.Value, isThisParameter: false, initializer);
                         break;
                     case Section.Output:
-                        if (isMethod)
-                        {
-                            continue;
-                        }
                         parameter = new Parameter(builderParamType, paramName, ParameterDirection.Out, ParameterPassing.Value, isThisParameter: false, initializer);
                         break;
                     case Section.InOut:
@@ -210,19 +201,9 @@ namespace AX.ST.Compiler.Backend.Transform
                 switch (variableDeclaration.Section)
                 {
                     case Section.Input:
-                        if (isMethod)
-                        {
-                            continue;
-                        }
-
                         val = DeclareLocalVariable(function, variableDeclaration);
                         break;
                     case Section.Output:
-                        if (isMethod)
-                        {
-                            continue;
-                        }
-
                         val = DeclareLocalVariable(function, variableDeclaration);
                         break;
                     case Section.Static:

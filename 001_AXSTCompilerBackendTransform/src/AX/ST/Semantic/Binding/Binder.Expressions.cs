@@ -33,9 +33,11 @@ namespace AX.ST.Semantic.Binding
                 case IIdentifierAccessSyntax identifier:
                     return BindName(Lookup(identifier.Identifier?.Text ?? string.Empty), identifier.Identifier?.Text, identifier.Location);
                 case IThisAccessSyntax:
-                    return pou is FunctionBlockDeclaration fb
-                        ? new IdentifierAccess(fb.CallableType.This.Symbol, fb, syntax.Location)
-                        : Error(syntax.Location, DiagnosticCodes.InvalidOperation, "THIS stands outside a function block.");
+                    return pou?.CallableType.This is { } self
+                        ? new IdentifierAccess(self.Symbol, self.Type, syntax.Location)
+                        : Error(syntax.Location, DiagnosticCodes.InvalidOperation, "THIS stands outside a function block or a method.");
+                case ISuperExpressionSyntax super:
+                    return BindSuperCall(super);
                 case IMemberAccessExpressionSyntax member:
                     return BindMemberAccess(member);
                 case ICallExpressionSyntax call:
@@ -87,6 +89,8 @@ namespace AX.ST.Semantic.Binding
                     return constant.WithType(variable.Type, location);
                 case VariableDeclaration { IsInstanceMember: true } member when pou is FunctionBlockDeclaration fb && member.ContainingScope == fb:
                     return new MemberAccessExpression(new IdentifierAccess(fb.CallableType.This.Symbol, fb, location), new IdentifierAccess(member, member.Type, location), location);
+                case VariableDeclaration { IsInstanceMember: true } or MethodDeclaration when pou is MethodDeclaration method:
+                    return BindClassMember(new IdentifierAccess(method.CallableType.This.Symbol, method.Class, location), name, location, location);
                 case VariableDeclaration variable:
                     return new IdentifierAccess(variable, variable.Type, location);
                 case PouDeclaration callee:
@@ -120,6 +124,11 @@ namespace AX.ST.Semantic.Binding
                 return new MemberAccessExpression(lhs, new IdentifierAccess(member, member.Type, syntax.MemberAccess.Location), syntax.Location);
             }
 
+            if (BindClassMember(lhs, memberName, syntax.MemberAccess.Location, syntax.Location) is { } classMember)
+            {
+                return classMember;
+            }
+
             return Error(syntax.MemberAccess.Location, DiagnosticCodes.UndeclaredIdentifier, $"'{syntax.Lhs.GetText()}' has no member '{memberName}' that can be accessed.");
         }
 
@@ -151,11 +160,19 @@ namespace AX.ST.Semantic.Binding
                     callable = fb.CallableType;
                     callee = new MemberAccessExpression(access.Lhs, new IdentifierAccess(member.AccessedSymbol, callable, member.Location), access.Location);
                     break;
+                case MemberAccessExpression { Member: IdentifierAccess { AccessedSymbol: MethodDeclaration or MethodPrototypeDeclaration } method }:
+                    callable = ((PouDeclaration)method.AccessedSymbol).CallableType;
+                    break;
                 default:
                     return Error(syntax.Callee.Location, DiagnosticCodes.NotCallable, $"'{syntax.Callee.GetText()}' is not a function or a function block instance.");
             }
 
-            var arguments = syntax.ParameterList switch
+            return BindArguments(callee, callable, syntax.ParameterList, syntax, false);
+        }
+
+        private ISemanticExpression BindArguments(ISemanticExpression callee, CallableTypeDeclaration callable, IParameterListSyntax parameterList, ISyntaxNode syntax, bool isSuperCall)
+        {
+            var arguments = parameterList switch
             {
                 INamedParamListSyntax named => named.ParameterAssignments.Where(a => a != null)
                     .Select(a => (a.Lhs?.IdentifierToken, a.EqualsGreaterThanToken != null, a.ArgumentExpression, (ISyntaxNode)a)),
@@ -218,7 +235,7 @@ namespace AX.ST.Semantic.Binding
                 Report(syntax.Location, DiagnosticCodes.InvalidOperation, $"The in-out parameter '{missing.Name}' of '{callable.Name}' must be given.");
             }
 
-            return new CallExpression(callee, parameters, callable.ReturnVariable?.Type ?? NullTypeDeclaration.Instance, syntax.Location);
+            return new CallExpression(callee, parameters, callable.ReturnVariable?.Type ?? NullTypeDeclaration.Instance, syntax.Location) { IsSuperCall = isSuperCall };
         }
 
         private ISemanticExpression BindBinary(Kind kind, IExpressionSyntax leftSyntax, IExpressionSyntax rightSyntax, ISyntaxNode syntax)

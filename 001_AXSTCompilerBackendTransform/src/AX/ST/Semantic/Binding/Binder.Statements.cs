@@ -25,7 +25,7 @@ namespace AX.ST.Semantic.Binding
             loopDepth = 0;
             var statements = item.Body?.Statements;
             item.Pou.Instructions = statements == null ? new InstructionList(item.Pou.Location) : BindStatements(statements);
-            if ((options & SemanticOptions.WarnNotAssignedOutputs) == 0)
+            if ((options & SemanticOptions.WarnNotAssignedOutputs) == 0 || item.Body == null)
             {
                 return;
             }
@@ -60,6 +60,8 @@ namespace AX.ST.Semantic.Binding
                     return null;
                 case IAssignStatementSyntax assign:
                     return BindAssignment(assign);
+                case IAssignmentAttemptStatementSyntax attempt:
+                    return BindAssignmentAttempt(attempt);
                 case IExpressionStatementSyntax expressionStatement:
                     var expression = BindExpression(expressionStatement.Expression);
                     if (expression is not CallExpression and not ErrorExpression)

@@ -51,11 +51,15 @@ namespace AX.ST.Semantic.Binding
                 }
             }
 
+            binder.DeclareTypeMembers();
+            binder.DeclareConfigurations();
             foreach (var item in binder.pous)
             {
                 binder.Enter(item, true);
                 binder.DeclareVariables(item);
             }
+
+            binder.CheckClasses();
 
             foreach (var item in binder.pous)
             {
@@ -80,7 +84,9 @@ namespace AX.ST.Semantic.Binding
                         Declare(nsSyntax.NamespaceElements, inner, usings.Concat(nsSyntax.UsingDirectives).ToList());
                         break;
                     case IFunctionDeclarationSyntax { Name: null or { IsMissing: true } } or IFunctionBlockDeclarationSyntax { Name: null or { IsMissing: true } }
-                        or IProgramDeclarationSyntax { Name: null or { IsMissing: true } }:
+                        or IProgramDeclarationSyntax { Name: null or { IsMissing: true } } or IClassDeclarationSyntax { Name: null or { IsMissing: true } }
+                        or IInterfaceDeclarationSyntax { Name: null or { IsMissing: true } } or ITaskDeclarationSyntax { Name: null or { IsMissing: true } }
+                        or IConfigDeclarationSyntax { Name: null or { IsMissing: true } }:
                         break;
                     case IFunctionDeclarationSyntax f:
                         AddPou(new FunctionDeclaration(f.Name.Text, ns, f.Location), ns, usings.Concat(f.UsingDirectives), f.Pragmas, f.Declarations, f.CodeBody, f.ReturnType);
@@ -90,6 +96,18 @@ namespace AX.ST.Semantic.Binding
                         break;
                     case IProgramDeclarationSyntax p:
                         AddPou(new ProgramDeclaration(p.Name.Text, ns, p.Location), ns, usings.Concat(p.UsingDirectives), p.Pragmas, p.Declarations, p.CodeBody, null);
+                        break;
+                    case IClassDeclarationSyntax c:
+                        DeclareClass(c, ns, usings.Concat(c.UsingDirectives).ToList());
+                        break;
+                    case IInterfaceDeclarationSyntax i:
+                        DeclareInterface(i, ns, usings.Concat(i.UsingDirectives).ToList());
+                        break;
+                    case ITaskDeclarationSyntax t:
+                        DeclareTask(t, ns, usings.Concat(t.UsingDirectives).ToList());
+                        break;
+                    case IConfigDeclarationSyntax config:
+                        DeclareConfiguration(config, ns, usings);
                         break;
                     default:
                         Report(node.Location, DiagnosticCodes.NotSupported, $"'{node.KindText}' is not bound yet.");
@@ -111,16 +129,18 @@ namespace AX.ST.Semantic.Binding
             pous.Add(new PouSyntax(declaration, ns, usings.ToList(), sections, body, returnType));
         }
 
-        private void Enter(PouSyntax item, bool report)
+        private void Enter(PouSyntax item, bool report) => Enter(item.Pou, item.Namespace, item.Usings, report);
+
+        private void Enter(PouDeclaration declaration, NamespaceDeclaration ns, IEnumerable<IUsingDirectiveSyntax> usings, bool report)
         {
-            pou = item.Pou;
-            currentNamespace = item.Namespace;
+            pou = declaration;
+            currentNamespace = ns;
             var used = new List<NamespaceDeclaration>();
-            foreach (var name in item.Usings.SelectMany(u => u.QualifiedIdentifierList?.ListElements ?? Enumerable.Empty<IListElementSyntax>()).Select(e => e?.Name).Where(n => n != null))
+            foreach (var name in usings.SelectMany(u => u.QualifiedIdentifierList?.ListElements ?? Enumerable.Empty<IListElementSyntax>()).Select(e => e?.Name).Where(n => n != null))
             {
-                if (LookupQualified(name.Identifiers.Select(i => i.Text).ToList(), item.Namespace) is NamespaceDeclaration ns)
+                if (LookupQualified(name.Identifiers.Select(i => i.Text).ToList(), ns) is NamespaceDeclaration found)
                 {
-                    used.Add(ns);
+                    used.Add(found);
                 }
                 else if (report)
                 {
@@ -138,6 +158,11 @@ namespace AX.ST.Semantic.Binding
             if (pou?.Lookup(name) is { } variable)
             {
                 return variable;
+            }
+
+            if ((pou as MethodDeclaration)?.Class.Lookup(name) is { } member)
+            {
+                return member;
             }
 
             for (var ns = currentNamespace; ns != null; ns = ns.Parent as NamespaceDeclaration)
@@ -194,7 +219,7 @@ namespace AX.ST.Semantic.Binding
                 case INamedTypeSyntax named:
                     var parts = named.FullyQualifiedTypeName.Split('.');
                     var type = (parts.Length == 1 ? (ElementaryTypes.Find(named.TypeName) ?? (object)Lookup(named.TypeName)) : LookupQualified(parts, currentNamespace)) as ITypeDeclaration;
-                    if (type is IScalarTypeDeclaration or FunctionBlockDeclaration)
+                    if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or ClassDeclaration or InterfaceDeclaration)
                     {
                         return type;
                     }
@@ -210,11 +235,18 @@ namespace AX.ST.Semantic.Binding
         private void DeclareVariables(PouSyntax item)
         {
             var callable = item.Pou.CallableType;
-            if (item.Pou is FunctionBlockDeclaration fb)
+            var selfType = item.Pou switch
             {
-                var self = new VariableDeclaration("this", fb, fb.Location, Section.This, StorageModifier.None);
-                self.SetType(fb);
-                fb.Add(self);
+                FunctionBlockDeclaration fb => fb,
+                MethodDeclaration method => method.Class,
+                MethodPrototypeDeclaration prototype => (ITypeDeclaration)prototype.ContainingScope,
+                _ => null,
+            };
+            if (selfType != null)
+            {
+                var self = new VariableDeclaration("this", item.Pou, item.Pou.Location, Section.This, StorageModifier.None);
+                self.SetType(selfType);
+                item.Pou.Add(self);
                 callable.This = self;
             }
 
@@ -226,7 +258,12 @@ namespace AX.ST.Semantic.Binding
                 callable.ReturnVariable = result;
             }
 
-            foreach (var section in item.Sections.Where(s => s != null))
+            DeclareSections(item.Pou, item.Sections);
+        }
+
+        private void DeclareSections(IVariableOwner owner, IEnumerable<IVarDeclarationSectionSyntax> sections)
+        {
+            foreach (var section in sections.Where(s => s != null))
             {
                 var kind = section.SectionKeyword?.SyntaxKind;
                 var modifier = section.SectionModifier?.ConstantKeyword != null ? StorageModifier.Constant
@@ -237,27 +274,39 @@ namespace AX.ST.Semantic.Binding
                     SyntaxKind.VarInputKeyword => Section.Input,
                     SyntaxKind.VarOutputKeyword => Section.Output,
                     SyntaxKind.VarInOutKeyword => Section.InOut,
-                    SyntaxKind.VarTempKeyword => Section.Temp,
+                    SyntaxKind.VarTempKeyword => owner is MethodDeclaration ? Section.Local : Section.Temp,
                     SyntaxKind.VarKeyword => Section.Local,
+                    SyntaxKind.VarExternalKeyword => Section.Extern,
+                    SyntaxKind.VarGlobalKeyword => Section.VarGlobal,
                     _ => Section.Unspecified,
                 };
-                if (sectionKind == Section.Unspecified)
+                var allowed = owner switch
                 {
-                    Report(section.Location, DiagnosticCodes.NotSupported, $"'{section.SectionKeyword?.Text}' is not bound yet.");
+                    ClassDeclaration => sectionKind == Section.Local,
+                    TaskDeclaration => sectionKind == Section.Input,
+                    ConfigurationDeclaration => sectionKind == Section.VarGlobal,
+                    MethodPrototypeDeclaration => sectionKind is Section.Input or Section.Output or Section.InOut,
+                    _ => sectionKind is not (Section.Unspecified or Section.VarGlobal),
+                };
+                if (!allowed)
+                {
+                    Report(section.Location, DiagnosticCodes.NotSupported, $"'{section.SectionKeyword?.Text}' is not bound in '{owner.Name}'.");
                     continue;
                 }
 
+                var access = AccessModifierOf(section.AccessModifier, owner is ClassDeclaration ? AccessModifier.Protected : AccessModifier.Public);
                 foreach (var declaration in section.VariableDeclarations?.Where(d => d != null) ?? Enumerable.Empty<IVariableDeclarationSyntax>())
                 {
-                    DeclareVariable(item.Pou, declaration, sectionKind, modifier);
+                    DeclareVariable(owner, declaration, sectionKind, modifier, access);
                 }
             }
         }
 
-        private void DeclareVariable(PouDeclaration owner, IVariableDeclarationSyntax syntax, Section section, StorageModifier modifier)
+        private void DeclareVariable(IVariableOwner owner, IVariableDeclarationSyntax syntax, Section section, StorageModifier modifier, AccessModifier access)
         {
             var type = syntax.Type == null ? null : BindType(syntax.Type);
             var names = syntax.VariableList?.AdditionalVariableNames.Select(n => n?.Name) ?? new[] { syntax.VariableNameAt?.Name };
+            var address = syntax.VariableNameAt == null ? null : DirectAddress(syntax.VariableNameAt, section);
             ConstantExpression constant = null;
             ISemanticExpression initial = null;
             if (type != null && syntax.Initializer is IExpressionInitializerSyntax { Expression: { } init })
@@ -279,7 +328,9 @@ namespace AX.ST.Semantic.Binding
                 var variable = new VariableDeclaration(name.Text, owner, name.Location, section, modifier)
                 {
                     Pragmas = Pragmas(syntax.Pragmas),
-                    IsInstanceMember = owner is FunctionBlockDeclaration && section is Section.Input or Section.Output or Section.Local && modifier != StorageModifier.Constant,
+                    IsInstanceMember = owner is FunctionBlockDeclaration or ClassDeclaration && section is Section.Input or Section.Output or Section.Local && modifier != StorageModifier.Constant,
+                    Address = address,
+                    AccessModifier = access,
                 };
                 variable.SetType(type ?? NullTypeDeclaration.Instance);
                 if (constant != null)
@@ -292,15 +343,20 @@ namespace AX.ST.Semantic.Binding
                     variable.ConstantValue = constant ?? ConstantExpression.Default(type);
                 }
 
+                if (section == Section.Extern)
+                {
+                    LinkExternal(variable);
+                }
+
                 if (!owner.Add(variable))
                 {
                     Report(name.Location, DiagnosticCodes.InvalidOperation, $"'{name.Text}' is declared more than once in '{owner.Name}'.");
                     continue;
                 }
 
-                if (section is Section.Input or Section.Output or Section.InOut)
+                if (section is Section.Input or Section.Output or Section.InOut && owner is PouDeclaration callable)
                 {
-                    owner.CallableType.Formals.Add(variable);
+                    callable.CallableType.Formals.Add(variable);
                 }
             }
         }
@@ -315,9 +371,10 @@ namespace AX.ST.Semantic.Binding
                     VariableDeclaration v => v.Type,
                     ISemanticExpression e => e.Type,
                     FunctionBlockDeclaration fb => fb,
+                    ClassDeclaration or InterfaceDeclaration => (ITypeDeclaration)node,
                     _ => null,
                 };
-                if (type is IScalarTypeDeclaration or StringTypeDeclaration or FunctionBlockDeclaration)
+                if (type is IScalarTypeDeclaration or StringTypeDeclaration or FunctionBlockDeclaration or ClassDeclaration or InterfaceDeclaration)
                 {
                     types.Add(type);
                 }

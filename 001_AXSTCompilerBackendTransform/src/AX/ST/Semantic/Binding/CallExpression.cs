@@ -24,7 +24,7 @@ namespace AX.ST.Semantic.Binding
         public ISemanticExpression Callee { get; }
 
         /// <inheritdoc />
-        public bool IsSuperCall => false;
+        public bool IsSuperCall { get; init; }
 
         /// <inheritdoc />
         public ISemanticParameterList ParameterList { get; }

@@ -14,7 +14,8 @@ namespace AX.ST.Semantic.Binding
         {
             return from.Equals(to) ||
                    from is StringTypeDeclaration s && to is StringTypeDeclaration t && s.CharType.Equals(t.CharType) ||
-                   from is IScalarTypeDeclaration && from.IsAssignableTo(to);
+                   from is IScalarTypeDeclaration && from.IsAssignableTo(to) ||
+                   to is InterfaceDeclaration i && (from is InterfaceDeclaration f && f.Extends(i) || from is ClassDeclaration c && c.Implements(i));
         }
 
         /// <summary>Gets the narrowest type both operands convert to, or null.</summary>

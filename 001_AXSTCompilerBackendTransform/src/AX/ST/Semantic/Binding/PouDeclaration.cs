@@ -13,14 +13,14 @@ namespace AX.ST.Semantic.Binding
     /// <summary>
     /// A program organisation unit: its variables, its callable type and its body. It is the scope of its variables.
     /// </summary>
-    internal abstract class PouDeclaration : Declaration, IPouDeclaration, IScope
+    internal abstract class PouDeclaration : Declaration, IPouDeclaration, IVariableOwner
     {
         private readonly Dictionary<string, VariableDeclaration> members = new(StringComparer.OrdinalIgnoreCase);
 
         private readonly List<VariableDeclaration> allMembers = new();
 
-        protected PouDeclaration([NotNull] string name, [NotNull] NamespaceDeclaration containingNamespace, [NotNull] Location location)
-            : base(name, containingNamespace, location)
+        protected PouDeclaration([NotNull] string name, [NotNull] IScope containingScope, [NotNull] Location location)
+            : base(name, containingScope, location)
         {
             CallableType = new CallableTypeDeclaration(this);
         }
@@ -45,7 +45,7 @@ namespace AX.ST.Semantic.Binding
         public bool IsExtern => false;
 
         /// <inheritdoc />
-        public AccessModifier AccessModifier => AccessModifier.Public;
+        public AccessModifier AccessModifier { get; set; } = AccessModifier.Public;
 
         /// <inheritdoc />
         public IScope Parent => ContainingScope;

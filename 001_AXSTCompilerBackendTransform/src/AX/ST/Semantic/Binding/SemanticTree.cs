@@ -22,6 +22,9 @@ namespace AX.ST.Semantic.Binding
             Functions = declarations.OfType<IFunctionDeclaration>().ToList();
             FunctionBlocks = declarations.OfType<IFunctionBlockDeclaration>().ToList();
             Programs = declarations.OfType<IProgramDeclaration>().ToList();
+            Configurations = declarations.OfType<IConfigurationDeclaration>().ToList();
+            Tasks = declarations.OfType<ITaskDeclaration>()
+                .Concat(Configurations.SelectMany(c => c.TaskConfigurations).Select(t => t.Type).OfType<ITaskDeclaration>()).Distinct().ToList();
         }
 
         /// <inheritdoc />
@@ -31,13 +34,13 @@ namespace AX.ST.Semantic.Binding
         public IScope GlobalScope => global;
 
         /// <inheritdoc />
-        public IEnumerable<IConfigurationDeclaration> Configurations => Enumerable.Empty<IConfigurationDeclaration>();
+        public IEnumerable<IConfigurationDeclaration> Configurations { get; }
 
         /// <inheritdoc />
         public IEnumerable<ITypeDeclaration> Types { get; }
 
         /// <inheritdoc />
-        public IEnumerable<ITaskDeclaration> Tasks => Enumerable.Empty<ITaskDeclaration>();
+        public IEnumerable<ITaskDeclaration> Tasks { get; }
 
         /// <inheritdoc />
         public IEnumerable<IProgramDeclaration> Programs { get; }

@@ -30,7 +30,7 @@ namespace AX.ST.Semantic.Binding
         public virtual GenericDataType GenericType => default;
 
         /// <inheritdoc />
-        public IEnumerable<ITypeAccess> ExtendedTypeAccesses => new ITypeAccess[0];
+        public virtual IEnumerable<ITypeAccess> ExtendedTypeAccesses => new ITypeAccess[0];
 
         /// <inheritdoc />
         public virtual bool IsOfGenericType(GenericDataType genericType) => false;

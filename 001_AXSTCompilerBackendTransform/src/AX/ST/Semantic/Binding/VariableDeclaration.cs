@@ -9,7 +9,7 @@ namespace AX.ST.Semantic.Binding
     /// <summary>
     /// A variable of a POU; the members of a function block instance are its fields as well.
     /// </summary>
-    internal sealed class VariableDeclaration : Declaration, IVariableDeclaration, IFieldDeclaration
+    internal class VariableDeclaration : Declaration, IVariableDeclaration, IFieldDeclaration
     {
         private ITypeDeclaration type = NullTypeDeclaration.Instance;
 
@@ -22,6 +22,9 @@ namespace AX.ST.Semantic.Binding
 
         /// <inheritdoc />
         public override DeclarationKind Kind => DeclarationKind.Variable;
+
+        /// <inheritdoc />
+        public override string FullyQualifiedName => Section == Section.VarGlobal ? Name : base.FullyQualifiedName;
 
         /// <inheritdoc />
         public override ITypeDeclaration Type => type;
@@ -46,10 +49,13 @@ namespace AX.ST.Semantic.Binding
         public bool IsInstanceMember { get; set; }
 
         /// <inheritdoc />
-        public IDirectAccess Address => null;
+        public IDirectAccess Address { get; set; }
 
         /// <inheritdoc />
-        public IVariableDeclaration LinkedDeclaration => null;
+        public IVariableDeclaration LinkedDeclaration { get; set; }
+
+        /// <summary>Gets or sets who may access a member of a class.</summary>
+        public AccessModifier AccessModifier { get; set; } = AccessModifier.Public;
 
         /// <inheritdoc />
         public ITypeAccess TypeAccess => new TypeAccess(type);
