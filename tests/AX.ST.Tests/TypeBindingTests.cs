@@ -63,6 +63,9 @@ END_PROGRAM";
             + "|Line.c := 2)|var r : REF_TO INT = default|index ARRAY[0..1,0..2] OF DINT grid[Int16 %5, Int32 Int32 1]|index ARRAY[1..5] OF Point pts[Int16 n]"
             + "|member Point %2.x|eq Color c, Color 0|store Color Color 2 -> c|addressof REF_TO INT n|deref REF_TO INT r|ne REF_TO INT r, %|shl Byte16 %"
             + "|, UInt8 UInt8 3|intrinsic StringSetAt(src := s|intrinsic UpperBound(arrayPointer := values|add Int32 %27, Int32 5")]
+        [InlineData("TYPE Point : STRUCT x : INT; END_STRUCT; END_TYPE CONFIGURATION C VAR_GLOBAL o : Point := (x := 1); p : REF_TO Point := REF(o); END_VAR END_CONFIGURATION",
+            "", "global o : Point = (Point.x := 1)|global p : REF_TO Point = ref o")]
+        [InlineData("PROGRAM P\nVAR\nn : INT;\nr : REF_TO INT := REF(n);\nEND_VAR\nEND_PROGRAM", "ST0107@4", "")]
         [InlineData("PROGRAM P\nVAR a : ARRAY[1..3, 0..1] OF INT; END_VAR\na[1, 0] := 1;\na[3, 2] := 2;\nEND_PROGRAM", "ST0107@4", "")]
         [InlineData("TYPE Point : STRUCT x : INT; END_STRUCT; END_TYPE\nPROGRAM P\nVAR p : Point; END_VAR\np.x := 1;\np.z := 2;\nEND_PROGRAM", "ST0101@5", "")]
         [InlineData("PROGRAM P\nVAR\ni : INT;\nq : ARRAY[1..2] OF INT := [3(0)];\nEND_VAR\ni := 1;\nEND_PROGRAM", "ST0103@4", "")]

@@ -250,9 +250,10 @@ namespace AX.ST.Semantic.Binding
                         return null;
                     }
 
-                    if (!value.IsConstant && value is not UnaryExpression { Kind: SemanticUnaryExpressionKind.Address_Of, Operand: IdentifierAccess { AccessedSymbol: VariableDeclaration { Section: Section.VarGlobal } } })
+                    var global = value is UnaryExpression { Kind: SemanticUnaryExpressionKind.Address_Of } reference ? reference.Operand : type is IInterfaceDeclaration ? value : null;
+                    if (!value.IsConstant && global is not IdentifierAccess { AccessedSymbol: VariableDeclaration { Section: Section.VarGlobal } })
                     {
-                        Report(syntax.Location, DiagnosticCodes.InvalidOperation, "The initial value must be a constant, NULL or REF() of a global variable.");
+                        Report(syntax.Location, DiagnosticCodes.InvalidOperation, "The initial value must be a constant, NULL, or a global variable or REF() of one.");
                         return null;
                     }
 

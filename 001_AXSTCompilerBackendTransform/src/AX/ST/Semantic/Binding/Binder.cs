@@ -57,7 +57,10 @@ namespace AX.ST.Semantic.Binding
                 binder.DefineType(item.Type, item.Syntax);
             }
 
-            // Function blocks first: their members may be initialized in the types and variables that follow.
+            binder.DeclareTypeMembers();
+            binder.DeclareConfigurations();
+
+            // Function blocks first: their members may be initialized in the types and POU variables that follow.
             foreach (var item in binder.pous.Where(p => p.Pou is FunctionBlockDeclaration))
             {
                 binder.Enter(item.Pou, item.Namespace, item.Usings, true);
@@ -75,6 +78,8 @@ namespace AX.ST.Semantic.Binding
                 binder.Enter(item.Pou, item.Namespace, item.Usings, true);
                 binder.DeclareVariables(item);
             }
+
+            binder.CheckClasses();
 
             foreach (var item in binder.pous)
             {
@@ -99,7 +104,9 @@ namespace AX.ST.Semantic.Binding
                         Declare(nsSyntax.NamespaceElements, inner, usings.Concat(nsSyntax.UsingDirectives).ToList());
                         break;
                     case IFunctionDeclarationSyntax { Name: null or { IsMissing: true } } or IFunctionBlockDeclarationSyntax { Name: null or { IsMissing: true } }
-                        or IProgramDeclarationSyntax { Name: null or { IsMissing: true } }:
+                        or IProgramDeclarationSyntax { Name: null or { IsMissing: true } } or IClassDeclarationSyntax { Name: null or { IsMissing: true } }
+                        or IInterfaceDeclarationSyntax { Name: null or { IsMissing: true } } or ITaskDeclarationSyntax { Name: null or { IsMissing: true } }
+                        or IConfigDeclarationSyntax { Name: null or { IsMissing: true } }:
                         break;
                     case IFunctionDeclarationSyntax f:
                         AddPou(new FunctionDeclaration(f.Name.Text, ns, f.Location), ns, usings.Concat(f.UsingDirectives), f.Pragmas, f.Declarations, f.CodeBody, f.ReturnType);
@@ -112,6 +119,18 @@ namespace AX.ST.Semantic.Binding
                         break;
                     case ITypeDeclarationSectionSyntax typeSection:
                         DeclareTypes(typeSection, ns, usings.ToList());
+                        break;
+                    case IClassDeclarationSyntax c:
+                        DeclareClass(c, ns, usings.Concat(c.UsingDirectives).ToList());
+                        break;
+                    case IInterfaceDeclarationSyntax i:
+                        DeclareInterface(i, ns, usings.Concat(i.UsingDirectives).ToList());
+                        break;
+                    case ITaskDeclarationSyntax t:
+                        DeclareTask(t, ns, usings.Concat(t.UsingDirectives).ToList());
+                        break;
+                    case IConfigDeclarationSyntax config:
+                        DeclareConfiguration(config, ns, usings);
                         break;
                     default:
                         Report(node.Location, DiagnosticCodes.NotSupported, $"'{node.KindText}' is not bound yet.");
@@ -133,16 +152,18 @@ namespace AX.ST.Semantic.Binding
             pous.Add(new PouSyntax(declaration, ns, usings.ToList(), sections, body, returnType));
         }
 
-        private void Enter([CanBeNull] PouDeclaration declaration, NamespaceDeclaration ns, IEnumerable<IUsingDirectiveSyntax> usings, bool report)
+        private void Enter(PouSyntax item, bool report) => Enter(item.Pou, item.Namespace, item.Usings, report);
+
+        private void Enter(PouDeclaration declaration, NamespaceDeclaration ns, IEnumerable<IUsingDirectiveSyntax> usings, bool report)
         {
             pou = declaration;
             currentNamespace = ns;
             var used = new List<NamespaceDeclaration>();
             foreach (var name in usings.SelectMany(u => u.QualifiedIdentifierList?.ListElements ?? Enumerable.Empty<IListElementSyntax>()).Select(e => e?.Name).Where(n => n != null))
             {
-                if (LookupQualified(name.Identifiers.Select(i => i.Text).ToList(), ns) is NamespaceDeclaration usedNamespace)
+                if (LookupQualified(name.Identifiers.Select(i => i.Text).ToList(), ns) is NamespaceDeclaration found)
                 {
-                    used.Add(usedNamespace);
+                    used.Add(found);
                 }
                 else if (report)
                 {
@@ -160,6 +181,17 @@ namespace AX.ST.Semantic.Binding
             if (pou?.Lookup(name) is { } variable)
             {
                 return variable;
+            }
+
+            // The initial values in configurations and types may refer to global variables.
+            if (pou == null && configurations.Select(c => c.Configuration.Lookup(name)).FirstOrDefault(d => d != null) is { } global)
+            {
+                return global;
+            }
+
+            if ((pou as MethodDeclaration)?.Class.Lookup(name) is { } member)
+            {
+                return member;
             }
 
             for (var ns = currentNamespace; ns != null; ns = ns.Parent as NamespaceDeclaration)
@@ -216,7 +248,7 @@ namespace AX.ST.Semantic.Binding
                 case INamedTypeSyntax named:
                     var parts = named.FullyQualifiedTypeName.Split('.');
                     var type = (parts.Length == 1 ? (ElementaryTypes.Find(named.TypeName) ?? (object)Lookup(named.TypeName)) : LookupQualified(parts, currentNamespace)) as ITypeDeclaration;
-                    if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or TypeDeclaration)
+                    if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or TypeDeclaration and not TaskDeclaration)
                     {
                         return type;
                     }
@@ -236,11 +268,18 @@ namespace AX.ST.Semantic.Binding
         private void DeclareVariables(PouSyntax item)
         {
             var callable = item.Pou.CallableType;
-            if (item.Pou is FunctionBlockDeclaration fb)
+            var selfType = item.Pou switch
             {
-                var self = new VariableDeclaration("this", fb, fb.Location, Section.This, StorageModifier.None);
-                self.SetType(fb);
-                fb.Add(self);
+                FunctionBlockDeclaration fb => fb,
+                MethodDeclaration method => method.Class,
+                MethodPrototypeDeclaration prototype => (ITypeDeclaration)prototype.ContainingScope,
+                _ => null,
+            };
+            if (selfType != null)
+            {
+                var self = new VariableDeclaration("this", item.Pou, item.Pou.Location, Section.This, StorageModifier.None);
+                self.SetType(selfType);
+                item.Pou.Add(self);
                 callable.This = self;
             }
 
@@ -252,7 +291,12 @@ namespace AX.ST.Semantic.Binding
                 callable.ReturnVariable = result;
             }
 
-            foreach (var section in item.Sections.Where(s => s != null))
+            DeclareSections(item.Pou, item.Sections);
+        }
+
+        private void DeclareSections(IVariableOwner owner, IEnumerable<IVarDeclarationSectionSyntax> sections)
+        {
+            foreach (var section in sections.Where(s => s != null))
             {
                 var kind = section.SectionKeyword?.SyntaxKind;
                 var modifier = section.SectionModifier?.ConstantKeyword != null ? StorageModifier.Constant
@@ -263,27 +307,39 @@ namespace AX.ST.Semantic.Binding
                     SyntaxKind.VarInputKeyword => Section.Input,
                     SyntaxKind.VarOutputKeyword => Section.Output,
                     SyntaxKind.VarInOutKeyword => Section.InOut,
-                    SyntaxKind.VarTempKeyword => Section.Temp,
+                    SyntaxKind.VarTempKeyword => owner is MethodDeclaration ? Section.Local : Section.Temp,
                     SyntaxKind.VarKeyword => Section.Local,
+                    SyntaxKind.VarExternalKeyword => Section.Extern,
+                    SyntaxKind.VarGlobalKeyword => Section.VarGlobal,
                     _ => Section.Unspecified,
                 };
-                if (sectionKind == Section.Unspecified)
+                var allowed = owner switch
                 {
-                    Report(section.Location, DiagnosticCodes.NotSupported, $"'{section.SectionKeyword?.Text}' is not bound yet.");
+                    ClassDeclaration => sectionKind == Section.Local,
+                    TaskDeclaration => sectionKind == Section.Input,
+                    ConfigurationDeclaration => sectionKind == Section.VarGlobal,
+                    MethodPrototypeDeclaration => sectionKind is Section.Input or Section.Output or Section.InOut,
+                    _ => sectionKind is not (Section.Unspecified or Section.VarGlobal),
+                };
+                if (!allowed)
+                {
+                    Report(section.Location, DiagnosticCodes.NotSupported, $"'{section.SectionKeyword?.Text}' is not bound in '{owner.Name}'.");
                     continue;
                 }
 
+                var access = AccessModifierOf(section.AccessModifier, owner is ClassDeclaration ? AccessModifier.Protected : AccessModifier.Public);
                 foreach (var declaration in section.VariableDeclarations?.Where(d => d != null) ?? Enumerable.Empty<IVariableDeclarationSyntax>())
                 {
-                    DeclareVariable(item.Pou, declaration, sectionKind, modifier);
+                    DeclareVariable(owner, declaration, sectionKind, modifier, access);
                 }
             }
         }
 
-        private void DeclareVariable(PouDeclaration owner, IVariableDeclarationSyntax syntax, Section section, StorageModifier modifier)
+        private void DeclareVariable(IVariableOwner owner, IVariableDeclarationSyntax syntax, Section section, StorageModifier modifier, AccessModifier access)
         {
             var type = syntax.Type == null ? null : BindType(syntax.Type);
             var names = syntax.VariableList?.AdditionalVariableNames.Select(n => n?.Name) ?? new[] { syntax.VariableNameAt?.Name };
+            var address = syntax.VariableNameAt == null ? null : DirectAddress(syntax.VariableNameAt, section);
             if (type is IArrayTypeDeclaration { IsArrayStar: true } && section != Section.InOut)
             {
                 Report(syntax.Type.Location, DiagnosticCodes.InvalidOperation, "ARRAY[*] can only be the type of a VAR_IN_OUT parameter.");
@@ -303,7 +359,9 @@ namespace AX.ST.Semantic.Binding
                 var variable = new VariableDeclaration(name.Text, owner, name.Location, section, modifier)
                 {
                     Pragmas = Pragmas(syntax.Pragmas),
-                    IsInstanceMember = owner is FunctionBlockDeclaration && section is Section.Input or Section.Output or Section.Local && modifier != StorageModifier.Constant,
+                    IsInstanceMember = owner is FunctionBlockDeclaration or ClassDeclaration && section is Section.Input or Section.Output or Section.Local && modifier != StorageModifier.Constant,
+                    Address = address,
+                    AccessModifier = access,
                 };
                 variable.SetType(type ?? NullTypeDeclaration.Instance);
                 variable.Initializer = initializer;
@@ -313,15 +371,20 @@ namespace AX.ST.Semantic.Binding
                     variable.ConstantValue = constant ?? ConstantExpression.Default(type);
                 }
 
+                if (section == Section.Extern)
+                {
+                    LinkExternal(variable);
+                }
+
                 if (!owner.Add(variable))
                 {
                     Report(name.Location, DiagnosticCodes.InvalidOperation, $"'{name.Text}' is declared more than once in '{owner.Name}'.");
                     continue;
                 }
 
-                if (section is Section.Input or Section.Output or Section.InOut)
+                if (section is Section.Input or Section.Output or Section.InOut && owner is PouDeclaration callable)
                 {
-                    owner.CallableType.Formals.Add(variable);
+                    callable.CallableType.Formals.Add(variable);
                 }
             }
         }
@@ -339,7 +402,7 @@ namespace AX.ST.Semantic.Binding
                     TypeDeclaration t => t,
                     _ => null,
                 };
-                if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or TypeDeclaration and not CallableTypeDeclaration and not InstanceTypeDeclaration)
+                if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or TypeDeclaration and not CallableTypeDeclaration and not InstanceTypeDeclaration and not TaskDeclaration)
                 {
                     types.Add(type);
                 }

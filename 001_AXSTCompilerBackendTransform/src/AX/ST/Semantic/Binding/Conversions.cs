@@ -16,7 +16,8 @@ namespace AX.ST.Semantic.Binding
                    from is StringTypeDeclaration s && to is StringTypeDeclaration t && s.CharType.Equals(t.CharType) ||
                    from is IScalarTypeDeclaration or ReferenceTypeDeclaration or NamedValueTypeDeclaration && from.IsAssignableTo(to) ||
                    from is IArrayTypeDeclaration a && to is IArrayTypeDeclaration { IsArrayStar: true } star && a.ElementTypeAccess.Type.Equals(star.ElementTypeAccess.Type) &&
-                   a.Dimensions.Count == star.Dimensions.Count;
+                   a.Dimensions.Count == star.Dimensions.Count ||
+                   to is InterfaceDeclaration i && (from is InterfaceDeclaration f && f.Extends(i) || from is ClassDeclaration c && c.Implements(i));
         }
 
         /// <summary>Gets the narrowest type both operands convert to, or null.</summary>
