@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using AX.Library.Meta;
+using AX.Text;
 using JetBrains.Annotations;
 
 namespace AX.Library
@@ -14,5 +16,11 @@ namespace AX.Library
         /// </summary>
         [NotNull]
         LibraryMeta GetMetaInfo();
+
+        /// <summary>
+        /// The library's sources, each with its file name.
+        /// </summary>
+        [NotNull, ItemNotNull]
+        IReadOnlyList<SourceText> GetSources();
     }
 }

@@ -288,15 +288,15 @@ namespace AX.ST.Compiler {
         }
 
         /// <summary>
-        /// A LibraryException becomes one Error diagnostic without a location and counts as an
-        /// error, and the method still returns the elapsed time. Any other exception is logged as
+        /// A LibraryException, also one wrapped in an AggregateException by Parallel.ForEach or Task.Result,
+        /// becomes one Error diagnostic without a location and counts as an error, and the method still returns the elapsed time. Any other exception is logged as
         /// critical, counted and rethrown. The elapsed time is logged at debug level in both cases.
         /// </summary>
         public long TimedExecute([NotNull] Action action, [NotNull] string name) {
             Stopwatch sw = Stopwatch.StartNew();
             try {
                 action();
-            } catch (LibraryException ex) {
+            } catch (Exception e) when (((e as AggregateException)?.InnerException ?? e) is LibraryException ex) {
                 DiagnosticsLogger.Log(new Diagnostic(Location.None, ex.Message, DiagnosticSeverity.Error,
                     DiagnosticCodes.LibraryError));
 

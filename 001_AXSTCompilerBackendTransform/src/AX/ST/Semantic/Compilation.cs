@@ -23,7 +23,7 @@ namespace AX.ST.Semantic
 
         private Compilation([NotNull] [ItemNotNull] IReadOnlyCollection<ISyntaxTree> syntaxTrees, [NotNull] Settings settings)
         {
-            semanticTree = Binder.Bind(syntaxTrees, settings.Options, diagnostics);
+            semanticTree = Binder.Bind(syntaxTrees, settings.Libraries, settings.Options, diagnostics);
         }
 
         /// <summary>

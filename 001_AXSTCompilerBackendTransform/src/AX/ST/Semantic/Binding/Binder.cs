@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using AX.Library;
 using AX.ST.Semantic.Model;
 using AX.ST.Semantic.Model.Declarations;
 using AX.ST.Semantic.Model.Declarations.Types;
@@ -38,11 +39,12 @@ namespace AX.ST.Semantic.Binding
         /// <summary>Gets the global namespace.</summary>
         private NamespaceDeclaration Global { get; } = new(string.Empty, null, InternalLocation.Instance);
 
-        /// <summary>Binds the trees; the diagnostics are added to <paramref name="diagnostics"/>.</summary>
+        /// <summary>Binds the trees, with the declarations of the libraries; the diagnostics are added to <paramref name="diagnostics"/>.</summary>
         [NotNull]
-        public static SemanticTree Bind([NotNull] IEnumerable<ISyntaxTree> trees, SemanticOptions options, [NotNull] List<Diagnostic> diagnostics)
+        public static SemanticTree Bind([NotNull] IEnumerable<ISyntaxTree> trees, [NotNull] ILibraryProvider libraries, SemanticOptions options, [NotNull] List<Diagnostic> diagnostics)
         {
             var binder = new Binder(diagnostics, options);
+            binder.DeclareLibraries(libraries);
             foreach (var tree in trees)
             {
                 if (tree.GetRoot() is IFileSyntax file)
@@ -57,7 +59,7 @@ namespace AX.ST.Semantic.Binding
                 binder.DeclareVariables(item);
             }
 
-            foreach (var item in binder.pous)
+            foreach (var item in binder.pous.Where(p => !(p.Pou.Location is LibraryLocation)))
             {
                 binder.Enter(item, false);
                 binder.BindBody(item);
@@ -76,20 +78,20 @@ namespace AX.ST.Semantic.Binding
                         usings.Add(usingDirective);
                         break;
                     case INamespaceDeclarationSyntax nsSyntax when nsSyntax.Name != null:
-                        var inner = nsSyntax.Name.Identifiers.Aggregate(ns, (outer, id) => outer.GetOrAddNamespace(id.Text, nsSyntax.Location));
+                        var inner = nsSyntax.Name.Identifiers.Aggregate(ns, (outer, id) => outer.GetOrAddNamespace(id.Text, At(nsSyntax.Location)));
                         Declare(nsSyntax.NamespaceElements, inner, usings.Concat(nsSyntax.UsingDirectives).ToList());
                         break;
                     case IFunctionDeclarationSyntax { Name: null or { IsMissing: true } } or IFunctionBlockDeclarationSyntax { Name: null or { IsMissing: true } }
                         or IProgramDeclarationSyntax { Name: null or { IsMissing: true } }:
                         break;
                     case IFunctionDeclarationSyntax f:
-                        AddPou(new FunctionDeclaration(f.Name.Text, ns, f.Location), ns, usings.Concat(f.UsingDirectives), f.Pragmas, f.Declarations, f.CodeBody, f.ReturnType);
+                        AddPou(new FunctionDeclaration(f.Name.Text, ns, At(f.Location)), ns, usings.Concat(f.UsingDirectives), f.Pragmas, f.Declarations, f.CodeBody, f.ReturnType);
                         break;
                     case IFunctionBlockDeclarationSyntax fb:
-                        AddPou(new FunctionBlockDeclaration(fb.Name.Text, ns, fb.Location), ns, usings.Concat(fb.UsingDirectives), fb.Pragmas, fb.Declarations, fb.CodeBody, null);
+                        AddPou(new FunctionBlockDeclaration(fb.Name.Text, ns, At(fb.Location)), ns, usings.Concat(fb.UsingDirectives), fb.Pragmas, fb.Declarations, fb.CodeBody, null);
                         break;
                     case IProgramDeclarationSyntax p:
-                        AddPou(new ProgramDeclaration(p.Name.Text, ns, p.Location), ns, usings.Concat(p.UsingDirectives), p.Pragmas, p.Declarations, p.CodeBody, null);
+                        AddPou(new ProgramDeclaration(p.Name.Text, ns, At(p.Location)), ns, usings.Concat(p.UsingDirectives), p.Pragmas, p.Declarations, p.CodeBody, null);
                         break;
                     default:
                         Report(node.Location, DiagnosticCodes.NotSupported, $"'{node.KindText}' is not bound yet.");
@@ -114,6 +116,7 @@ namespace AX.ST.Semantic.Binding
         private void Enter(PouSyntax item, bool report)
         {
             pou = item.Pou;
+            library = item.Pou.Location as LibraryLocation;
             currentNamespace = item.Namespace;
             var used = new List<NamespaceDeclaration>();
             foreach (var name in item.Usings.SelectMany(u => u.QualifiedIdentifierList?.ListElements ?? Enumerable.Empty<IListElementSyntax>()).Select(e => e?.Name).Where(n => n != null))
@@ -276,7 +279,7 @@ namespace AX.ST.Semantic.Binding
 
             foreach (var name in names.Where(n => n != null && !n.IsMissing))
             {
-                var variable = new VariableDeclaration(name.Text, owner, name.Location, section, modifier)
+                var variable = new VariableDeclaration(name.Text, owner, At(name.Location), section, modifier)
                 {
                     Pragmas = Pragmas(syntax.Pragmas),
                     IsInstanceMember = owner is FunctionBlockDeclaration && section is Section.Input or Section.Output or Section.Local && modifier != StorageModifier.Constant,

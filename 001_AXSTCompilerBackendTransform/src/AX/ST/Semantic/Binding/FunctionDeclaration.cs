@@ -1,3 +1,4 @@
+using AX.Library;
 using AX.ST.Semantic.Model.Declarations;
 using AX.Text;
 using JetBrains.Annotations;
@@ -5,7 +6,7 @@ using JetBrains.Annotations;
 namespace AX.ST.Semantic.Binding
 {
     /// <summary>
-    /// FUNCTION: called with arguments, gives back its result.
+    /// FUNCTION: called with arguments, gives back its result; a library's function is of the kind LibraryFunction.
     /// </summary>
     internal sealed class FunctionDeclaration : PouDeclaration, IFunctionDeclaration
     {
@@ -15,6 +16,6 @@ namespace AX.ST.Semantic.Binding
         }
 
         /// <inheritdoc />
-        public override DeclarationKind Kind => DeclarationKind.Function;
+        public override DeclarationKind Kind => Location is LibraryLocation ? DeclarationKind.LibraryFunction : DeclarationKind.Function;
     }
 }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using AX.Library;
+using AX.ST.Semantic.Model;
 using AX.ST.Semantic.Model.Declarations;
 using AX.ST.Semantic.Model.Declarations.Types;
 using AX.ST.Semantic.Tree;
@@ -8,7 +10,8 @@ using JetBrains.Annotations;
 namespace AX.ST.Semantic.Binding
 {
     /// <summary>
-    /// The bound program: the global namespace, and lists of what it declares and uses.
+    /// The bound program: the global namespace, and lists of what it declares and uses. Library functions are left out
+    /// of <see cref="Functions"/> (the backend finds them by their calls), library function blocks unless they are called.
     /// </summary>
     internal sealed class SemanticTree : ISemanticTree
     {
@@ -19,8 +22,9 @@ namespace AX.ST.Semantic.Binding
             this.global = global;
             Types = types;
             var declarations = global.AllDeclarations.ToList();
-            Functions = declarations.OfType<IFunctionDeclaration>().ToList();
-            FunctionBlocks = declarations.OfType<IFunctionBlockDeclaration>().ToList();
+            var called = global.GetDescendentNodes().OfType<ISemanticCallExpression>().Select(c => ((ICallableTypeDeclaration)c.Callee.Type).PouDeclaration).ToHashSet();
+            Functions = declarations.OfType<IFunctionDeclaration>().Where(f => !(f.Location is LibraryLocation)).ToList();
+            FunctionBlocks = declarations.OfType<IFunctionBlockDeclaration>().Where(fb => !(fb.Location is LibraryLocation) || called.Contains(fb)).ToList();
             Programs = declarations.OfType<IProgramDeclaration>().ToList();
         }
 

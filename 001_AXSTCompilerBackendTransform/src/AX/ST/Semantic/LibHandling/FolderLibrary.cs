@@ -47,10 +47,7 @@ namespace AX.ST.Semantic.LibHandling
             return meta = MetaReader.Read(stream);
         }
 
-        /// <summary>
-        /// Gets the library's sources, each with its file name.
-        /// </summary>
-        [NotNull, ItemNotNull]
+        /// <inheritdoc />
         public IReadOnlyList<SourceText> GetSources()
             => Directory.EnumerateFiles(folder, "*.st").OrderBy(f => f, System.StringComparer.Ordinal)
                 .Select(f => new SourceText(File.ReadAllText(f), f)).ToArray();
