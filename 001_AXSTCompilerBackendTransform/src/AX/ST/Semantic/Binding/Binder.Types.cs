@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using AX.Library;
 using AX.ST.Semantic.Model;
 using AX.ST.Semantic.Model.Declarations;
 using AX.ST.Semantic.Model.Declarations.Types;
@@ -42,11 +43,11 @@ namespace AX.ST.Semantic.Binding
 
                 TypeDeclaration type = syntax switch
                 {
-                    IStructTypeDeclarationSyntax => new StructTypeDeclaration(name.Text, ns, name.Location),
-                    IEnumTypeDeclarationSyntax => new EnumTypeDeclaration(name.Text, ns, name.Location),
-                    INamedValueTypeDeclarationSyntax => new NamedValueTypeDeclaration(name.Text, ns, name.Location),
-                    IArrayTypeDeclarationSyntax => new ArrayTypeDeclaration(name.Text, ns, name.Location),
-                    _ => new ReferenceTypeDeclaration(name.Text, ns, name.Location),
+                    IStructTypeDeclarationSyntax => new StructTypeDeclaration(name.Text, ns, At(name.Location)),
+                    IEnumTypeDeclarationSyntax => new EnumTypeDeclaration(name.Text, ns, At(name.Location)),
+                    INamedValueTypeDeclarationSyntax => new NamedValueTypeDeclaration(name.Text, ns, At(name.Location)),
+                    IArrayTypeDeclarationSyntax => new ArrayTypeDeclaration(name.Text, ns, At(name.Location)),
+                    _ => new ReferenceTypeDeclaration(name.Text, ns, At(name.Location)),
                 };
                 type.Pragmas = Pragmas(pragmas);
                 if (!ns.Add(type))
@@ -57,7 +58,7 @@ namespace AX.ST.Semantic.Binding
 
                 foreach (var value in (syntax as IEnumTypeDeclarationSyntax)?.EnumValues.Select(v => v?.Name).Where(v => v != null && !v.IsMissing) ?? Enumerable.Empty<ISyntaxToken>())
                 {
-                    if (!((EnumTypeDeclaration)type).Add(value.Text, value.Location))
+                    if (!((EnumTypeDeclaration)type).Add(value.Text, At(value.Location)))
                     {
                         Report(value.Location, DiagnosticCodes.InvalidOperation, $"'{value.Text}' is a value of '{type.Name}' more than once.");
                     }
@@ -70,6 +71,7 @@ namespace AX.ST.Semantic.Binding
         /// <summary>Binds what the declared types are made of: members, bounds, element, referenced and value types.</summary>
         private void DefineType(TypeDeclaration type, ITypeDeclarationSyntax syntax)
         {
+            library = type.Location as LibraryLocation;
             switch (type, syntax)
             {
                 case (StructTypeDeclaration structure, IStructTypeDeclarationSyntax s):
@@ -78,7 +80,7 @@ namespace AX.ST.Semantic.Binding
                         var memberType = member.Type == null ? null : BindType(member.Type);
                         foreach (var name in VariableNames(member))
                         {
-                            var field = new VariableDeclaration(name.Text, structure, name.Location, Section.Unspecified, StorageModifier.None) { Pragmas = Pragmas(member.Pragmas) };
+                            var field = new VariableDeclaration(name.Text, structure, At(name.Location), Section.Unspecified, StorageModifier.None) { Pragmas = Pragmas(member.Pragmas) };
                             field.SetType(memberType ?? NullTypeDeclaration.Instance);
                             if (memberType == structure || memberType is IArrayTypeDeclaration { IsArrayStar: true } || !structure.Add(field))
                             {
@@ -107,7 +109,7 @@ namespace AX.ST.Semantic.Binding
                                 Report(value.Name.Location, DiagnosticCodes.InvalidOperation, $"'{value.Name.Text}' is a value of '{named.Name}' more than once.");
                             }
 
-                            named.ValueList.Add(new NamedValueDeclaration(value.Name.Text, named, constant, value.Name.Location));
+                            named.ValueList.Add(new NamedValueDeclaration(value.Name.Text, named, constant, At(value.Name.Location)));
                         }
                         else
                         {
@@ -145,6 +147,7 @@ namespace AX.ST.Semantic.Binding
         /// <summary>Binds the initial values written with the declared types and their members.</summary>
         private void InitializeType(TypeDeclaration type, ITypeDeclarationSyntax syntax)
         {
+            library = type.Location as LibraryLocation;
             switch (type, syntax)
             {
                 case (StructTypeDeclaration structure, IStructTypeDeclarationSyntax s):
