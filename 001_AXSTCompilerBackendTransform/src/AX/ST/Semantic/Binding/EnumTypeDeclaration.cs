@@ -10,7 +10,7 @@ namespace AX.ST.Semantic.Binding
     /// <summary>
     /// An enumeration: its values are numbered from 0 in the order they are written, and held in 16 bits.
     /// </summary>
-    internal sealed class EnumTypeDeclaration : TypeDeclaration, IEnumTypeDeclaration
+    internal sealed class EnumTypeDeclaration : TypeDeclaration, IEnumTypeDeclaration, IScope
     {
         private readonly List<EnumValueDeclaration> values = new();
 
@@ -26,6 +26,18 @@ namespace AX.ST.Semantic.Binding
 
         /// <inheritdoc />
         public IEnumerable<IEnumValueDeclaration> Values => values;
+
+        /// <inheritdoc />
+        public override IScope LocalScope => this;
+
+        /// <inheritdoc />
+        public IScope Parent => ContainingScope;
+
+        /// <inheritdoc />
+        public string FullyQualifiedNameExcludingInternals => FullyQualifiedName;
+
+        /// <inheritdoc />
+        public IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => values;
 
         /// <summary>Gets the values, in their order.</summary>
         public IReadOnlyList<EnumValueDeclaration> ValueList => values;

@@ -13,7 +13,7 @@ namespace AX.ST.Semantic.Binding
         private readonly EnumTypeDeclaration type;
 
         public EnumValueDeclaration([NotNull] string name, [NotNull] EnumTypeDeclaration type, long ordinalValue, [NotNull] Location location)
-            : base(name, type.ContainingScope, location)
+            : base(name, type, location)
         {
             this.type = type;
             OrdinalValue = ordinalValue;

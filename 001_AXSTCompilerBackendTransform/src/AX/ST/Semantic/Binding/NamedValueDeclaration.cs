@@ -14,7 +14,7 @@ namespace AX.ST.Semantic.Binding
         private readonly NamedValueTypeDeclaration type;
 
         public NamedValueDeclaration([NotNull] string name, [NotNull] NamedValueTypeDeclaration type, [NotNull] ConstantExpression value, [NotNull] Location location)
-            : base(name, type.ContainingScope, location)
+            : base(name, type, location)
         {
             this.type = type;
             Constant = value;
