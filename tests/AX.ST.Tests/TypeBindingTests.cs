@@ -68,7 +68,8 @@ END_PROGRAM";
         [InlineData("PROGRAM P\nVAR\nn : INT;\nr : REF_TO INT := REF(n);\nEND_VAR\nEND_PROGRAM", "ST0107@4", "")]
         [InlineData("PROGRAM P\nVAR a : ARRAY[1..3, 0..1] OF INT; END_VAR\na[1, 0] := 1;\na[3, 2] := 2;\nEND_PROGRAM", "ST0107@4", "")]
         [InlineData("TYPE Point : STRUCT x : INT; END_STRUCT; END_TYPE\nPROGRAM P\nVAR p : Point; END_VAR\np.x := 1;\np.z := 2;\nEND_PROGRAM", "ST0101@5", "")]
-        [InlineData("PROGRAM P\nVAR\ni : INT;\nq : ARRAY[1..2] OF INT := [3(0)];\nEND_VAR\ni := 1;\nEND_PROGRAM", "ST0103@4", "")]
+        [InlineData("PROGRAM P\nVAR\ns : STRING[3] := 'abc';\nq : ARRAY[1..2] OF INT := [3(0)];\nEND_VAR\nEND_PROGRAM", "ST0103@4", "")]
+        [InlineData("PROGRAM P\nVAR\ns : STRING[3] := 'abc';\nt : STRING[3] := 'abcd';\nEND_VAR\nEND_PROGRAM", "ST0103@4", "")]
         public void CompilesIntoTheStandInTarget(string source, string errors, string listing) =>
             new SemanticBindingTests().CompilesIntoTheStandInTarget(source, errors, listing);
 

@@ -260,6 +260,12 @@ namespace AX.ST.Semantic.Binding
                         return null;
                     }
 
+                    if (type is StringTypeDeclaration text && value is ConstantExpression { Value: string { } characters } && characters.Length > text.Capacity)
+                    {
+                        Report(syntax.Location, DiagnosticCodes.TypeMismatch, $"The initializer has {characters.Length} characters, more than '{type.Name}' holds.");
+                        return null;
+                    }
+
                     return new InitializerExpression(value);
                 case IStructureInitializerSyntax s when type is StructTypeDeclaration or FunctionBlockDeclaration:
                     var members = new List<MemberInitializer>();
