@@ -112,7 +112,7 @@ END_PROGRAM";
         [InlineData("i := s[1];", "ST0103@2", 0)]
         public void BoundsAreConstantsAndChecked(string statement, string errors, int value)
         {
-            var compilation = Bind($"PROGRAM P VAR i : INT; a : ARRAY[-3..3, -2..2] OF INT; s : STRING[4]; END_VAR\n{statement}\nEND_PROGRAM");
+            var compilation = Bind($"PROGRAM P VAR CONSTANT N : INT := 3; END_VAR VAR i : INT; a : ARRAY[-N..N, -2..N - 1] OF INT; s : STRING[4]; END_VAR\n{statement}\nEND_PROGRAM");
             Assert.Equal(errors, Errors(compilation));
             if (errors.Length == 0)
             {
