@@ -51,19 +51,30 @@ namespace AX.ST.Semantic.Binding
                 }
             }
 
+            foreach (var item in binder.userTypes)
+            {
+                binder.Enter(null, item.Namespace, item.Usings, true);
+                binder.DefineType(item.Type, item.Syntax);
+            }
+
             binder.DeclareTypeMembers();
             binder.DeclareConfigurations();
             foreach (var item in binder.pous)
             {
-                binder.Enter(item, true);
+                binder.Enter(item.Pou, item.Namespace, item.Usings, true);
                 binder.DeclareVariables(item);
             }
 
             binder.CheckClasses();
+            foreach (var item in binder.userTypes)
+            {
+                binder.Enter(null, item.Namespace, item.Usings, false);
+                binder.InitializeType(item.Type, item.Syntax);
+            }
 
             foreach (var item in binder.pous)
             {
-                binder.Enter(item, false);
+                binder.Enter(item.Pou, item.Namespace, item.Usings, false);
                 binder.BindBody(item);
             }
 
@@ -109,6 +120,9 @@ namespace AX.ST.Semantic.Binding
                     case IConfigDeclarationSyntax config:
                         DeclareConfiguration(config, ns, usings);
                         break;
+                    case ITypeDeclarationSectionSyntax typeSection:
+                        DeclareTypes(typeSection, ns, usings.ToList());
+                        break;
                     default:
                         Report(node.Location, DiagnosticCodes.NotSupported, $"'{node.KindText}' is not bound yet.");
                         break;
@@ -129,18 +143,16 @@ namespace AX.ST.Semantic.Binding
             pous.Add(new PouSyntax(declaration, ns, usings.ToList(), sections, body, returnType));
         }
 
-        private void Enter(PouSyntax item, bool report) => Enter(item.Pou, item.Namespace, item.Usings, report);
-
-        private void Enter(PouDeclaration declaration, NamespaceDeclaration ns, IEnumerable<IUsingDirectiveSyntax> usings, bool report)
+        private void Enter([CanBeNull] PouDeclaration declaration, NamespaceDeclaration ns, IEnumerable<IUsingDirectiveSyntax> usings, bool report)
         {
             pou = declaration;
             currentNamespace = ns;
             var used = new List<NamespaceDeclaration>();
             foreach (var name in usings.SelectMany(u => u.QualifiedIdentifierList?.ListElements ?? Enumerable.Empty<IListElementSyntax>()).Select(e => e?.Name).Where(n => n != null))
             {
-                if (LookupQualified(name.Identifiers.Select(i => i.Text).ToList(), ns) is NamespaceDeclaration found)
+                if (LookupQualified(name.Identifiers.Select(i => i.Text).ToList(), ns) is NamespaceDeclaration usedNamespace)
                 {
-                    used.Add(found);
+                    used.Add(usedNamespace);
                 }
                 else if (report)
                 {
@@ -173,7 +185,7 @@ namespace AX.ST.Semantic.Binding
                 }
             }
 
-            return usedNamespaces?.Select(u => u.Lookup(name)).FirstOrDefault(d => d != null);
+            return usedNamespaces?.Select(u => u.Lookup(name)).FirstOrDefault(d => d != null) ?? LookupValue(name);
         }
 
         /// <summary>Finds a dotted name from the given namespace outwards.</summary>
@@ -219,13 +231,17 @@ namespace AX.ST.Semantic.Binding
                 case INamedTypeSyntax named:
                     var parts = named.FullyQualifiedTypeName.Split('.');
                     var type = (parts.Length == 1 ? (ElementaryTypes.Find(named.TypeName) ?? (object)Lookup(named.TypeName)) : LookupQualified(parts, currentNamespace)) as ITypeDeclaration;
-                    if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or ClassDeclaration or InterfaceDeclaration)
+                    if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or TypeDeclaration)
                     {
                         return type;
                     }
 
                     Report(syntax.Location, DiagnosticCodes.UnknownType, $"The type '{named.FullyQualifiedTypeName}' is not declared.");
                     return null;
+                case IAnonymousArrayTypeSyntax array:
+                    return ArrayOf(array.ArrayDeclaration);
+                case IAnonymousReferenceTypeSyntax reference:
+                    return reference.Type == null || BindType(reference.Type) is not { } target ? null : ReferenceTo(target);
                 default:
                     Report(syntax.Location, DiagnosticCodes.NotSupported, $"'{syntax.KindText}' is not bound yet.");
                     return null;
@@ -307,20 +323,12 @@ namespace AX.ST.Semantic.Binding
             var type = syntax.Type == null ? null : BindType(syntax.Type);
             var names = syntax.VariableList?.AdditionalVariableNames.Select(n => n?.Name) ?? new[] { syntax.VariableNameAt?.Name };
             var address = syntax.VariableNameAt == null ? null : DirectAddress(syntax.VariableNameAt, section);
-            ConstantExpression constant = null;
-            ISemanticExpression initial = null;
-            if (type != null && syntax.Initializer is IExpressionInitializerSyntax { Expression: { } init })
+            var initializer = type == null || syntax.Initializer == null ? null : BindInitializer(syntax.Initializer, type);
+            var constant = (initializer as InitializerExpression)?.Expression as ConstantExpression;
+            if (modifier == StorageModifier.Constant && type != null && !(type is IScalarTypeDeclaration or StringTypeDeclaration or NamedValueTypeDeclaration))
             {
-                initial = Convert(BindExpression(init), type);
-                constant = initial as ConstantExpression;
-                if (constant == null && !(initial is ErrorExpression))
-                {
-                    Report(init.Location, DiagnosticCodes.InvalidOperation, "The initial value must be a constant.");
-                }
-            }
-            else if (syntax.Initializer != null && type != null)
-            {
-                Report(syntax.Initializer.Location, DiagnosticCodes.NotSupported, $"'{syntax.Initializer.KindText}' is not bound yet.");
+                Report(syntax.Type.Location, DiagnosticCodes.NotSupported, $"A CONSTANT of type '{type.Name}' is not bound yet.");
+                type = null;
             }
 
             foreach (var name in names.Where(n => n != null && !n.IsMissing))
@@ -333,10 +341,7 @@ namespace AX.ST.Semantic.Binding
                     AccessModifier = access,
                 };
                 variable.SetType(type ?? NullTypeDeclaration.Instance);
-                if (constant != null)
-                {
-                    variable.Initializer = new InitializerExpression(constant);
-                }
+                variable.Initializer = initializer;
 
                 if (variable.IsConstant && type != null)
                 {
@@ -371,10 +376,10 @@ namespace AX.ST.Semantic.Binding
                     VariableDeclaration v => v.Type,
                     ISemanticExpression e => e.Type,
                     FunctionBlockDeclaration fb => fb,
-                    ClassDeclaration or InterfaceDeclaration => (ITypeDeclaration)node,
+                    TypeDeclaration t => t,
                     _ => null,
                 };
-                if (type is IScalarTypeDeclaration or StringTypeDeclaration or FunctionBlockDeclaration or ClassDeclaration or InterfaceDeclaration)
+                if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or TypeDeclaration and not CallableTypeDeclaration and not InstanceTypeDeclaration)
                 {
                     types.Add(type);
                 }

@@ -14,7 +14,9 @@ namespace AX.ST.Semantic.Binding
         {
             return from.Equals(to) ||
                    from is StringTypeDeclaration s && to is StringTypeDeclaration t && s.CharType.Equals(t.CharType) ||
-                   from is IScalarTypeDeclaration && from.IsAssignableTo(to) ||
+                   from is IScalarTypeDeclaration or ReferenceTypeDeclaration or NamedValueTypeDeclaration && from.IsAssignableTo(to) ||
+                   from is IArrayTypeDeclaration a && to is IArrayTypeDeclaration { IsArrayStar: true } star && a.ElementTypeAccess.Type.Equals(star.ElementTypeAccess.Type) &&
+                   a.Dimensions.Count == star.Dimensions.Count ||
                    to is InterfaceDeclaration i && (from is InterfaceDeclaration f && f.Extends(i) || from is ClassDeclaration c && c.Implements(i));
         }
 
@@ -22,9 +24,14 @@ namespace AX.ST.Semantic.Binding
         [CanBeNull]
         public static ITypeDeclaration Common([NotNull] ITypeDeclaration left, [NotNull] ITypeDeclaration right)
         {
-            if (IsImplicit(right, left))
+            if (IsImplicit(right, left) || right is NullTypeDeclaration && left is IReferenceTypeDeclaration)
             {
                 return left;
+            }
+
+            if (left is NullTypeDeclaration && right is IReferenceTypeDeclaration)
+            {
+                return right;
             }
 
             return IsImplicit(left, right) ? right : ElementaryTypes.All.FirstOrDefault(t => IsImplicit(left, t) && IsImplicit(right, t));

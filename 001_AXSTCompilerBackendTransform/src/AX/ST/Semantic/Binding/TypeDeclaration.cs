@@ -36,7 +36,7 @@ namespace AX.ST.Semantic.Binding
         public virtual bool IsOfGenericType(GenericDataType genericType) => false;
 
         /// <inheritdoc />
-        public bool IsAssignableTo(ITypeDeclaration other) => Conversions.IsImplicit(this, other);
+        public virtual bool IsAssignableTo(ITypeDeclaration other) => Conversions.IsImplicit(this, other);
 
         /// <inheritdoc />
         public bool IsEqualType(ITypeDeclaration other) => Equals(other);
