@@ -22,7 +22,7 @@ namespace AX.ST.Semantic.Binding
 
         private void DeclareClass(IClassDeclarationSyntax syntax, NamespaceDeclaration ns, List<IUsingDirectiveSyntax> usings)
         {
-            var declaration = new ClassDeclaration(syntax.Name.Text, ns, syntax.Location)
+            var declaration = new ClassDeclaration(syntax.Name.Text, ns, At(syntax.Location))
             {
                 Pragmas = Pragmas(syntax.Pragmas), IsAbstract = syntax.AbstractKeyword != null, IsFinal = syntax.FinalKeyword != null,
             };
@@ -36,12 +36,12 @@ namespace AX.ST.Semantic.Binding
             {
                 var (name, method) = member switch
                 {
-                    IMethodDeclarationSyntax m => (m.Name, new MethodDeclaration(m.Name?.Text ?? string.Empty, declaration, m.Location)
+                    IMethodDeclarationSyntax m => (m.Name, new MethodDeclaration(m.Name?.Text ?? string.Empty, declaration, At(m.Location))
                     {
                         Pragmas = Pragmas(m.Pragmas), AccessModifier = AccessModifierOf(m.AccessModifier, AccessModifier.Protected),
                         IsFinal = m.FinalKeyword != null, IsOverride = m.OverrideKeyword != null,
                     }),
-                    IAbstractMethodDeclarationSyntax m => (m.Name, new MethodDeclaration(m.Name?.Text ?? string.Empty, declaration, m.Location)
+                    IAbstractMethodDeclarationSyntax m => (m.Name, new MethodDeclaration(m.Name?.Text ?? string.Empty, declaration, At(m.Location))
                     {
                         Pragmas = Pragmas(m.Pragmas), AccessModifier = AccessModifierOf(m.AccessModifier, AccessModifier.Protected), IsAbstract = true,
                     }),
@@ -66,7 +66,7 @@ namespace AX.ST.Semantic.Binding
 
         private void DeclareInterface(IInterfaceDeclarationSyntax syntax, NamespaceDeclaration ns, List<IUsingDirectiveSyntax> usings)
         {
-            var declaration = new InterfaceDeclaration(syntax.Name.Text, ns, syntax.Location) { Pragmas = Pragmas(syntax.Pragmas) };
+            var declaration = new InterfaceDeclaration(syntax.Name.Text, ns, At(syntax.Location)) { Pragmas = Pragmas(syntax.Pragmas) };
             if (!AddType(declaration, ns))
             {
                 return;
@@ -75,7 +75,7 @@ namespace AX.ST.Semantic.Binding
             interfaces.Add((declaration, syntax, ns, usings));
             foreach (var prototype in syntax.Declarations.Where(d => d?.Name != null && !d.Name.IsMissing))
             {
-                var method = new MethodPrototypeDeclaration(prototype.Name.Text, declaration, prototype.Location) { Pragmas = Pragmas(prototype.Pragmas) };
+                var method = new MethodPrototypeDeclaration(prototype.Name.Text, declaration, At(prototype.Location)) { Pragmas = Pragmas(prototype.Pragmas) };
                 if (!declaration.Add(method))
                 {
                     Report(prototype.Name.Location, DiagnosticCodes.InvalidOperation, $"'{prototype.Name.Text}' is declared more than once in '{declaration.Name}'.");
@@ -88,7 +88,7 @@ namespace AX.ST.Semantic.Binding
 
         private void DeclareTask(ITaskDeclarationSyntax syntax, NamespaceDeclaration ns, List<IUsingDirectiveSyntax> usings)
         {
-            var declaration = new TaskDeclaration(syntax.Name.Text, ns, syntax.Location) { Pragmas = Pragmas(syntax.Pragmas) };
+            var declaration = new TaskDeclaration(syntax.Name.Text, ns, At(syntax.Location)) { Pragmas = Pragmas(syntax.Pragmas) };
             if (AddType(declaration, ns))
             {
                 tasks.Add((declaration, syntax));

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using AX.Library;
 using AX.ST.Semantic.Model;
 using AX.ST.Semantic.Model.Declarations;
 using AX.ST.Semantic.Model.Declarations.Types;
@@ -38,11 +39,12 @@ namespace AX.ST.Semantic.Binding
         /// <summary>Gets the global namespace.</summary>
         private NamespaceDeclaration Global { get; } = new(string.Empty, null, InternalLocation.Instance);
 
-        /// <summary>Binds the trees; the diagnostics are added to <paramref name="diagnostics"/>.</summary>
+        /// <summary>Binds the trees, with the declarations of the libraries; the diagnostics are added to <paramref name="diagnostics"/>.</summary>
         [NotNull]
-        public static SemanticTree Bind([NotNull] IEnumerable<ISyntaxTree> trees, SemanticOptions options, [NotNull] List<Diagnostic> diagnostics)
+        public static SemanticTree Bind([NotNull] IEnumerable<ISyntaxTree> trees, [NotNull] ILibraryProvider libraries, SemanticOptions options, [NotNull] List<Diagnostic> diagnostics)
         {
             var binder = new Binder(diagnostics, options);
+            binder.DeclareLibraries(libraries);
             foreach (var tree in trees)
             {
                 if (tree.GetRoot() is IFileSyntax file)
@@ -72,7 +74,7 @@ namespace AX.ST.Semantic.Binding
                 binder.InitializeType(item.Type, item.Syntax);
             }
 
-            foreach (var item in binder.pous)
+            foreach (var item in binder.pous.Where(p => !(p.Pou.Location is LibraryLocation)))
             {
                 binder.Enter(item.Pou, item.Namespace, item.Usings, false);
                 binder.BindBody(item);
@@ -91,7 +93,7 @@ namespace AX.ST.Semantic.Binding
                         usings.Add(usingDirective);
                         break;
                     case INamespaceDeclarationSyntax nsSyntax when nsSyntax.Name != null:
-                        var inner = nsSyntax.Name.Identifiers.Aggregate(ns, (outer, id) => outer.GetOrAddNamespace(id.Text, nsSyntax.Location));
+                        var inner = nsSyntax.Name.Identifiers.Aggregate(ns, (outer, id) => outer.GetOrAddNamespace(id.Text, At(nsSyntax.Location)));
                         Declare(nsSyntax.NamespaceElements, inner, usings.Concat(nsSyntax.UsingDirectives).ToList());
                         break;
                     case IFunctionDeclarationSyntax { Name: null or { IsMissing: true } } or IFunctionBlockDeclarationSyntax { Name: null or { IsMissing: true } }
@@ -100,13 +102,13 @@ namespace AX.ST.Semantic.Binding
                         or IConfigDeclarationSyntax { Name: null or { IsMissing: true } }:
                         break;
                     case IFunctionDeclarationSyntax f:
-                        AddPou(new FunctionDeclaration(f.Name.Text, ns, f.Location), ns, usings.Concat(f.UsingDirectives), f.Pragmas, f.Declarations, f.CodeBody, f.ReturnType);
+                        AddPou(new FunctionDeclaration(f.Name.Text, ns, At(f.Location)), ns, usings.Concat(f.UsingDirectives), f.Pragmas, f.Declarations, f.CodeBody, f.ReturnType);
                         break;
                     case IFunctionBlockDeclarationSyntax fb:
-                        AddPou(new FunctionBlockDeclaration(fb.Name.Text, ns, fb.Location), ns, usings.Concat(fb.UsingDirectives), fb.Pragmas, fb.Declarations, fb.CodeBody, null);
+                        AddPou(new FunctionBlockDeclaration(fb.Name.Text, ns, At(fb.Location)), ns, usings.Concat(fb.UsingDirectives), fb.Pragmas, fb.Declarations, fb.CodeBody, null);
                         break;
                     case IProgramDeclarationSyntax p:
-                        AddPou(new ProgramDeclaration(p.Name.Text, ns, p.Location), ns, usings.Concat(p.UsingDirectives), p.Pragmas, p.Declarations, p.CodeBody, null);
+                        AddPou(new ProgramDeclaration(p.Name.Text, ns, At(p.Location)), ns, usings.Concat(p.UsingDirectives), p.Pragmas, p.Declarations, p.CodeBody, null);
                         break;
                     case IClassDeclarationSyntax c:
                         DeclareClass(c, ns, usings.Concat(c.UsingDirectives).ToList());
@@ -146,6 +148,7 @@ namespace AX.ST.Semantic.Binding
         private void Enter([CanBeNull] PouDeclaration declaration, NamespaceDeclaration ns, IEnumerable<IUsingDirectiveSyntax> usings, bool report)
         {
             pou = declaration;
+            library = declaration?.Location as LibraryLocation;
             currentNamespace = ns;
             var used = new List<NamespaceDeclaration>();
             foreach (var name in usings.SelectMany(u => u.QualifiedIdentifierList?.ListElements ?? Enumerable.Empty<IListElementSyntax>()).Select(e => e?.Name).Where(n => n != null))
@@ -333,7 +336,7 @@ namespace AX.ST.Semantic.Binding
 
             foreach (var name in names.Where(n => n != null && !n.IsMissing))
             {
-                var variable = new VariableDeclaration(name.Text, owner, name.Location, section, modifier)
+                var variable = new VariableDeclaration(name.Text, owner, At(name.Location), section, modifier)
                 {
                     Pragmas = Pragmas(syntax.Pragmas),
                     IsInstanceMember = owner is FunctionBlockDeclaration or ClassDeclaration && section is Section.Input or Section.Output or Section.Local && modifier != StorageModifier.Constant,
