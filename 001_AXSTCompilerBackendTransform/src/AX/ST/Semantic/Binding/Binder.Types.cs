@@ -252,12 +252,17 @@ namespace AX.ST.Semantic.Binding
                     }
 
                     return new InitializerExpression(value);
-                case IStructureInitializerSyntax s when type is StructTypeDeclaration or FunctionBlockDeclaration:
+                case IStructureInitializerSyntax s when type is StructTypeDeclaration or FunctionBlockDeclaration or ClassDeclaration or TaskDeclaration:
                     var members = new List<MemberInitializer>();
                     foreach (var member in s.StructureInitializerList?.MemberInitializers.Where(m => m?.Name != null) ?? Enumerable.Empty<IMemberInitializerSyntax>())
                     {
-                        var field = type is StructTypeDeclaration structure ? structure.Lookup(member.Name.Text)
-                            : ((FunctionBlockDeclaration)type).Lookup(member.Name.Text) is { IsInstanceMember: true, Section: not Section.Local } input ? input : null;
+                        var field = type switch
+                        {
+                            StructTypeDeclaration structure => structure.Lookup(member.Name.Text),
+                            FunctionBlockDeclaration fb => fb.Lookup(member.Name.Text) is { IsInstanceMember: true, Section: not Section.Local } input ? input : null,
+                            ClassDeclaration cls => cls.Lookup(member.Name.Text) is VariableDeclaration { IsInstanceMember: true } v && IsAccessible(v.AccessModifier, (ClassDeclaration)v.ContainingScope) ? v : null,
+                            _ => ((TaskDeclaration)type).Lookup(member.Name.Text),
+                        };
                         if (field == null || members.Exists(m => m.Member.AccessedSymbol == field))
                         {
                             Report(member.Name.Location, field == null ? DiagnosticCodes.UndeclaredIdentifier : DiagnosticCodes.InvalidOperation, field == null
