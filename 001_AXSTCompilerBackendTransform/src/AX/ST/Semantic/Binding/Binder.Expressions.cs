@@ -140,14 +140,14 @@ namespace AX.ST.Semantic.Binding
                 return new MemberAccessExpression(lhs, new IdentifierAccess(member, member.Type, syntax.MemberAccess.Location), syntax.Location);
             }
 
-            if (lhs.Type is StructTypeDeclaration structure && structure.Lookup(memberName) is { } field)
-            {
-                return new MemberAccessExpression(lhs, new IdentifierAccess(field, field.Type, syntax.MemberAccess.Location), syntax.Location);
-            }
-
             if (BindClassMember(lhs, memberName, syntax.MemberAccess.Location, syntax.Location) is { } classMember)
             {
                 return classMember;
+            }
+
+            if (lhs.Type is StructTypeDeclaration structure && structure.Lookup(memberName) is { } field)
+            {
+                return new MemberAccessExpression(lhs, new IdentifierAccess(field, field.Type, syntax.MemberAccess.Location), syntax.Location);
             }
 
             return Error(syntax.MemberAccess.Location, DiagnosticCodes.UndeclaredIdentifier, $"'{syntax.Lhs.GetText()}' has no member '{memberName}' that can be accessed.");

@@ -119,9 +119,6 @@ namespace AX.ST.Semantic.Binding
                     case IProgramDeclarationSyntax p:
                         AddPou(new ProgramDeclaration(p.Name.Text, ns, At(p.Location)), ns, usings.Concat(p.UsingDirectives), p.Pragmas, p.Declarations, p.CodeBody, null);
                         break;
-                    case ITypeDeclarationSectionSyntax typeSection:
-                        DeclareTypes(typeSection, ns, usings.ToList());
-                        break;
                     case IClassDeclarationSyntax c:
                         DeclareClass(c, ns, usings.Concat(c.UsingDirectives).ToList());
                         break;
@@ -133,6 +130,9 @@ namespace AX.ST.Semantic.Binding
                         break;
                     case IConfigDeclarationSyntax config:
                         DeclareConfiguration(config, ns, usings);
+                        break;
+                    case ITypeDeclarationSectionSyntax typeSection:
+                        DeclareTypes(typeSection, ns, usings.ToList());
                         break;
                     default:
                         Report(node.Location, DiagnosticCodes.NotSupported, $"'{node.KindText}' is not bound yet.");
@@ -154,9 +154,7 @@ namespace AX.ST.Semantic.Binding
             pous.Add(new PouSyntax(declaration, ns, usings.ToList(), sections, body, returnType));
         }
 
-        private void Enter(PouSyntax item, bool report) => Enter(item.Pou, item.Namespace, item.Usings, report);
-
-        private void Enter(PouDeclaration declaration, NamespaceDeclaration ns, IEnumerable<IUsingDirectiveSyntax> usings, bool report)
+        private void Enter([CanBeNull] PouDeclaration declaration, NamespaceDeclaration ns, IEnumerable<IUsingDirectiveSyntax> usings, bool report)
         {
             pou = declaration;
             library = declaration?.Location as LibraryLocation;
@@ -164,9 +162,9 @@ namespace AX.ST.Semantic.Binding
             var used = new List<NamespaceDeclaration>();
             foreach (var name in usings.SelectMany(u => u.QualifiedIdentifierList?.ListElements ?? Enumerable.Empty<IListElementSyntax>()).Select(e => e?.Name).Where(n => n != null))
             {
-                if (LookupQualified(name.Identifiers.Select(i => i.Text).ToList(), ns) is NamespaceDeclaration found)
+                if (LookupQualified(name.Identifiers.Select(i => i.Text).ToList(), ns) is NamespaceDeclaration usedNamespace)
                 {
-                    used.Add(found);
+                    used.Add(usedNamespace);
                 }
                 else if (report)
                 {
@@ -251,7 +249,7 @@ namespace AX.ST.Semantic.Binding
                 case INamedTypeSyntax named:
                     var parts = named.FullyQualifiedTypeName.Split('.');
                     var type = (parts.Length == 1 ? (ElementaryTypes.Find(named.TypeName) ?? (object)Lookup(named.TypeName)) : LookupQualified(parts, currentNamespace)) as ITypeDeclaration;
-                    if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or TypeDeclaration and not TaskDeclaration)
+                    if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or TypeDeclaration)
                     {
                         return type;
                     }
@@ -405,7 +403,7 @@ namespace AX.ST.Semantic.Binding
                     TypeDeclaration t => t,
                     _ => null,
                 };
-                if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or TypeDeclaration and not CallableTypeDeclaration and not InstanceTypeDeclaration and not TaskDeclaration)
+                if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or TypeDeclaration and not CallableTypeDeclaration and not InstanceTypeDeclaration)
                 {
                     types.Add(type);
                 }
