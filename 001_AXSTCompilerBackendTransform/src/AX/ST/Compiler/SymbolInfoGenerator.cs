@@ -47,6 +47,8 @@ namespace AX.ST.Compiler
                     break;
                 case IFunctionBlockDeclaration functionBlock:
                     AddPou(symbolInfo, functionBlock, SymbolKind.FunctionBlock);
+                    foreach (var field in functionBlock.FunctionBlockType.Fields)
+                        Add(symbolInfo, field, SymbolKind.Member);
                     break;
                 case IProgramDeclaration program:
                     AddPou(symbolInfo, program, SymbolKind.Program);
