@@ -102,7 +102,8 @@ namespace AX.ST.Semantic.Binding
                     named.ValueType = valueType ?? PredefinedTypeDeclarations.Int;
                     foreach (var value in n.NamedValues.Where(v => v?.Name != null))
                     {
-                        if (Convert(BindExpression(value.ExpressionInitializer?.Expression), named.ValueType) is ConstantExpression constant)
+                        var bound = Convert(BindExpression(value.ExpressionInitializer?.Expression), named.ValueType);
+                        if (bound is ConstantExpression constant)
                         {
                             if (named.ValueList.Exists(v => string.Equals(v.Name, value.Name.Text, StringComparison.OrdinalIgnoreCase)))
                             {
@@ -111,7 +112,7 @@ namespace AX.ST.Semantic.Binding
 
                             named.ValueList.Add(new NamedValueDeclaration(value.Name.Text, named, constant, At(value.Name.Location)));
                         }
-                        else
+                        else if (bound is not ErrorExpression)
                         {
                             Report(value.Location, DiagnosticCodes.InvalidOperation, "A named value must be a constant.");
                         }
