@@ -11,7 +11,7 @@ namespace AX.ST.Semantic.Binding
     /// <summary>
     /// ARRAY[l..u, ...] OF T, or ARRAY[*, ...] OF T, named in a TYPE section.
     /// </summary>
-    internal class ArrayTypeDeclaration : TypeDeclaration, IArrayTypeDeclaration, IScope
+    internal class ArrayTypeDeclaration : ScopeTypeDeclaration, IArrayTypeDeclaration
     {
         public ArrayTypeDeclaration([NotNull] string name, [NotNull] NamespaceDeclaration containingNamespace, [NotNull] Location location)
             : base(name, containingNamespace, location)
@@ -29,18 +29,6 @@ namespace AX.ST.Semantic.Binding
 
         /// <inheritdoc />
         public bool IsArrayStar => Dimensions.Count > 0 && DimensionList.Any(d => d.IsStar);
-
-        /// <inheritdoc />
-        public override IScope LocalScope => this;
-
-        /// <inheritdoc />
-        public IScope Parent => ContainingScope;
-
-        /// <inheritdoc />
-        public string FullyQualifiedNameExcludingInternals => FullyQualifiedName;
-
-        /// <inheritdoc />
-        public IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => new IDeclaration[0];
 
         /// <summary>Gets the dimensions.</summary>
         public List<ArrayDimension> DimensionList { get; } = new();

@@ -10,7 +10,7 @@ namespace AX.ST.Semantic.Binding
     /// <summary>
     /// An enumeration: its values are numbered from 0 in the order they are written, and held in 16 bits.
     /// </summary>
-    internal sealed class EnumTypeDeclaration : TypeDeclaration, IEnumTypeDeclaration, IScope
+    internal sealed class EnumTypeDeclaration : ScopeTypeDeclaration, IEnumTypeDeclaration
     {
         private readonly List<EnumValueDeclaration> values = new();
 
@@ -28,16 +28,7 @@ namespace AX.ST.Semantic.Binding
         public IEnumerable<IEnumValueDeclaration> Values => values;
 
         /// <inheritdoc />
-        public override IScope LocalScope => this;
-
-        /// <inheritdoc />
-        public IScope Parent => ContainingScope;
-
-        /// <inheritdoc />
-        public string FullyQualifiedNameExcludingInternals => FullyQualifiedName;
-
-        /// <inheritdoc />
-        public IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => values;
+        public override IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => values;
 
         /// <summary>Gets the values, in their order.</summary>
         public IReadOnlyList<EnumValueDeclaration> ValueList => values;

@@ -10,7 +10,7 @@ namespace AX.ST.Semantic.Binding
     /// <summary>
     /// A type with named values, <c>T : INT (A := 1, B := 2)</c>: it is held as its value type.
     /// </summary>
-    internal sealed class NamedValueTypeDeclaration : TypeDeclaration, INamedValueTypeDeclaration, IScope
+    internal sealed class NamedValueTypeDeclaration : ScopeTypeDeclaration, INamedValueTypeDeclaration
     {
         private readonly List<NamedValueDeclaration> values = new();
 
@@ -32,16 +32,7 @@ namespace AX.ST.Semantic.Binding
         public IEnumerable<INamedValueDeclaration> Values => values;
 
         /// <inheritdoc />
-        public override IScope LocalScope => this;
-
-        /// <inheritdoc />
-        public IScope Parent => ContainingScope;
-
-        /// <inheritdoc />
-        public string FullyQualifiedNameExcludingInternals => FullyQualifiedName;
-
-        /// <inheritdoc />
-        public IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => values;
+        public override IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => values;
 
         /// <summary>Gets the values, in their order.</summary>
         public List<NamedValueDeclaration> ValueList => values;

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using AX.ST.Semantic.Model.Declarations;
 using AX.ST.Semantic.Model.Declarations.Types;
 using AX.Text;
@@ -9,7 +8,7 @@ namespace AX.ST.Semantic.Binding
     /// <summary>
     /// REF_TO T, named in a TYPE section.
     /// </summary>
-    internal class ReferenceTypeDeclaration : TypeDeclaration, IReferenceTypeDeclaration, IScope
+    internal class ReferenceTypeDeclaration : ScopeTypeDeclaration, IReferenceTypeDeclaration
     {
         public ReferenceTypeDeclaration([NotNull] string name, [NotNull] NamespaceDeclaration containingNamespace, [NotNull] Location location)
             : base(name, containingNamespace, location)
@@ -24,18 +23,6 @@ namespace AX.ST.Semantic.Binding
 
         /// <inheritdoc />
         public ITypeAccess ReferencedType => new TypeAccess(Target);
-
-        /// <inheritdoc />
-        public override IScope LocalScope => this;
-
-        /// <inheritdoc />
-        public IScope Parent => ContainingScope;
-
-        /// <inheritdoc />
-        public string FullyQualifiedNameExcludingInternals => FullyQualifiedName;
-
-        /// <inheritdoc />
-        public IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => new IDeclaration[0];
 
         /// <inheritdoc />
         public bool IsReferenceToArrayStar => Target is IArrayTypeDeclaration { IsArrayStar: true };

@@ -10,7 +10,7 @@ namespace AX.ST.Semantic.Binding
     /// <summary>
     /// STRUCT: its members are fields, in the order they are declared; it is their scope.
     /// </summary>
-    internal sealed class StructTypeDeclaration : TypeDeclaration, IStructuredTypeDeclaration, IScope
+    internal sealed class StructTypeDeclaration : ScopeTypeDeclaration, IStructuredTypeDeclaration
     {
         private readonly Dictionary<string, VariableDeclaration> members = new(StringComparer.OrdinalIgnoreCase);
 
@@ -28,16 +28,7 @@ namespace AX.ST.Semantic.Binding
         public IEnumerable<IFieldDeclaration> Fields => fields;
 
         /// <inheritdoc />
-        public override IScope LocalScope => this;
-
-        /// <inheritdoc />
-        public IScope Parent => ContainingScope;
-
-        /// <inheritdoc />
-        public string FullyQualifiedNameExcludingInternals => FullyQualifiedName;
-
-        /// <inheritdoc />
-        public IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => fields;
+        public override IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => fields;
 
         /// <summary>Finds a member by name, ignoring case.</summary>
         [CanBeNull]
