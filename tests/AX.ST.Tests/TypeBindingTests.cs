@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using AX.ST.Semantic.Model;
 using AX.ST.Semantic.Model.Declarations;
@@ -72,6 +73,20 @@ END_PROGRAM";
         [InlineData("PROGRAM P\nVAR\ns : STRING[3] := 'abc';\nt : STRING[3] := 'abcd';\nEND_VAR\nEND_PROGRAM", "ST0103@4", "")]
         public void CompilesIntoTheStandInTarget(string source, string errors, string listing) =>
             new SemanticBindingTests().CompilesIntoTheStandInTarget(source, errors, listing);
+
+        [Fact]
+        public void LibraryTypesAreDeclaredFromTheLibrary()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "axst-types-" + Path.GetRandomFileName());
+            var library = Directory.CreateDirectory(Path.Combine(folder, "lib")).FullName;
+            File.WriteAllText(Path.Combine(library, "lib.st"), Types);
+            File.WriteAllText(Path.Combine(folder, "main.st"), "PROGRAM Main VAR l : Line := (c := Red); f : Flags; END_VAR l.a.x := f[4]; END_PROGRAM");
+            var console = new StringWriter();
+            Assert.Equal(0, Compiler.Program.Run(new[] { "--library", "--name", "types", "--version", "1.0.0", "--output", library, Path.Combine(library, "lib.st") }, console));
+            Assert.True(Compiler.Program.Run(new[] { "--lib", library, Path.Combine(folder, "main.st") }, console = new StringWriter()) == 0, console.ToString());
+            Assert.Contains("var l : Line = (Line.a := (Point.x := 5, Point.y := 0, Point.tag := STRING[10] 0x7074), Line.b := (Point.x := 1, ", console.ToString());
+            Assert.Contains("type Flags = array[1..4] of Int16 = [0, 0, 0, 1]", console.ToString());
+        }
 
         [Fact]
         public void TypesLayTheirMembersElementsAndReferencesOut()
