@@ -20,6 +20,9 @@ namespace AX.ST.Semantic.Binding
     {
         private readonly List<(TypeDeclaration Type, ITypeDeclarationSyntax Syntax, NamespaceDeclaration Namespace, List<IUsingDirectiveSyntax> Usings)> userTypes = new();
 
+        // The POUs whose variables are declared.
+        private readonly HashSet<PouDeclaration> declaredPous = new();
+
         // The array and reference types written in place, one per name.
         private readonly Dictionary<string, TypeDeclaration> anonymousTypes = new(StringComparer.OrdinalIgnoreCase);
 
@@ -167,6 +170,16 @@ namespace AX.ST.Semantic.Binding
             }
         }
 
+        /// <summary>Declares the variables of a POU unless they are declared already.</summary>
+        private void DeclareVariablesOnce(PouSyntax item)
+        {
+            if (declaredPous.Add(item.Pou))
+            {
+                Enter(item.Pou, item.Namespace, item.Usings, true);
+                DeclareVariables(item);
+            }
+        }
+
         private static IEnumerable<ISyntaxToken> VariableNames(IVariableDeclarationSyntax syntax) =>
             (syntax.VariableList?.AdditionalVariableNames.Select(n => n?.Name) ?? new[] { syntax.VariableNameAt?.Name }).Where(n => n != null && !n.IsMissing);
 
@@ -269,6 +282,14 @@ namespace AX.ST.Semantic.Binding
 
                     return new InitializerExpression(value);
                 case IStructureInitializerSyntax s when type is StructTypeDeclaration or FunctionBlockDeclaration or ClassDeclaration or TaskDeclaration:
+                    if (type is FunctionBlockDeclaration block && !declaredPous.Contains(block))
+                    {
+                        // A global instance is initialized before the function blocks' variables are declared.
+                        var (current, ns, used, location) = (pou, currentNamespace, usedNamespaces, library);
+                        DeclareVariablesOnce(pous.Single(p => p.Pou == block));
+                        (pou, currentNamespace, usedNamespaces, library) = (current, ns, used, location);
+                    }
+
                     var members = new List<MemberInitializer>();
                     foreach (var member in s.StructureInitializerList?.MemberInitializers.Where(m => m?.Name != null) ?? Enumerable.Empty<IMemberInitializerSyntax>())
                     {

@@ -65,8 +65,7 @@ namespace AX.ST.Semantic.Binding
             // Function blocks first: their members may be initialized in the types and POU variables that follow.
             foreach (var item in binder.pous.Where(p => p.Pou is FunctionBlockDeclaration))
             {
-                binder.Enter(item.Pou, item.Namespace, item.Usings, true);
-                binder.DeclareVariables(item);
+                binder.DeclareVariablesOnce(item);
             }
 
             foreach (var item in binder.userTypes)
@@ -77,8 +76,7 @@ namespace AX.ST.Semantic.Binding
 
             foreach (var item in binder.pous.Where(p => p.Pou is not FunctionBlockDeclaration))
             {
-                binder.Enter(item.Pou, item.Namespace, item.Usings, true);
-                binder.DeclareVariables(item);
+                binder.DeclareVariablesOnce(item);
             }
 
             binder.CheckClasses();
