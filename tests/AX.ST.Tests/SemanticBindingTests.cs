@@ -70,14 +70,14 @@ END_PROGRAM";
             Assert.All(listing.Split('|', StringSplitOptions.RemoveEmptyEntries), line => Assert.Contains(line, console.ToString()));
         }
 
-        private static Compilation Bind(string source, SemanticOptions options = SemanticOptions.None)
+        internal static Compilation Bind(string source, SemanticOptions options = SemanticOptions.None)
         {
             var tree = STParser.ParseTextAsync(new SourceText(source, "test.st")).Result;
             Assert.Empty(tree.GetDiagnostics());
             return Compilation.Create(new[] { tree }, new Compilation.Settings(DefaultLibraryProvider.Empty, 0, options)).Result;
         }
 
-        private static string Errors(Compilation compilation) =>
+        internal static string Errors(Compilation compilation) =>
             string.Join(" ", compilation.GetDiagnostics().Select(d => $"{d.Code}@{d.Location.GetLineSpan().StartLinePosition.Line + 1}"));
 
         private static ISemanticExpression Assigned(string type, string expression, string declarations = "")

@@ -169,7 +169,7 @@ namespace AX.ST.Semantic.Binding
             return new DirectAccess(area, offset);
         }
 
-        /// <summary>Links a VAR_EXTERNAL to the global of the same name in the first configuration.</summary>
+        /// <summary>Links a VAR_EXTERNAL to the global of the same name in the first configuration; that of a CONSTANT reads as its value.</summary>
         private void LinkExternal([NotNull] VariableDeclaration variable)
         {
             var global = configurations.Select(c => c.Configuration.Lookup(variable.Name)).FirstOrDefault() as VariableDeclaration;
@@ -183,16 +183,8 @@ namespace AX.ST.Semantic.Binding
             {
                 Report(variable.Location, DiagnosticCodes.TypeMismatch, $"The global variable '{global.Name}' is of type '{global.Type.Name}', not '{variable.Type.Name}'.");
             }
-            else if (global.IsConstant != variable.IsConstant)
-            {
-                Report(variable.Location, DiagnosticCodes.InvalidOperation, $"'{variable.Name}' must be CONSTANT exactly when the global variable is.");
-            }
 
-            if (variable.IsConstant)
-            {
-                variable.ConstantValue = global.ConstantValue;
-            }
-
+            variable.ConstantValue = global.ConstantValue;
             variable.LinkedDeclaration = global;
         }
     }

@@ -68,9 +68,15 @@ namespace AX.ST.Semantic.Binding
         /// <inheritdoc />
         public IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => members.All;
 
-        /// <inheritdoc />
-        public IEnumerable<IInterfaceDeclaration> GetAllImplementedInterfacesUniquely() =>
-            Interfaces.Concat(BaseClass?.GetAllImplementedInterfacesUniquely() ?? Enumerable.Empty<IInterfaceDeclaration>()).Distinct();
+        /// <summary>
+        /// Gets the interfaces the class and its bases implement, leaving out those that another of them extends: the backend adds
+        /// the extended interfaces of each one itself.
+        /// </summary>
+        public IEnumerable<IInterfaceDeclaration> GetAllImplementedInterfacesUniquely()
+        {
+            var all = Interfaces.Concat(BaseClass?.GetAllImplementedInterfacesUniquely().Cast<InterfaceDeclaration>() ?? Enumerable.Empty<InterfaceDeclaration>()).Distinct().ToList();
+            return all.Where(i => !all.Any(other => !other.Equals(i) && other.Extends(i)));
+        }
 
         /// <summary>Finds a variable or a method of the class or of its bases, ignoring case.</summary>
         [CanBeNull]
