@@ -111,17 +111,19 @@ CLASS Derived EXTENDS Base IMPLEMENTS IC
     METHOD PUBLIC C END_METHOD
     METHOD PRIVATE Hidden2 END_METHOD
 END_CLASS
-PROGRAM P VAR d : Derived; c : IC; END_VAR
+PROGRAM P VAR d : Derived; c : IC; r : REF_TO Base; rd : REF_TO Derived; END_VAR
 c := d;
-c.B();
+IF c <> NULL THEN c.B(); END_IF;
 d.Zeta();
+r := REF(d);
+rd ?= r;
 END_PROGRAM");
             Assert.All(new[]
             {
                 "vtable Base = [0: Base.A, 1: Base.B, 2: Base.Zeta]", "vtable Derived = [0: Base.A, 1: Base.B, 2: Derived.Zeta, 3: Derived.Alpha, 4: Derived.C]",
                 "vtable Base as IA = [0: Base.A]", "vtable Derived as IC = [0: Base.A, 1: Derived.C]", "vtable Derived as IB = [0: Base.B]", "vtable Derived as IA = [0: Base.A]",
                 "vtable IC = [0: IA.A, 1: IC.C]", "virtual_call IB.B(this := %", "virtual_call Derived.Alpha(this := this)", "call Derived.Hidden2(this := this)",
-                "virtual_call Derived.Zeta(this := d)",
+                "virtual_call Derived.Zeta(this := d)", "ne REF_TO IC c, %", "convert REF_TO Derived %6 to REF_TO Base", "dynamic_convert REF_TO Base r to REF_TO Derived",
             }, line => Assert.Contains(line, listing));
             Assert.Single(listing.Split("vtable Derived as IA").Skip(1));
         }

@@ -305,7 +305,7 @@ namespace AX.ST.Semantic.Binding
             var target = BindStorage(syntax.Lhs);
             var value = BindExpression(syntax.Rhs);
             if (target is not ErrorExpression && value is not ErrorExpression &&
-                !(target.Type is InterfaceDeclaration && value.Type is InterfaceDeclaration or ClassDeclaration ||
+                !(target.Type is InterfaceDeclaration && value.Type is InterfaceDeclaration or ClassDeclaration or ReferenceTypeDeclaration { Target: ClassDeclaration } ||
                   target.Type is Model.Declarations.Types.IReferenceTypeDeclaration && value.Type is Model.Declarations.Types.IReferenceTypeDeclaration))
             {
                 Report(syntax.Location, DiagnosticCodes.TypeMismatch, $"'?=' stores an interface or a reference, not '{value.Type.Name}' into '{target.Type.Name}'.");

@@ -18,6 +18,9 @@ namespace AX.ST.Semantic.Binding
     {
         private readonly List<(ConfigurationDeclaration Configuration, IConfigDeclarationSyntax Syntax)> configurations = new();
 
+        // The configuration being bound: its globals are seen by name in it.
+        private ConfigurationDeclaration configuration;
+
         private TaskDeclaration defaultTask;
 
         private TaskDeclaration defaultIntervalTask;
@@ -36,8 +39,9 @@ namespace AX.ST.Semantic.Binding
 
         private void DeclareConfigurations()
         {
-            foreach (var (configuration, syntax) in configurations)
+            foreach (var (declaration, syntax) in configurations)
             {
+                configuration = declaration;
                 Enter(null, (NamespaceDeclaration)configuration.ContainingScope, Enumerable.Empty<IUsingDirectiveSyntax>(), true);
                 DeclareSections(configuration, syntax.ConfigurationElements.OfType<IVarDeclarationSectionSyntax>());
                 foreach (var element in syntax.ConfigurationElements)
@@ -61,6 +65,8 @@ namespace AX.ST.Semantic.Binding
                     }
                 }
             }
+
+            configuration = null;
         }
 
         private void DeclareProgramConfiguration(ConfigurationDeclaration configuration, IProgConfigSyntax syntax)

@@ -245,9 +245,10 @@ namespace AX.ST.Semantic.Binding
                         return null;
                     }
 
-                    if (!value.IsConstant && value is not UnaryExpression { Kind: SemanticUnaryExpressionKind.Address_Of, Operand: IdentifierAccess { AccessedSymbol: VariableDeclaration { Section: Section.VarGlobal } } })
+                    if (!value.IsConstant && value is not UnaryExpression { Kind: SemanticUnaryExpressionKind.Address_Of, Operand: IdentifierAccess { AccessedSymbol: VariableDeclaration { Section: Section.VarGlobal or Section.Extern } } }
+                        && !(type is InterfaceDeclaration && value is IdentifierAccess { AccessedSymbol: VariableDeclaration { Section: Section.VarGlobal or Section.Extern } }))
                     {
-                        Report(syntax.Location, DiagnosticCodes.InvalidOperation, "The initial value must be a constant, NULL or REF() of a global variable.");
+                        Report(syntax.Location, DiagnosticCodes.InvalidOperation, "The initial value must be a constant, NULL, REF() of a global variable or, for an interface, a global instance.");
                         return null;
                     }
 

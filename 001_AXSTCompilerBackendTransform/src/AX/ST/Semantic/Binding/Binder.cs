@@ -180,6 +180,11 @@ namespace AX.ST.Semantic.Binding
                 return member;
             }
 
+            if (configuration?.Lookup(name) is VariableDeclaration global)
+            {
+                return global;
+            }
+
             for (var ns = currentNamespace; ns != null; ns = ns.Parent as NamespaceDeclaration)
             {
                 if (ns.Lookup(name) is { } found)

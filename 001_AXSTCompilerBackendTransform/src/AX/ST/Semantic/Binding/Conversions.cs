@@ -24,12 +24,12 @@ namespace AX.ST.Semantic.Binding
         [CanBeNull]
         public static ITypeDeclaration Common([NotNull] ITypeDeclaration left, [NotNull] ITypeDeclaration right)
         {
-            if (IsImplicit(right, left) || right is NullTypeDeclaration && left is IReferenceTypeDeclaration)
+            if (IsImplicit(right, left) || right is NullTypeDeclaration && left is IReferenceTypeDeclaration or InterfaceDeclaration)
             {
                 return left;
             }
 
-            if (left is NullTypeDeclaration && right is IReferenceTypeDeclaration)
+            if (left is NullTypeDeclaration && right is IReferenceTypeDeclaration or InterfaceDeclaration)
             {
                 return right;
             }

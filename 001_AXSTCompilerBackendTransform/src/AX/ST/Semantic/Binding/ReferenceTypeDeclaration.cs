@@ -29,6 +29,7 @@ namespace AX.ST.Semantic.Binding
 
         /// <inheritdoc />
         public override bool IsAssignableTo(ITypeDeclaration other) =>
-            Equals(other) || other is ReferenceTypeDeclaration r && Conversions.IsImplicit(Target, r.Target) && (Target.Equals(r.Target) || r.IsReferenceToArrayStar);
+            Equals(other) || other is ReferenceTypeDeclaration r && (Conversions.IsImplicit(Target, r.Target) && (Target.Equals(r.Target) || r.IsReferenceToArrayStar) ||
+                                                                      Target is ClassDeclaration c && r.Target is ClassDeclaration b && c.DerivesFrom(b));
     }
 }
