@@ -11,7 +11,7 @@ namespace AX.ST.Semantic.Binding
     /// <summary>
     /// ARRAY[l..u, ...] OF T, or ARRAY[*, ...] OF T, named in a TYPE section.
     /// </summary>
-    internal class ArrayTypeDeclaration : TypeDeclaration, IArrayTypeDeclaration
+    internal class ArrayTypeDeclaration : ScopeTypeDeclaration, IArrayTypeDeclaration
     {
         public ArrayTypeDeclaration([NotNull] string name, [NotNull] NamespaceDeclaration containingNamespace, [NotNull] Location location)
             : base(name, containingNamespace, location)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using AX.Library;
 using AX.ST.Semantic.Model;
 using AX.ST.Semantic.Model.Declarations;
 using AX.ST.Semantic.Model.Declarations.Types;
@@ -42,11 +43,11 @@ namespace AX.ST.Semantic.Binding
 
                 TypeDeclaration type = syntax switch
                 {
-                    IStructTypeDeclarationSyntax => new StructTypeDeclaration(name.Text, ns, name.Location),
-                    IEnumTypeDeclarationSyntax => new EnumTypeDeclaration(name.Text, ns, name.Location),
-                    INamedValueTypeDeclarationSyntax => new NamedValueTypeDeclaration(name.Text, ns, name.Location),
-                    IArrayTypeDeclarationSyntax => new ArrayTypeDeclaration(name.Text, ns, name.Location),
-                    _ => new ReferenceTypeDeclaration(name.Text, ns, name.Location),
+                    IStructTypeDeclarationSyntax => new StructTypeDeclaration(name.Text, ns, At(name.Location)),
+                    IEnumTypeDeclarationSyntax => new EnumTypeDeclaration(name.Text, ns, At(name.Location)),
+                    INamedValueTypeDeclarationSyntax => new NamedValueTypeDeclaration(name.Text, ns, At(name.Location)),
+                    IArrayTypeDeclarationSyntax => new ArrayTypeDeclaration(name.Text, ns, At(name.Location)),
+                    _ => new ReferenceTypeDeclaration(name.Text, ns, At(name.Location)),
                 };
                 type.Pragmas = Pragmas(pragmas);
                 if (!ns.Add(type))
@@ -57,7 +58,7 @@ namespace AX.ST.Semantic.Binding
 
                 foreach (var value in (syntax as IEnumTypeDeclarationSyntax)?.EnumValues.Select(v => v?.Name).Where(v => v != null && !v.IsMissing) ?? Enumerable.Empty<ISyntaxToken>())
                 {
-                    if (!((EnumTypeDeclaration)type).Add(value.Text, value.Location))
+                    if (!((EnumTypeDeclaration)type).Add(value.Text, At(value.Location)))
                     {
                         Report(value.Location, DiagnosticCodes.InvalidOperation, $"'{value.Text}' is a value of '{type.Name}' more than once.");
                     }
@@ -70,6 +71,7 @@ namespace AX.ST.Semantic.Binding
         /// <summary>Binds what the declared types are made of: members, bounds, element, referenced and value types.</summary>
         private void DefineType(TypeDeclaration type, ITypeDeclarationSyntax syntax)
         {
+            library = type.Location as LibraryLocation;
             switch (type, syntax)
             {
                 case (StructTypeDeclaration structure, IStructTypeDeclarationSyntax s):
@@ -78,12 +80,12 @@ namespace AX.ST.Semantic.Binding
                         var memberType = member.Type == null ? null : BindType(member.Type);
                         foreach (var name in VariableNames(member))
                         {
-                            var field = new VariableDeclaration(name.Text, structure, name.Location, Section.Unspecified, StorageModifier.None) { Pragmas = Pragmas(member.Pragmas) };
+                            var field = new VariableDeclaration(name.Text, structure, At(name.Location), Section.Unspecified, StorageModifier.None) { Pragmas = Pragmas(member.Pragmas) };
                             field.SetType(memberType ?? NullTypeDeclaration.Instance);
-                            if (memberType == structure || !structure.Add(field))
+                            if (memberType == structure || memberType is IArrayTypeDeclaration { IsArrayStar: true } || !structure.Add(field))
                             {
-                                Report(name.Location, DiagnosticCodes.InvalidOperation, memberType == structure
-                                    ? $"'{structure.Name}' cannot contain itself."
+                                Report(name.Location, DiagnosticCodes.InvalidOperation, memberType == structure ? $"'{structure.Name}' cannot contain itself."
+                                    : memberType is IArrayTypeDeclaration ? "ARRAY[*] can only be the type of a VAR_IN_OUT parameter."
                                     : $"'{name.Text}' is declared more than once in '{structure.Name}'.");
                             }
                         }
@@ -100,16 +102,17 @@ namespace AX.ST.Semantic.Binding
                     named.ValueType = valueType ?? PredefinedTypeDeclarations.Int;
                     foreach (var value in n.NamedValues.Where(v => v?.Name != null))
                     {
-                        if (Convert(BindExpression(value.ExpressionInitializer?.Expression), named.ValueType) is ConstantExpression constant)
+                        var bound = Convert(BindExpression(value.ExpressionInitializer?.Expression), named.ValueType);
+                        if (bound is ConstantExpression constant)
                         {
                             if (named.ValueList.Exists(v => string.Equals(v.Name, value.Name.Text, StringComparison.OrdinalIgnoreCase)))
                             {
                                 Report(value.Name.Location, DiagnosticCodes.InvalidOperation, $"'{value.Name.Text}' is a value of '{named.Name}' more than once.");
                             }
 
-                            named.ValueList.Add(new NamedValueDeclaration(value.Name.Text, named, constant, value.Name.Location));
+                            named.ValueList.Add(new NamedValueDeclaration(value.Name.Text, named, constant, At(value.Name.Location)));
                         }
-                        else
+                        else if (bound is not ErrorExpression)
                         {
                             Report(value.Location, DiagnosticCodes.InvalidOperation, "A named value must be a constant.");
                         }
@@ -125,11 +128,27 @@ namespace AX.ST.Semantic.Binding
                     reference.Target = (r.Type == null ? null : BindType(r.Type)) ?? NullTypeDeclaration.Instance;
                     break;
             }
+
+            // The initial values of enumerations and named values are their own values, which other initial values use.
+            switch (type, syntax)
+            {
+                case (EnumTypeDeclaration enumeration, IEnumTypeDeclarationSyntax { ExpressionInitializer: { } e }):
+                    if (BindInitializer(e, enumeration) is { } initial)
+                    {
+                        enumeration.SetInitializer(initial);
+                    }
+
+                    break;
+                case (NamedValueTypeDeclaration named, INamedValueTypeDeclarationSyntax { ExpressionInitializer: { } e }):
+                    named.ExplicitInitializer = BindInitializer(e, named);
+                    break;
+            }
         }
 
         /// <summary>Binds the initial values written with the declared types and their members.</summary>
         private void InitializeType(TypeDeclaration type, ITypeDeclarationSyntax syntax)
         {
+            library = type.Location as LibraryLocation;
             switch (type, syntax)
             {
                 case (StructTypeDeclaration structure, IStructTypeDeclarationSyntax s):
@@ -141,16 +160,6 @@ namespace AX.ST.Semantic.Binding
                         }
                     }
 
-                    break;
-                case (EnumTypeDeclaration enumeration, IEnumTypeDeclarationSyntax { ExpressionInitializer: { } e }):
-                    if (BindInitializer(e, enumeration) is { } initial)
-                    {
-                        enumeration.SetInitializer(initial);
-                    }
-
-                    break;
-                case (NamedValueTypeDeclaration named, INamedValueTypeDeclarationSyntax { ExpressionInitializer: { } e }):
-                    named.ExplicitInitializer = BindInitializer(e, named);
                     break;
                 case (ArrayTypeDeclaration array, IArrayTypeDeclarationSyntax { ArrayInitializer: { } a }) when array.ElementType is not NullTypeDeclaration:
                     array.ExplicitInitializer = BindInitializer(a, array);
@@ -245,10 +254,16 @@ namespace AX.ST.Semantic.Binding
                         return null;
                     }
 
-                    if (!value.IsConstant && value is not UnaryExpression { Kind: SemanticUnaryExpressionKind.Address_Of, Operand: IdentifierAccess { AccessedSymbol: VariableDeclaration { Section: Section.VarGlobal or Section.Extern } } }
-                        && !(type is InterfaceDeclaration && value is IdentifierAccess { AccessedSymbol: VariableDeclaration { Section: Section.VarGlobal or Section.Extern } }))
+                    var global = value is UnaryExpression { Kind: SemanticUnaryExpressionKind.Address_Of } reference ? reference.Operand : type is IInterfaceDeclaration ? value : null;
+                    if (!value.IsConstant && global is not IdentifierAccess { AccessedSymbol: VariableDeclaration { Section: Section.VarGlobal or Section.Extern } })
                     {
-                        Report(syntax.Location, DiagnosticCodes.InvalidOperation, "The initial value must be a constant, NULL, REF() of a global variable or, for an interface, a global instance.");
+                        Report(syntax.Location, DiagnosticCodes.InvalidOperation, "The initial value must be a constant, NULL, or a global variable or REF() of one.");
+                        return null;
+                    }
+
+                    if (type is StringTypeDeclaration text && value is ConstantExpression { Value: string { } characters } && characters.Length > text.Capacity)
+                    {
+                        Report(syntax.Location, DiagnosticCodes.TypeMismatch, $"The initializer has {characters.Length} characters, more than '{type.Name}' holds.");
                         return null;
                     }
 

@@ -61,18 +61,27 @@ namespace AX.ST.Semantic.Binding
 
             binder.DeclareTypeMembers();
             binder.DeclareConfigurations();
-            foreach (var item in binder.pous)
+
+            // Function blocks first: their members may be initialized in the types and POU variables that follow.
+            foreach (var item in binder.pous.Where(p => p.Pou is FunctionBlockDeclaration))
+            {
+                binder.Enter(item.Pou, item.Namespace, item.Usings, true);
+                binder.DeclareVariables(item);
+            }
+
+            foreach (var item in binder.userTypes)
+            {
+                binder.Enter(null, item.Namespace, item.Usings, false);
+                binder.InitializeType(item.Type, item.Syntax);
+            }
+
+            foreach (var item in binder.pous.Where(p => p.Pou is not FunctionBlockDeclaration))
             {
                 binder.Enter(item.Pou, item.Namespace, item.Usings, true);
                 binder.DeclareVariables(item);
             }
 
             binder.CheckClasses();
-            foreach (var item in binder.userTypes)
-            {
-                binder.Enter(null, item.Namespace, item.Usings, false);
-                binder.InitializeType(item.Type, item.Syntax);
-            }
 
             foreach (var item in binder.pous.Where(p => !(p.Pou.Location is LibraryLocation)))
             {
@@ -175,14 +184,15 @@ namespace AX.ST.Semantic.Binding
                 return variable;
             }
 
+            // The initial values in configurations and types may refer to global variables.
+            if (pou == null && configurations.Select(c => c.Configuration.Lookup(name)).FirstOrDefault(d => d != null) is { } global)
+            {
+                return global;
+            }
+
             if ((pou as MethodDeclaration)?.Class.Lookup(name) is { } member)
             {
                 return member;
-            }
-
-            if (configuration?.Lookup(name) is VariableDeclaration global)
-            {
-                return global;
             }
 
             for (var ns = currentNamespace; ns != null; ns = ns.Parent as NamespaceDeclaration)
@@ -331,6 +341,12 @@ namespace AX.ST.Semantic.Binding
             var type = syntax.Type == null ? null : BindType(syntax.Type);
             var names = syntax.VariableList?.AdditionalVariableNames.Select(n => n?.Name) ?? new[] { syntax.VariableNameAt?.Name };
             var address = syntax.VariableNameAt == null ? null : DirectAddress(syntax.VariableNameAt, section);
+            if (type is IArrayTypeDeclaration { IsArrayStar: true } && section != Section.InOut)
+            {
+                Report(syntax.Type.Location, DiagnosticCodes.InvalidOperation, "ARRAY[*] can only be the type of a VAR_IN_OUT parameter.");
+                type = null;
+            }
+
             var initializer = type == null || syntax.Initializer == null ? null : BindInitializer(syntax.Initializer, type);
             var constant = (initializer as InitializerExpression)?.Expression as ConstantExpression;
             if (modifier == StorageModifier.Constant && type != null && !(type is IScalarTypeDeclaration or StringTypeDeclaration or NamedValueTypeDeclaration))

@@ -8,7 +8,7 @@ namespace AX.ST.Semantic.Binding
     /// <summary>
     /// REF_TO T, named in a TYPE section.
     /// </summary>
-    internal class ReferenceTypeDeclaration : TypeDeclaration, IReferenceTypeDeclaration
+    internal class ReferenceTypeDeclaration : ScopeTypeDeclaration, IReferenceTypeDeclaration
     {
         public ReferenceTypeDeclaration([NotNull] string name, [NotNull] NamespaceDeclaration containingNamespace, [NotNull] Location location)
             : base(name, containingNamespace, location)
