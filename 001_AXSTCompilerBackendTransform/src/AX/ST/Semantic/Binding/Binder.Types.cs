@@ -268,7 +268,7 @@ namespace AX.ST.Semantic.Binding
                     }
 
                     var global = value is UnaryExpression { Kind: SemanticUnaryExpressionKind.Address_Of } reference ? reference.Operand : type is IInterfaceDeclaration ? value : null;
-                    if (!value.IsConstant && global is not IdentifierAccess { AccessedSymbol: VariableDeclaration { Section: Section.VarGlobal } })
+                    if (!value.IsConstant && global is not IdentifierAccess { AccessedSymbol: VariableDeclaration { Section: Section.VarGlobal or Section.Extern } })
                     {
                         Report(syntax.Location, DiagnosticCodes.InvalidOperation, "The initial value must be a constant, NULL, or a global variable or REF() of one.");
                         return null;
