@@ -12,8 +12,9 @@ using JetBrains.Annotations;
 namespace AX.ST.Semantic.Binding
 {
     /// <summary>
-    /// Binds syntax trees into the semantic model: it declares every namespace and POU first, then the variables
-    /// of each POU, then the bodies; what it cannot bind it reports as a diagnostic.
+    /// Binds syntax trees into the semantic model: it declares every namespace, type and POU first, then what the
+    /// types are made of, the variables of each POU and the initial values, then the bodies; what it cannot bind it
+    /// reports as a diagnostic.
     /// </summary>
     internal sealed partial class Binder
     {
