@@ -85,10 +85,10 @@ namespace AX.ST.Semantic.Binding
                         {
                             var field = new VariableDeclaration(name.Text, structure, At(name.Location), Section.Unspecified, StorageModifier.None) { Pragmas = Pragmas(member.Pragmas) };
                             field.SetType(memberType ?? NullTypeDeclaration.Instance);
-                            if (memberType == structure || memberType is IArrayTypeDeclaration { IsArrayStar: true } || !structure.Add(field))
+                            if (memberType is IArrayTypeDeclaration { IsArrayStar: true } || !structure.Add(field))
                             {
-                                Report(name.Location, DiagnosticCodes.InvalidOperation, memberType == structure ? $"'{structure.Name}' cannot contain itself."
-                                    : memberType is IArrayTypeDeclaration ? "ARRAY[*] can only be the type of a VAR_IN_OUT parameter."
+                                Report(name.Location, DiagnosticCodes.InvalidOperation, memberType is IArrayTypeDeclaration
+                                    ? "ARRAY[*] can only be the type of a VAR_IN_OUT parameter."
                                     : $"'{name.Text}' is declared more than once in '{structure.Name}'.");
                             }
                         }
@@ -155,6 +155,11 @@ namespace AX.ST.Semantic.Binding
             switch (type, syntax)
             {
                 case (StructTypeDeclaration structure, IStructTypeDeclarationSyntax s):
+                    foreach (var field in structure.Fields.Where(f => Holds(f.Type, structure, new HashSet<ITypeDeclaration>())))
+                    {
+                        Report(field.Location, DiagnosticCodes.InvalidOperation, $"'{structure.Name}' cannot contain itself through '{field.Name}'.");
+                    }
+
                     foreach (var member in s.VariableDeclarations.Where(d => d?.Initializer != null))
                     {
                         foreach (var field in VariableNames(member).Select(n => structure.Lookup(n.Text)).Where(f => f is { Type: not NullTypeDeclaration }).Distinct())
@@ -169,6 +174,15 @@ namespace AX.ST.Semantic.Binding
                     break;
             }
         }
+
+        /// <summary>Tells whether a value of the type holds one of the target type, in a member or an element.</summary>
+        private static bool Holds(ITypeDeclaration type, ITypeDeclaration target, ISet<ITypeDeclaration> seen) =>
+            type == target || seen.Add(type) && type switch
+            {
+                StructTypeDeclaration structure => structure.Fields.Any(f => Holds(f.Type, target, seen)),
+                IArrayTypeDeclaration array => Holds(array.ElementTypeAccess.Type, target, seen),
+                _ => false,
+            };
 
         /// <summary>Declares the variables of a POU unless they are declared already.</summary>
         private void DeclareVariablesOnce(PouSyntax item)
