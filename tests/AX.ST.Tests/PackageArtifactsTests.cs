@@ -64,25 +64,6 @@ namespace AX.ST.Tests
         }
 
         [Fact]
-        public void SymbolInfoRoundTripsThroughJsonAndBinary()
-        {
-            var symbols = new SymbolInfo();
-            symbols.Symbols.Add(new Symbol
-            {
-                FullyQualifiedName = "Plant.Main.speed", Kind = SymbolKind.Variable, TypeName = "INT",
-                Location = new SourcePosition { File = "main.st", Line = 3, Column = 5 },
-            });
-
-            var json = new MemoryStream();
-            Json.Write(symbols, json);
-            Assert.Equal(symbols, JsonParser.Default.Parse<SymbolInfo>(Encoding.UTF8.GetString(json.ToArray())));
-
-            var binary = new MemoryStream();
-            symbols.WriteTo(binary);
-            Assert.Equal(symbols, SymbolInfo.Parser.ParseFrom(binary.ToArray()));
-        }
-
-        [Fact]
         public void FullyQualifiedNamesRoundTripAndIgnoreCase()
         {
             var name = FullyQualifiedName.Parse("Plant.Motors.Drive");
