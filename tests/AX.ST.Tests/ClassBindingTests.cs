@@ -88,6 +88,7 @@ END_CONFIGURATION
         [InlineData("PROGRAM P END_PROGRAM\nCONFIGURATION C\nPROGRAM p WITH T : P;\nEND_CONFIGURATION", "ST0101@3")]
         [InlineData("PROGRAM P END_PROGRAM\nCONFIGURATION C\nPROGRAM p : Q;\nEND_CONFIGURATION", "ST0102@3")]
         [InlineData("PROGRAM P END_PROGRAM\nCONFIGURATION C\nTASK T : Missing;\nEND_CONFIGURATION", "ST0102@3")]
+        [InlineData("TASK T\nVAR_INPUT s : STRING; c : CHAR; END_VAR END_TASK", "ST0108@2 ST0108@2")]
         public void ReportsWhatCannotBeLowered(string source, string errors)
         {
             Assert.Equal(errors, SemanticBindingTests.Errors(SemanticBindingTests.Bind(source)));

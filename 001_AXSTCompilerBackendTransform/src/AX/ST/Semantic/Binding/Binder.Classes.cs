@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AX.ST.Semantic.Model;
 using AX.ST.Semantic.Model.Declarations;
+using AX.ST.Semantic.Model.Declarations.Types;
 using AX.ST.Syntax.Tree;
 using AX.Text;
 using AX.Text.Diagnostics;
@@ -166,6 +167,11 @@ namespace AX.ST.Semantic.Binding
             {
                 Enter(null, (NamespaceDeclaration)task.ContainingScope, syntax.UsingDirectives, true);
                 DeclareSections(task, syntax.Declarations);
+                foreach (var parameter in task.Variables.Where(v => v.Type.GenericType is not (GenericDataType.Signed or GenericDataType.Unsigned or GenericDataType.Bit
+                             or GenericDataType.Real or GenericDataType.Date or GenericDataType.DateAndTime or GenericDataType.Duration)))
+                {
+                    Report(parameter.Location, DiagnosticCodes.NotSupported, $"A task parameter is a number, a bit string, a duration or a date, not '{parameter.Type.Name}'.");
+                }
             }
         }
 
@@ -306,7 +312,7 @@ namespace AX.ST.Semantic.Binding
             var value = BindExpression(syntax.Rhs);
             if (target is not ErrorExpression && value is not ErrorExpression &&
                 !(target.Type is InterfaceDeclaration && value.Type is InterfaceDeclaration or ClassDeclaration or ReferenceTypeDeclaration { Target: ClassDeclaration } ||
-                  target.Type is Model.Declarations.Types.IReferenceTypeDeclaration && value.Type is Model.Declarations.Types.IReferenceTypeDeclaration))
+                  target.Type is IReferenceTypeDeclaration && value.Type is IReferenceTypeDeclaration))
             {
                 Report(syntax.Location, DiagnosticCodes.TypeMismatch, $"'?=' stores an interface or a reference, not '{value.Type.Name}' into '{target.Type.Name}'.");
             }
