@@ -12,8 +12,9 @@ using JetBrains.Annotations;
 namespace AX.ST.Semantic.Binding
 {
     /// <summary>
-    /// Binds syntax trees into the semantic model: it declares every namespace and POU first, then the variables
-    /// of each POU, then the bodies; what it cannot bind it reports as a diagnostic.
+    /// Binds syntax trees into the semantic model: it declares every namespace, type and POU first, then what the
+    /// types are made of, the variables of each POU and the initial values, then the bodies; what it cannot bind it
+    /// reports as a diagnostic.
     /// </summary>
     internal sealed partial class Binder
     {
@@ -65,8 +66,7 @@ namespace AX.ST.Semantic.Binding
             // Function blocks first: their members may be initialized in the types and POU variables that follow.
             foreach (var item in binder.pous.Where(p => p.Pou is FunctionBlockDeclaration))
             {
-                binder.Enter(item.Pou, item.Namespace, item.Usings, true);
-                binder.DeclareVariables(item);
+                binder.DeclareVariablesOnce(item);
             }
 
             foreach (var item in binder.userTypes)
@@ -77,8 +77,7 @@ namespace AX.ST.Semantic.Binding
 
             foreach (var item in binder.pous.Where(p => p.Pou is not FunctionBlockDeclaration))
             {
-                binder.Enter(item.Pou, item.Namespace, item.Usings, true);
-                binder.DeclareVariables(item);
+                binder.DeclareVariablesOnce(item);
             }
 
             binder.CheckClasses();
