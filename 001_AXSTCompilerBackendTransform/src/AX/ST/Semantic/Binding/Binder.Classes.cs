@@ -187,6 +187,11 @@ namespace AX.ST.Semantic.Binding
         {
             foreach (var (cls, _, _, _) in classes)
             {
+                foreach (var field in cls.Fields.Cast<VariableDeclaration>().Where(f => cls.BaseClass?.Lookup(f.Name) != null))
+                {
+                    Report(field.Location, DiagnosticCodes.InvalidOperation, $"'{field.Name}' is already a member of '{cls.BaseClass.Name}'.");
+                }
+
                 foreach (var method in cls.OwnMethods)
                 {
                     var overridden = cls.BaseClass?.Lookup(method.Name);
@@ -195,7 +200,11 @@ namespace AX.ST.Semantic.Binding
                         Report(method.Location, DiagnosticCodes.InvalidOperation, $"'{method.Name}' is ABSTRACT, so '{cls.Name}' must be ABSTRACT.");
                     }
 
-                    if (overridden is MethodDeclaration baseMethod && (!baseMethod.HasSignatureOf(method) || baseMethod.IsFinal))
+                    if (overridden is VariableDeclaration)
+                    {
+                        Report(method.Location, DiagnosticCodes.InvalidOperation, $"'{method.Name}' is already a member of '{cls.BaseClass.Name}'.");
+                    }
+                    else if (overridden is MethodDeclaration baseMethod && (!baseMethod.HasSignatureOf(method) || baseMethod.IsFinal))
                     {
                         Report(method.Location, DiagnosticCodes.InvalidOperation, baseMethod.IsFinal
                             ? $"'{method.Name}' overrides a FINAL method of '{baseMethod.Class.Name}'."
