@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AX.ST.Semantic.Model;
 using AX.ST.Semantic.Model.Declarations;
+using AX.ST.Semantic.Model.Declarations.Types;
 using AX.ST.Syntax.Tree;
 using AX.Text;
 using AX.Text.Diagnostics;
@@ -166,6 +167,11 @@ namespace AX.ST.Semantic.Binding
             {
                 Enter(null, (NamespaceDeclaration)task.ContainingScope, syntax.UsingDirectives, true);
                 DeclareSections(task, syntax.Declarations);
+                foreach (var parameter in task.Variables.Where(v => v.Type.GenericType is not (GenericDataType.Signed or GenericDataType.Unsigned or GenericDataType.Bit
+                             or GenericDataType.Real or GenericDataType.Date or GenericDataType.DateAndTime or GenericDataType.Duration)))
+                {
+                    Report(parameter.Location, DiagnosticCodes.NotSupported, $"A task parameter is a number, a bit string, a duration or a date, not '{parameter.Type.Name}'.");
+                }
             }
         }
 
@@ -181,6 +187,11 @@ namespace AX.ST.Semantic.Binding
         {
             foreach (var (cls, _, _, _) in classes)
             {
+                foreach (var field in cls.Fields.Cast<VariableDeclaration>().Where(f => cls.BaseClass?.Lookup(f.Name) != null))
+                {
+                    Report(field.Location, DiagnosticCodes.InvalidOperation, $"'{field.Name}' is already a member of '{cls.BaseClass.Name}'.");
+                }
+
                 foreach (var method in cls.OwnMethods)
                 {
                     var overridden = cls.BaseClass?.Lookup(method.Name);
@@ -189,7 +200,11 @@ namespace AX.ST.Semantic.Binding
                         Report(method.Location, DiagnosticCodes.InvalidOperation, $"'{method.Name}' is ABSTRACT, so '{cls.Name}' must be ABSTRACT.");
                     }
 
-                    if (overridden is MethodDeclaration baseMethod && (!baseMethod.HasSignatureOf(method) || baseMethod.IsFinal))
+                    if (overridden is VariableDeclaration)
+                    {
+                        Report(method.Location, DiagnosticCodes.InvalidOperation, $"'{method.Name}' is already a member of '{cls.BaseClass.Name}'.");
+                    }
+                    else if (overridden is MethodDeclaration baseMethod && (!baseMethod.HasSignatureOf(method) || baseMethod.IsFinal))
                     {
                         Report(method.Location, DiagnosticCodes.InvalidOperation, baseMethod.IsFinal
                             ? $"'{method.Name}' overrides a FINAL method of '{baseMethod.Class.Name}'."
@@ -306,7 +321,7 @@ namespace AX.ST.Semantic.Binding
             var value = BindExpression(syntax.Rhs);
             if (target is not ErrorExpression && value is not ErrorExpression &&
                 !(target.Type is InterfaceDeclaration && value.Type is InterfaceDeclaration or ClassDeclaration or ReferenceTypeDeclaration { Target: ClassDeclaration } ||
-                  target.Type is Model.Declarations.Types.IReferenceTypeDeclaration && value.Type is Model.Declarations.Types.IReferenceTypeDeclaration))
+                  target.Type is IReferenceTypeDeclaration && value.Type is IReferenceTypeDeclaration))
             {
                 Report(syntax.Location, DiagnosticCodes.TypeMismatch, $"'?=' stores an interface or a reference, not '{value.Type.Name}' into '{target.Type.Name}'.");
             }
