@@ -48,5 +48,21 @@ END_PROGRAM
             Assert.Equal("Plant.Motor", entries["Main.m"].TypeName);
             Assert.Contains(file, File.ReadAllText(Path.Combine(output, "integrityhashes")));
         }
+
+        [Fact]
+        public void DeclarationsOfTheSourcesInANamespaceALibraryDeclaresFirstAreListed()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "axst-symbols-" + Path.GetRandomFileName()), libdir = Path.Combine(folder, "lib");
+            Directory.CreateDirectory(libdir);
+            File.WriteAllText(Path.Combine(libdir, "lib.st"), "NAMESPACE Tools FUNCTION Twice : INT VAR_INPUT x : INT; END_VAR Twice := x * 2; END_FUNCTION END_NAMESPACE");
+            File.WriteAllText(Path.Combine(folder, "main.st"), "NAMESPACE Tools FUNCTION Thrice : INT VAR_INPUT x : INT; END_VAR Thrice := Twice(x) + x; END_FUNCTION END_NAMESPACE");
+            Assert.Equal(0, Program.Run(new[] { "--library", "--output", libdir, Path.Combine(libdir, "lib.st") }, new StringWriter()));
+
+            Assert.Equal(0, Program.Run(new[] { "--lib", libdir, "--output", Path.Combine(folder, "out"), Path.Combine(folder, "main.st") }, new StringWriter()));
+
+            var names = SymbolInfo.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(folder, "out", "symbols.dat"))).Symbols.Select(s => s.FullyQualifiedName);
+            Assert.Contains("Tools.Thrice.x", names);
+            Assert.DoesNotContain("Tools.Twice", names);
+        }
     }
 }

@@ -27,9 +27,19 @@ namespace AX.ST.Compiler
 
         private static void AddScope(SymbolInfo symbolInfo, IScope scope)
         {
-            foreach (var declaration in scope.GetDeclarations(LookupStrategy.LocalOnly).Where(d => d.Location.IsInSource))
+            foreach (var declaration in scope.GetDeclarations(LookupStrategy.LocalOnly))
             {
-                AddDeclaration(symbolInfo, declaration);
+                // A namespace that a library declares first may still hold declarations of the sources.
+                if (declaration is INamespaceDeclaration namespaceDeclaration)
+                {
+                    if (declaration.Location.IsInSource)
+                        Add(symbolInfo, declaration, SymbolKind.Namespace);
+                    AddScope(symbolInfo, namespaceDeclaration.LocalScope);
+                }
+                else if (declaration.Location.IsInSource)
+                {
+                    AddDeclaration(symbolInfo, declaration);
+                }
             }
         }
 
@@ -37,10 +47,6 @@ namespace AX.ST.Compiler
         {
             switch (declaration)
             {
-                case INamespaceDeclaration namespaceDeclaration:
-                    Add(symbolInfo, declaration, SymbolKind.Namespace);
-                    AddScope(symbolInfo, namespaceDeclaration.LocalScope);
-                    break;
                 case IConfigurationDeclaration configuration:
                     foreach (var variable in configuration.Variables)
                         Add(symbolInfo, variable, SymbolKind.GlobalVariable);
