@@ -288,8 +288,9 @@ namespace AX.ST.Compiler {
         }
 
         /// <summary>
-        /// A LibraryException, also one wrapped in an AggregateException by Parallel.ForEach or Task.Result,
-        /// becomes one Error diagnostic without a location and counts as an error, and the method still returns the elapsed time. Any other exception is logged as
+        /// A LibraryException, also one that Parallel.ForEach or Task.Result wraps in an AggregateException,
+        /// becomes one Error diagnostic without a location and counts as an error, and the method still
+        /// returns the elapsed time. Any other exception is logged as
         /// critical, counted and rethrown. The elapsed time is logged at debug level in both cases.
         /// </summary>
         public long TimedExecute([NotNull] Action action, [NotNull] string name) {
