@@ -58,6 +58,16 @@ END_PROGRAM";
         [InlineData("PROGRAM P VAR i : INT; END_VAR\ni := j;\nEND_PROGRAM", "ST0101@2", "")]
         [InlineData("PROGRAM P VAR i : INT; s : STRING; END_VAR\ni := 1;\ni := s;\nEND_PROGRAM", "ST0103@3", "")]
         [InlineData("FUNCTION F : INT VAR_INPUT a : INT; END_VAR F := a; END_FUNCTION\nPROGRAM P VAR i : INT; END_VAR\ni := F(b := 1);\nEND_PROGRAM", "ST0104@3", "")]
+        [InlineData("TYPE Pt : STRUCT x : INT; END_STRUCT; K : (Low, High); END_TYPE\nPROGRAM P VAR pt : Pt; other : Pt; k : K; r : REF_TO K; END_VAR\nother := pt;\nEND_PROGRAM",
+            "", "var other : Pt|var r : REF_TO K|store Pt pt -> other")]
+        [InlineData("FUNCTION_BLOCK B VAR_INPUT inc : INT; END_VAR END_FUNCTION_BLOCK\nPROGRAM P VAR fbs : ARRAY[1..3] OF B; END_VAR\nfbs[2](inc := 1);\nEND_PROGRAM",
+            "", "%0 = index ARRAY[1..3] OF B fbs[Int32 Int32 2]|%1 = member B %0.inc|call B(this := %0)")]
+        [InlineData("PROGRAM P VAR x : DINT; y : REAL; END_VAR\nx :=! y;\nEND_PROGRAM", "", "%0 = unsafe_convert Float y to Int32|store Int32 %0 -> x")]
+        [InlineData("TYPE Msg : STRING (Hello := 'hi', Bye := 'bye') := Hello; Ratio : REAL (Half := 0.5); END_TYPE\nPROGRAM P VAR m : Msg; r : Ratio; END_VAR\nr := Half;\nEND_PROGRAM",
+            "", "type Msg = string[80] of Char|var m : Msg = Msg 0x6869|store Ratio Ratio 0.5 -> r")]
+        [InlineData("TYPE Pt : STRUCT x : INT; END_STRUCT; END_TYPE\nCONFIGURATION C VAR_GLOBAL CONSTANT t : ARRAY[1..2] OF INT := [1, 2]; o : Pt := (x := 1); END_VAR END_CONFIGURATION",
+            "", "global t : ARRAY[1..2] OF INT = [1, 2]|global o : Pt = (Pt.x := 1)")]
+        [InlineData("PROGRAM P VAR x : INT; END_VAR\nx := 1 +;\nEND_PROGRAM", "ST0001@2 ST0002@2", "")]
         public void CompilesIntoTheStandInTarget(string source, string errors, string listing)
         {
             var diagnostics = new List<Diagnostic>();
@@ -66,7 +76,7 @@ END_PROGRAM";
                 new IAnalyzer[0], CompilerFlags.None);
             var result = STCompiler.Compile(NullLogger.Instance, new DiagnosticList(diagnostics), settings);
             Assert.Equal(errors, string.Join(" ", diagnostics.Select(d => $"{d.Code}@{d.Location.GetLineSpan().StartLinePosition.Line + 1}")));
-            Assert.Equal(errors.Length == 0 ? 0 : 1, result.NumErrors);
+            Assert.Equal(errors.Split(' ', StringSplitOptions.RemoveEmptyEntries).Length, result.NumErrors);
             Assert.All(listing.Split('|', StringSplitOptions.RemoveEmptyEntries), line => Assert.Contains(line, console.ToString()));
         }
 

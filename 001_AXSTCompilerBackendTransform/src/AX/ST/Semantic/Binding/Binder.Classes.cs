@@ -179,7 +179,7 @@ namespace AX.ST.Semantic.Binding
         private Declaration LookupType([NotNull] IQualifiedIdentifierSyntax name)
         {
             var parts = name.Identifiers.Select(i => i.Text).ToList();
-            return parts.Count == 1 ? Lookup(parts[0]) : LookupQualified(parts, currentNamespace);
+            return parts.Count == 1 ? LookupInNamespaces(parts[0]) : LookupQualified(parts, currentNamespace);
         }
 
         /// <summary>Checks overriding, abstract methods and the implementation of interfaces, once every signature is bound.</summary>

@@ -56,7 +56,7 @@ namespace AX.ST.Semantic.Binding
                         case IVarDeclarationSectionSyntax:
                             break;
                         default:
-                            Report(element.Location, DiagnosticCodes.NotSupported, $"'{element.KindText}' is not bound yet.");
+                            ReportNotBound(element);
                             break;
                     }
                 }
@@ -65,7 +65,7 @@ namespace AX.ST.Semantic.Binding
 
         private void DeclareProgramConfiguration(ConfigurationDeclaration configuration, IProgConfigSyntax syntax)
         {
-            var program = syntax.ProgramName == null ? null : Lookup(syntax.ProgramName.Text) as ProgramDeclaration;
+            var program = syntax.ProgramName == null ? null : LookupInNamespaces(syntax.ProgramName.Text) as ProgramDeclaration;
             if (program == null)
             {
                 Report(syntax.ProgramName?.Location ?? syntax.Location, DiagnosticCodes.UnknownType, $"The program '{syntax.ProgramName?.Text}' is not declared.");
@@ -112,7 +112,7 @@ namespace AX.ST.Semantic.Binding
         /// <summary>Declares <c>TASK t : TaskType := (parameter := ...);</c>.</summary>
         private void DeclareTaskConfiguration(ConfigurationDeclaration configuration, ITaskConfigurationDeclarationSyntax syntax)
         {
-            if (!(syntax.Type is INamedTypeSyntax named && Lookup(named.TypeName) is TaskDeclaration type))
+            if (!(syntax.Type is INamedTypeSyntax named && LookupInNamespaces(named.TypeName) is TaskDeclaration type))
             {
                 Report(syntax.Type?.Location ?? syntax.Location, DiagnosticCodes.UnknownType, $"The task type '{syntax.Type?.GetText()}' is not declared.");
                 return;

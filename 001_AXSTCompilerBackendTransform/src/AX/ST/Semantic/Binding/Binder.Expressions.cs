@@ -86,7 +86,8 @@ namespace AX.ST.Semantic.Binding
                 case IBoundExpressionSyntax bound:
                     return BindBound(bound);
                 default:
-                    return Error(syntax.Location, DiagnosticCodes.NotSupported, $"'{syntax.KindText}' is not bound yet.");
+                    ReportNotBound(syntax);
+                    return new ErrorExpression(syntax.Location);
             }
         }
 
@@ -180,6 +181,10 @@ namespace AX.ST.Semantic.Binding
                 case MemberAccessExpression { Type: FunctionBlockDeclaration fb, Member: IdentifierAccess member } access:
                     callable = fb.CallableType;
                     callee = new MemberAccessExpression(access.Lhs, new IdentifierAccess(member.AccessedSymbol, callable, member.Location), access.Location);
+                    break;
+                case ArrayAccessExpression { Type: FunctionBlockDeclaration fb } element:
+                    callable = fb.CallableType;
+                    callee = new ArrayAccessExpression(element.Lhs, element.Indices, callable, element.Location);
                     break;
                 case MemberAccessExpression { Member: IdentifierAccess { AccessedSymbol: MethodDeclaration or MethodPrototypeDeclaration } method }:
                     callable = ((PouDeclaration)method.AccessedSymbol).CallableType;

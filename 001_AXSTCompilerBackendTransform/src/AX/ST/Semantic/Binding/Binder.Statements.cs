@@ -60,6 +60,8 @@ namespace AX.ST.Semantic.Binding
                     return null;
                 case IAssignStatementSyntax assign:
                     return BindAssignment(assign);
+                case IUnsafeAssignStatementSyntax unsafeAssign:
+                    return new UnsafeAssignmentInstruction(BindStorage(unsafeAssign.Lhs), BindExpression(unsafeAssign.Rhs), unsafeAssign.Location);
                 case IAssignmentAttemptStatementSyntax attempt:
                     return BindAssignmentAttempt(attempt);
                 case IExpressionStatementSyntax expressionStatement:
@@ -99,7 +101,7 @@ namespace AX.ST.Semantic.Binding
                 case IAsmStatementSyntax asm:
                     return new AsmStatement(Unquote(asm.Lang?.Text ?? string.Empty), Unquote(asm.CodeBody?.Text ?? string.Empty), syntax.Location);
                 default:
-                    Report(syntax.Location, DiagnosticCodes.NotSupported, $"'{syntax.KindText}' is not bound yet.");
+                    ReportNotBound(syntax);
                     return null;
             }
         }

@@ -97,11 +97,6 @@ namespace AX.ST.Semantic.Binding
                     break;
                 case (NamedValueTypeDeclaration named, INamedValueTypeDeclarationSyntax n):
                     var valueType = n.Type == null ? null : BindType(n.Type);
-                    if (valueType != null && !valueType.IsOfGenericType(GenericDataType.Integer) && !Conversions.IsBits(valueType))
-                    {
-                        Report(n.Type.Location, DiagnosticCodes.TypeMismatch, $"The values of '{named.Name}' must be integers or bit strings, not '{valueType.Name}'.");
-                    }
-
                     named.ValueType = valueType ?? PredefinedTypeDeclarations.Int;
                     foreach (var value in n.NamedValues.Where(v => v?.Name != null))
                     {

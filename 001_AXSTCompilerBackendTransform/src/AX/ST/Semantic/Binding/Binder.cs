@@ -134,7 +134,7 @@ namespace AX.ST.Semantic.Binding
                         DeclareTypes(typeSection, ns, usings.ToList());
                         break;
                     default:
-                        Report(node.Location, DiagnosticCodes.NotSupported, $"'{node.KindText}' is not bound yet.");
+                        ReportNotBound(node);
                         break;
                 }
             }
@@ -194,6 +194,13 @@ namespace AX.ST.Semantic.Binding
                 return member;
             }
 
+            return LookupInNamespaces(name) ?? LookupValue(name);
+        }
+
+        /// <summary>Finds a name among the declarations of the namespaces in scope, as a type name is found: variables do not hide it.</summary>
+        [CanBeNull]
+        private Declaration LookupInNamespaces([NotNull] string name)
+        {
             for (var ns = currentNamespace; ns != null; ns = ns.Parent as NamespaceDeclaration)
             {
                 if (ns.Lookup(name) is { } found)
@@ -202,7 +209,7 @@ namespace AX.ST.Semantic.Binding
                 }
             }
 
-            return usedNamespaces?.Select(u => u.Lookup(name)).FirstOrDefault(d => d != null) ?? LookupValue(name);
+            return usedNamespaces?.Select(u => u.Lookup(name)).FirstOrDefault(d => d != null);
         }
 
         /// <summary>Finds a dotted name from the given namespace outwards.</summary>
@@ -247,7 +254,7 @@ namespace AX.ST.Semantic.Binding
                     return StringTypeDeclaration.Get(s.WStringKeyword != null ? PredefinedTypeDeclarations.WChar : PredefinedTypeDeclarations.Char, capacity);
                 case INamedTypeSyntax named:
                     var parts = named.FullyQualifiedTypeName.Split('.');
-                    var type = (parts.Length == 1 ? (ElementaryTypes.Find(named.TypeName) ?? (object)Lookup(named.TypeName)) : LookupQualified(parts, currentNamespace)) as ITypeDeclaration;
+                    var type = (parts.Length == 1 ? (ElementaryTypes.Find(named.TypeName) ?? (object)LookupInNamespaces(named.TypeName)) : LookupQualified(parts, currentNamespace)) as ITypeDeclaration;
                     if (type is IScalarTypeDeclaration or FunctionBlockDeclaration or TypeDeclaration)
                     {
                         return type;
@@ -260,7 +267,7 @@ namespace AX.ST.Semantic.Binding
                 case IAnonymousReferenceTypeSyntax reference:
                     return reference.Type == null || BindType(reference.Type) is not { } target ? null : ReferenceTo(target);
                 default:
-                    Report(syntax.Location, DiagnosticCodes.NotSupported, $"'{syntax.KindText}' is not bound yet.");
+                    ReportNotBound(syntax);
                     return null;
             }
         }
@@ -348,7 +355,10 @@ namespace AX.ST.Semantic.Binding
 
             var initializer = type == null || syntax.Initializer == null ? null : BindInitializer(syntax.Initializer, type);
             var constant = (initializer as InitializerExpression)?.Expression as ConstantExpression;
-            if (modifier == StorageModifier.Constant && type != null && !(type is IScalarTypeDeclaration or StringTypeDeclaration or NamedValueTypeDeclaration))
+            var scalar = type is IScalarTypeDeclaration or StringTypeDeclaration or NamedValueTypeDeclaration;
+
+            // The backend reads constants of POUs as their values, and declares global constants of any type with their initializers.
+            if (modifier == StorageModifier.Constant && type != null && !scalar && owner is not ConfigurationDeclaration)
             {
                 Report(syntax.Type.Location, DiagnosticCodes.NotSupported, $"A CONSTANT of type '{type.Name}' is not bound yet.");
                 type = null;
@@ -366,7 +376,7 @@ namespace AX.ST.Semantic.Binding
                 variable.SetType(type ?? NullTypeDeclaration.Instance);
                 variable.Initializer = initializer;
 
-                if (variable.IsConstant && type != null)
+                if (variable.IsConstant && scalar)
                 {
                     variable.ConstantValue = constant ?? ConstantExpression.Default(type);
                 }
@@ -406,6 +416,11 @@ namespace AX.ST.Semantic.Binding
                 {
                     types.Add(type);
                 }
+
+                if (type is NamedValueTypeDeclaration named)
+                {
+                    types.Add(named.ValueType);
+                }
             }
 
             return types;
@@ -413,6 +428,15 @@ namespace AX.ST.Semantic.Binding
 
         private static IEnumerable<Pragmas.IPragma> Pragmas(IEnumerable<IPragmaSyntax> pragmas) =>
             pragmas?.Where(p => p != null).Select(p => new Pragma(p.PragmaContent)).ToList() ?? new List<Pragma>();
+
+        /// <summary>Reports a construct that is not bound, unless it holds what the parser already reported as a syntax error.</summary>
+        private void ReportNotBound(ISyntaxNode syntax)
+        {
+            if (!syntax.HasError)
+            {
+                Report(syntax.Location, DiagnosticCodes.NotSupported, $"'{syntax.KindText}' is not bound yet.");
+            }
+        }
 
         private void Report(Location location, string code, string message, DiagnosticSeverity severity = DiagnosticSeverity.Error) =>
             diagnostics.Add(new Diagnostic(location, message, severity, code));

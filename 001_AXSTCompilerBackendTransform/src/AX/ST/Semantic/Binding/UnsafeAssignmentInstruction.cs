@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using AX.ST.Semantic.Model;
+using AX.ST.Semantic.Tree;
+using AX.Text;
+using JetBrains.Annotations;
+
+namespace AX.ST.Semantic.Binding
+{
+    /// <summary>
+    /// <c>storage :=! expression</c>: stores the value's bits as they are, in the type of the storage.
+    /// </summary>
+    internal sealed class UnsafeAssignmentInstruction : SemanticNode, ISemanticUnsafeAssignmentInstruction
+    {
+        public UnsafeAssignmentInstruction([NotNull] ISemanticExpression storageLocation, [NotNull] ISemanticExpression expression, [NotNull] Location location)
+            : base(location)
+        {
+            StorageLocation = storageLocation;
+            Expression = expression;
+        }
+
+        /// <inheritdoc />
+        public ISemanticExpression StorageLocation { get; }
+
+        /// <inheritdoc />
+        public ISemanticExpression Expression { get; }
+
+        /// <inheritdoc />
+        public override IEnumerable<ISemanticNode> ChildNodes => new ISemanticNode[] { StorageLocation, Expression };
+
+        /// <inheritdoc />
+        public override void Accept<T>(ISemanticNodeVisitor<T> visitor, T data) => visitor.Visit(this, data);
+    }
+}
