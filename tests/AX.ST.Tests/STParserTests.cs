@@ -110,6 +110,12 @@ END_CONFIGURATION
             Assert.Equal(expected, Tree(STParser.ParseExpression(new SourceText(text, "e"))));
         }
 
+        [Theory]
+        [InlineData(SyntaxTreeOptions.Default)]
+        [InlineData(SyntaxTreeOptions.UsingRecDescentParser)]
+        public void ExponentiationGroupsLeftToRight(SyntaxTreeOptions options) =>
+            Assert.Equal("Exponentiation(Exponentiation(Literal,Literal),Literal)", Tree(STParser.ParseExpression(new SourceText("2 ** 3 ** 2", "e"), options)));
+
         [Fact]
         public void FindsNodesByPositionAndWalksTheTree()
         {

@@ -6515,7 +6515,7 @@ public partial class STParserIEC61131 : Parser {
 						State = 1031;
 						if (!(Precpred(Context, 7))) throw new FailedPredicateException(this, "Precpred(Context, 7)");
 						State = 1032; ((ExponentiationExpressionContext)_localctx).T27 = Match(StarStarToken);
-						State = 1033; ((ExponentiationExpressionContext)_localctx).T28 = expression(7);
+						State = 1033; ((ExponentiationExpressionContext)_localctx).T28 = expression(8);
 						}
 						break;
 					case 3:
@@ -10730,7 +10730,7 @@ public partial class STParserIEC61131 : Parser {
 		'\f', '\xF', '\x2', '\x2', '\x407', '\x408', '\a', '\a', '\x2', '\x2', 
 		'\x408', '\x42E', '\x5', '\x84', '\x43', '\x10', '\x409', '\x40A', '\f', 
 		'\t', '\x2', '\x2', '\x40A', '\x40B', '\a', '\x1E', '\x2', '\x2', '\x40B', 
-		'\x42E', '\x5', '\x84', '\x43', '\t', '\x40C', '\x40D', '\f', '\b', '\x2', 
+		'\x42E', '\x5', '\x84', '\x43', '\n', '\x40C', '\x40D', '\f', '\b', '\x2', 
 		'\x2', '\x40D', '\x40E', '\t', '\x5', '\x2', '\x2', '\x40E', '\x42E', 
 		'\x5', '\x84', '\x43', '\t', '\x40F', '\x410', '\f', '\a', '\x2', '\x2', 
 		'\x410', '\x411', '\t', '\x6', '\x2', '\x2', '\x411', '\x42E', '\x5', 

@@ -313,7 +313,7 @@ expression
     | T18=expression T19=OpenBracketToken T20=arrayAccessIndexList T21=CloseBracketToken  #ArrayAccessExpression
     | T22=expression T23=CaretToken                                                #DereferenceExpression
     | <assoc=right> T24=( NotKeyword | MinusToken | PlusToken ) T25=expression     #NotExpression
-    | <assoc=right> T26=expression T27=StarStarToken T28=expression                #ExponentiationExpression
+    | T26=expression T27=StarStarToken T28=expression                              #ExponentiationExpression
     | T29=expression T30=( StarToken | SlashToken | ModKeyword ) T31=expression    #MultiplicativeExpression
     | T32=expression T33=( PlusToken | MinusToken ) T34=expression                 #AdditiveExpression
     | T35=expression T36=( LessThanToken | GreaterThanToken | LessThanEqualsToken | GreaterThanEqualsToken

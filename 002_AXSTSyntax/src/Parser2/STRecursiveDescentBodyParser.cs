@@ -420,7 +420,7 @@ namespace AX.ST.Syntax.Parser2
         {
             var binaryTokenRules = new List<(int, bool, int, Func<SourceText, IExpressionSyntax, IExpressionSyntax, IToken, IExpressionSyntax>)>()
             {
-                (STLexerIEC61131.StarStarToken, false, 120, (text, lhs, rhs, token) => new ExponentiationExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
+                (STLexerIEC61131.StarStarToken, true, 120, (text, lhs, rhs, token) => new ExponentiationExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
                 (STLexerIEC61131.XOrKeyword, true, 78, (text, lhs, rhs, token) => new XOrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
                 (STLexerIEC61131.OrKeyword, true, 77, (text, lhs, rhs, token) => new OrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
             };
