@@ -58,10 +58,12 @@ END_PROGRAM
             Assert.Contains("call Add2", listing);
             var hashes = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(Path.Combine(output, "integrityhashes")));
             Assert.Equal(IntegrityCheck.CalculateChecksumAsHexByteString(File.ReadAllBytes(Path.Combine(output, "app.json"))), hashes["app.json"]);
-            Assert.Contains("plant.lst", hashes.Keys);
 
-            Assert.Equal(0, Run("--library", "--output", output, Write(folder, Source)).ExitCode);
-            Assert.True(File.Exists(Path.Combine(output, "library.json")));
+            Assert.Equal(0, Run("--library", "--symbols", "json", "--output", output, Write(folder, Source)).ExitCode);
+            hashes = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(Path.Combine(output, "integrityhashes")));
+            Assert.Equal(new[] { "library.json", "symbols.json" }, hashes.Keys);
+            foreach (var (name, hash) in hashes)
+                Assert.Equal(IntegrityCheck.CalculateChecksumAsHexByteString(File.ReadAllBytes(Path.Combine(output, name))), hash);
         }
 
         [Fact]

@@ -6,12 +6,15 @@ using System.Linq;
 
 namespace AX.IoAbstraction.File {
     /// <summary>
-    /// An output whose streams are the files of one folder.
+    /// An output whose streams are files of one folder; it lists only those it opened for writing.
     /// </summary>
     [PublicAPI]
     public sealed class FolderOutput : IOutput {
         [NotNull]
         private readonly string folder;
+
+        [NotNull]
+        private readonly HashSet<string> written = new HashSet<string>();
 
         /// <summary>
         /// Initializes a new instance of the <see cref="FolderOutput"/> class.
@@ -22,16 +25,17 @@ namespace AX.IoAbstraction.File {
         }
 
         /// <inheritdoc />
-        public Stream CreateOrOpenStream(string name, bool write = true, bool truncate = true) {
+        public Stream CreateOrOpenStream(string name, bool create = true, bool write = true) {
             string path = Path.Combine(folder, name);
-            if (!write)
+            if (!create)
                 return System.IO.File.OpenRead(path);
-            return new FileStream(path, truncate ? FileMode.Create : FileMode.OpenOrCreate, FileAccess.ReadWrite);
+            written.Add(name);
+            return new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
         }
 
         /// <inheritdoc />
         public IEnumerable<string> EnumerateStreamNames() {
-            return Directory.EnumerateFiles(folder).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToList();
+            return written.OrderBy(n => n, StringComparer.Ordinal).ToList();
         }
     }
 }
