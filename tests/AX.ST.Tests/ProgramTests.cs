@@ -78,6 +78,8 @@ END_PROGRAM
             Assert.Contains(file + "(3,", console);
             Assert.DoesNotContain("module ", console);
             Assert.Equal(2, Run("--no-such-option", file).ExitCode);
+            foreach (string option in new[] { "--output", "--name", "--version" })
+                Assert.Equal(2, Run(file, option).ExitCode);
             Assert.Equal(2, Run(Path.Combine(folder, "missing.st")).ExitCode);
         }
     }

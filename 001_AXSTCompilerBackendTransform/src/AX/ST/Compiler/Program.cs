@@ -65,7 +65,8 @@ namespace AX.ST.Compiler {
                 }
             }
 
-            if (files.Count == 0 || outputFolder == "" || libraryFolders.Contains(null) || (version != null && !Version.TryParse(version, out _)))
+            if (files.Count == 0 || outputFolder == "" || libraryFolders.Contains(null) || args[^1] is "--output" or "--name" or "--version" ||
+                (version != null && !Version.TryParse(version, out _)))
                 return PrintUsage(console, "wrong arguments");
 
             if (outputFolder != null)
