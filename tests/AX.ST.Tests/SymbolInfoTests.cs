@@ -45,6 +45,7 @@ END_PROGRAM
             Assert.Equal("INT", entries["Plant.Point.y"].TypeName);
             Assert.Equal(SymbolKind.FunctionBlock, entries["Plant.Motor"].Kind);
             Assert.Equal(4, entries["Plant.Motor.speed"].Location.Line);
+            Assert.DoesNotContain("Plant.Motor.this", entries.Keys);
             Assert.Equal("Plant.Motor", entries["Main.m"].TypeName);
             Assert.Contains(file, File.ReadAllText(Path.Combine(output, "integrityhashes")));
         }

@@ -81,7 +81,7 @@ namespace AX.ST.Compiler
         private static void AddPou(SymbolInfo symbolInfo, IPouDeclaration pou, SymbolKind kind)
         {
             Add(symbolInfo, pou, kind, pou.Type.Return?.Type.FullyQualifiedName);
-            foreach (var variable in pou.Variables)
+            foreach (var variable in pou.Variables.Where(v => v.Section != Section.This))
                 Add(symbolInfo, variable, SymbolKind.Variable);
         }
 
