@@ -205,7 +205,7 @@ namespace AX.ST.Compiler {
                 {
                     AppLogger.LogError($"Referenced library '{meta.LibraryId}' is not compatible with this version of the compiler. " +
                                        $"(Lib Frontend Version: {meta.FrontendVersion} > {LibraryMeta.CurrentFrontendVersion})");
-                    NumErrors++;
+                    System.Threading.Interlocked.Increment(ref numErrors);
                 }
             }
 
