@@ -29,11 +29,6 @@ namespace AX.Text
         }
 
         /// <summary>
-        /// Gets the number of lines.
-        /// </summary>
-        public int Count => lineStarts.Length;
-
-        /// <summary>
         /// Gets the character offset of a line position.
         /// </summary>
         /// <param name="position">The zero-based line and character.</param>

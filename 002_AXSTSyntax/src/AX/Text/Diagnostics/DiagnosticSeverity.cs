@@ -11,9 +11,6 @@ namespace AX.Text.Diagnostics
         /// <summary>The program compiles, but likely not as meant.</summary>
         Warning,
 
-        /// <summary>Something worth knowing.</summary>
-        Information,
-
         /// <summary>A suggestion.</summary>
         Hint,
     }

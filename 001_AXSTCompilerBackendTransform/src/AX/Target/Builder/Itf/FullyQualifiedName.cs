@@ -81,12 +81,6 @@ namespace AX.Target.Builder.Itf
         /// <inheritdoc />
         public override int GetHashCode() => Value == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(Value);
 
-        /// <summary>Equality without regard to case.</summary>
-        public static bool operator ==(FullyQualifiedName left, FullyQualifiedName right) => left.Equals(right);
-
-        /// <summary>Inequality without regard to case.</summary>
-        public static bool operator !=(FullyQualifiedName left, FullyQualifiedName right) => !left.Equals(right);
-
         /// <summary>
         /// The whole name.
         /// </summary>

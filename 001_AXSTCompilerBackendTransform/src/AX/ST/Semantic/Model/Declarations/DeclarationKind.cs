@@ -77,9 +77,6 @@ namespace AX.ST.Semantic.Model.Declarations
         /// <summary>A variable.</summary>
         Variable,
 
-        /// <summary>A member of a structured type.</summary>
-        Field,
-
         /// <summary>The type of NULL.</summary>
         Null,
     }
