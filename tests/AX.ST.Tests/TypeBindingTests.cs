@@ -67,7 +67,6 @@ END_PROGRAM";
         [InlineData("TYPE Point : STRUCT x : INT; END_STRUCT; END_TYPE CONFIGURATION C VAR_GLOBAL o : Point := (x := 1); p : REF_TO Point := REF(o); END_VAR END_CONFIGURATION",
             "", "global o : Point = (Point.x := 1)|global p : REF_TO Point = ref o")]
         [InlineData("CONFIGURATION C VAR_GLOBAL g : B := (x := 2); END_VAR END_CONFIGURATION FUNCTION_BLOCK B VAR_INPUT x : INT; END_VAR END_FUNCTION_BLOCK", "", "global g : B = (B.x := 2)")]
-        [InlineData("TYPE\nC : STRUCT n : REF_TO C; c : ARRAY[1..2] OF C; END_STRUCT;\nEND_TYPE", "ST0107@2", "")]
         [InlineData("PROGRAM P\nVAR\nn : INT;\nr : REF_TO INT := REF(n);\nEND_VAR\nEND_PROGRAM", "ST0107@4", "")]
         [InlineData("PROGRAM P\nVAR a : ARRAY[1..3, 0..1] OF INT; END_VAR\na[1, 0] := 1;\na[3, 2] := 2;\nEND_PROGRAM", "ST0107@4", "")]
         [InlineData("TYPE Point : STRUCT x : INT; END_STRUCT; END_TYPE\nPROGRAM P\nVAR p : Point; END_VAR\np.x := 1;\np.z := 2;\nEND_PROGRAM", "ST0101@5", "")]

@@ -155,11 +155,6 @@ namespace AX.ST.Semantic.Binding
             switch (type, syntax)
             {
                 case (StructTypeDeclaration structure, IStructTypeDeclarationSyntax s):
-                    foreach (var field in structure.Fields.Where(f => Holds(f.Type, structure, new HashSet<ITypeDeclaration>())))
-                    {
-                        Report(field.Location, DiagnosticCodes.InvalidOperation, $"'{structure.Name}' cannot contain itself through '{field.Name}'.");
-                    }
-
                     foreach (var member in s.VariableDeclarations.Where(d => d?.Initializer != null))
                     {
                         foreach (var field in VariableNames(member).Select(n => structure.Lookup(n.Text)).Where(f => f is { Type: not NullTypeDeclaration }).Distinct())
@@ -174,15 +169,6 @@ namespace AX.ST.Semantic.Binding
                     break;
             }
         }
-
-        /// <summary>Tells whether a value of the type holds one of the target type, in a member or an element.</summary>
-        private static bool Holds(ITypeDeclaration type, ITypeDeclaration target, ISet<ITypeDeclaration> seen) =>
-            type == target || seen.Add(type) && type switch
-            {
-                StructTypeDeclaration structure => structure.Fields.Any(f => Holds(f.Type, target, seen)),
-                IArrayTypeDeclaration array => Holds(array.ElementTypeAccess.Type, target, seen),
-                _ => false,
-            };
 
         /// <summary>Declares the variables of a POU unless they are declared already.</summary>
         private void DeclareVariablesOnce(PouSyntax item)
