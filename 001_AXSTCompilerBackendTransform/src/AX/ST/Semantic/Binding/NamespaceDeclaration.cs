@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using AX.ST.Semantic.Model.Declarations;
@@ -14,9 +13,7 @@ namespace AX.ST.Semantic.Binding
     /// </summary>
     internal sealed class NamespaceDeclaration : Declaration, INamespaceDeclaration, IScope
     {
-        private readonly Dictionary<string, Declaration> members = new(StringComparer.OrdinalIgnoreCase);
-
-        private readonly List<Declaration> declarations = new();
+        private readonly MemberTable<Declaration> declarations = new();
 
         public NamespaceDeclaration([NotNull] string name, [CanBeNull] NamespaceDeclaration parent, [NotNull] Location location)
             : base(name, parent, location)
@@ -42,26 +39,17 @@ namespace AX.ST.Semantic.Binding
         public string FullyQualifiedNameExcludingInternals => FullyQualifiedName;
 
         /// <inheritdoc />
-        public override IEnumerable<ISemanticNode> ChildNodes => declarations;
+        public override IEnumerable<ISemanticNode> ChildNodes => declarations.All;
 
         /// <inheritdoc />
-        public IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => declarations;
+        public IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => declarations.All;
 
         /// <summary>Finds a member by name, ignoring case.</summary>
         [CanBeNull]
-        public Declaration Lookup([NotNull] string name) => members.TryGetValue(name, out var d) ? d : null;
+        public Declaration Lookup([NotNull] string name) => declarations.Find(name);
 
         /// <summary>Adds a member; false when the name is taken.</summary>
-        public bool Add([NotNull] Declaration declaration)
-        {
-            if (!members.TryAdd(declaration.Name, declaration))
-            {
-                return false;
-            }
-
-            declarations.Add(declaration);
-            return true;
-        }
+        public bool Add([NotNull] Declaration declaration) => declarations.Add(declaration);
 
         /// <summary>Gets the named child namespace, made when first asked for.</summary>
         [NotNull]
@@ -82,6 +70,6 @@ namespace AX.ST.Semantic.Binding
 
         /// <summary>Gets the declarations of this namespace and of the namespaces in it.</summary>
         public IEnumerable<Declaration> AllDeclarations =>
-            declarations.SelectMany(d => d is NamespaceDeclaration ns ? ns.AllDeclarations : new[] { d });
+            declarations.All.SelectMany(d => d is NamespaceDeclaration ns ? ns.AllDeclarations : new[] { d });
     }
 }

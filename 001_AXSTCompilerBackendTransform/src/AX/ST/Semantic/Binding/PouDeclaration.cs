@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using AX.ST.Semantic.Model;
@@ -15,9 +14,7 @@ namespace AX.ST.Semantic.Binding
     /// </summary>
     internal abstract class PouDeclaration : Declaration, IPouDeclaration, IVariableOwner
     {
-        private readonly Dictionary<string, VariableDeclaration> members = new(StringComparer.OrdinalIgnoreCase);
-
-        private readonly List<VariableDeclaration> allMembers = new();
+        private readonly MemberTable<VariableDeclaration> members = new();
 
         protected PouDeclaration([NotNull] string name, [NotNull] IScope containingScope, [NotNull] Location location)
             : base(name, containingScope, location)
@@ -39,7 +36,7 @@ namespace AX.ST.Semantic.Binding
         public ISemanticInstructionList Instructions { get; set; }
 
         /// <inheritdoc />
-        public IEnumerable<IVariableDeclaration> Variables => allMembers.Where(v => !v.IsInstanceMember);
+        public IEnumerable<IVariableDeclaration> Variables => members.All.Where(v => !v.IsInstanceMember);
 
         /// <inheritdoc />
         public bool IsExtern => false;
@@ -54,28 +51,19 @@ namespace AX.ST.Semantic.Binding
         public string FullyQualifiedNameExcludingInternals => FullyQualifiedName;
 
         /// <summary>Gets the variables in the order they are declared.</summary>
-        public IReadOnlyList<VariableDeclaration> AllVariables => allMembers;
+        public IReadOnlyList<VariableDeclaration> AllVariables => members.All;
 
         /// <inheritdoc />
-        public IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => allMembers;
+        public IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => members.All;
 
         /// <inheritdoc />
-        public override IEnumerable<ISemanticNode> ChildNodes => allMembers.Append<ISemanticNode>(Instructions).Where(c => c != null);
+        public override IEnumerable<ISemanticNode> ChildNodes => members.All.Append<ISemanticNode>(Instructions).Where(c => c != null);
 
         /// <summary>Finds a variable by name, ignoring case.</summary>
         [CanBeNull]
-        public VariableDeclaration Lookup([NotNull] string name) => members.TryGetValue(name, out var v) ? v : null;
+        public VariableDeclaration Lookup([NotNull] string name) => members.Find(name);
 
         /// <summary>Adds a variable; false when the name is taken.</summary>
-        public bool Add([NotNull] VariableDeclaration variable)
-        {
-            if (!members.TryAdd(variable.Name, variable))
-            {
-                return false;
-            }
-
-            allMembers.Add(variable);
-            return true;
-        }
+        public bool Add([NotNull] VariableDeclaration variable) => members.Add(variable);
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using AX.ST.Semantic.Model.Declarations;
 using AX.ST.Semantic.Model.Declarations.Types;
@@ -12,9 +11,7 @@ namespace AX.ST.Semantic.Binding
     /// </summary>
     internal sealed class StructTypeDeclaration : ScopeTypeDeclaration, IStructuredTypeDeclaration
     {
-        private readonly Dictionary<string, VariableDeclaration> members = new(StringComparer.OrdinalIgnoreCase);
-
-        private readonly List<VariableDeclaration> fields = new();
+        private readonly MemberTable<VariableDeclaration> fields = new();
 
         public StructTypeDeclaration([NotNull] string name, [NotNull] NamespaceDeclaration containingNamespace, [NotNull] Location location)
             : base(name, containingNamespace, location)
@@ -25,25 +22,16 @@ namespace AX.ST.Semantic.Binding
         public override DeclarationKind Kind => DeclarationKind.Structure;
 
         /// <inheritdoc />
-        public IEnumerable<IFieldDeclaration> Fields => fields;
+        public IEnumerable<IFieldDeclaration> Fields => fields.All;
 
         /// <inheritdoc />
-        public override IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => fields;
+        public override IEnumerable<IDeclaration> GetDeclarations(LookupStrategy strategy) => fields.All;
 
         /// <summary>Finds a member by name, ignoring case.</summary>
         [CanBeNull]
-        public VariableDeclaration Lookup([NotNull] string name) => members.TryGetValue(name, out var f) ? f : null;
+        public VariableDeclaration Lookup([NotNull] string name) => fields.Find(name);
 
         /// <summary>Adds a member; false when the name is taken.</summary>
-        public bool Add([NotNull] VariableDeclaration field)
-        {
-            if (!members.TryAdd(field.Name, field))
-            {
-                return false;
-            }
-
-            fields.Add(field);
-            return true;
-        }
+        public bool Add([NotNull] VariableDeclaration field) => fields.Add(field);
     }
 }
