@@ -1,6 +1,6 @@
 using System;
+using AX.ST.Semantic.Binding;
 using AX.ST.Semantic.Model.Init;
-using AX.Text;
 using JetBrains.Annotations;
 
 namespace AX.ST.Semantic.Model.Declarations.Types
@@ -11,7 +11,7 @@ namespace AX.ST.Semantic.Model.Declarations.Types
     internal sealed class ElementaryTypeDeclaration : BuiltInTypeDeclaration, IScalarTypeDeclaration
     {
         public ElementaryTypeDeclaration([NotNull] string name, int bitWidth, GenericDataType genericType)
-            : base(name, DeclarationKind.Elementary, genericType, BuiltInLocation.Instance)
+            : base(name, DeclarationKind.Elementary, genericType, InternalLocation.Instance)
         {
             BitWidth = bitWidth;
             Initializer = new DefaultValueInitializer(this);
@@ -59,16 +59,6 @@ namespace AX.ST.Semantic.Model.Declarations.Types
                 default:
                     return false;
             }
-        }
-
-        /// <summary>
-        /// The location of built-in declarations.
-        /// </summary>
-        private sealed class BuiltInLocation : Location
-        {
-            public static BuiltInLocation Instance { get; } = new BuiltInLocation();
-
-            public override LocationKind Kind => LocationKind.Internal;
         }
     }
 }
