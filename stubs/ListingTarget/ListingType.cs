@@ -20,7 +20,7 @@ namespace AX.Target.Listing
             Description = description;
             Format = format;
             Size = size;
-            DefaultInitializer = new ListingInitializer(format == ValueFormat.None ? "default" : FormatValue(new byte[size]));
+            DefaultInitializer = new ListingValue(format == ValueFormat.None ? "default" : FormatValue(new byte[size]));
         }
 
         public FullyQualifiedName Name { get; }

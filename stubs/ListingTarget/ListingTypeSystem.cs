@@ -70,18 +70,18 @@ namespace AX.Target.Listing
             => new ListingInterfaceTypeBuilder(module, name);
 
         public IInitializer CreateScalarInitializer(IType type, byte[] value)
-            => new ListingInitializer(((ListingType)type).FormatValue(value));
+            => new ListingValue(((ListingType)type).FormatValue(value));
 
         public IInitializer CreateStringInitializer(IType stringType, byte[] value)
-            => new ListingInitializer($"{stringType.Name} 0x{System.Convert.ToHexString(value)}");
+            => new ListingValue($"{stringType.Name} 0x{System.Convert.ToHexString(value)}");
 
         public IInitializer CreateArrayInitializer(IType arrayType, IEnumerable<IInitializer> elements)
-            => new ListingInitializer("[" + string.Join(", ", elements.Select(e => e?.ToString() ?? "default")) + "]");
+            => new ListingValue("[" + string.Join(", ", elements.Select(e => e?.ToString() ?? "default")) + "]");
 
         public IInitializer CreateStructuredTypeInitializer(IType structType, IEnumerable<(FullyQualifiedName Member, IInitializer Initializer)> members)
-            => new ListingInitializer("(" + string.Join(", ", members.Select(m => $"{m.Member} := {m.Initializer?.ToString() ?? "default"}")) + ")");
+            => new ListingValue("(" + string.Join(", ", members.Select(m => $"{m.Member} := {m.Initializer?.ToString() ?? "default"}")) + ")");
 
         public IInitializer CreateReferenceInitializer(IType referenceType, IValue target)
-            => new ListingInitializer($"ref {target}");
+            => new ListingValue($"ref {target}");
     }
 }

@@ -4,9 +4,9 @@ namespace AX.Target.Listing
     using AX.Target.Builder.Itf;
 
     /// <summary>
-    /// A value of the listing, written as its name, its temporary number or its constant.
+    /// A value of the listing, written as its name, its temporary number or its constant; or an initial value, written as text.
     /// </summary>
-    internal sealed class ListingValue : IValue
+    internal sealed class ListingValue : IValue, IInitializer
     {
         private readonly string text;
 
