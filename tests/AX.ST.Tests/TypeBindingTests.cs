@@ -21,7 +21,7 @@ namespace AX.ST.Tests
 END_TYPE
 ";
 
-        private const string Program = Types + @"FUNCTION Sum : DINT
+        internal const string Program = Types + @"FUNCTION Sum : DINT
     VAR_IN_OUT values : ARRAY[*] OF INT; END_VAR
     Sum := UPPER_BOUND(values, 1);
 END_FUNCTION
@@ -54,26 +54,6 @@ PROGRAM Main
     s[1] := s[2];
     grid[0, 0] := Sum(flags) + LOWER_BOUND(grid, 2) + UPPER_BOUND(pts, 1);
 END_PROGRAM";
-
-        [Theory]
-        [InlineData(Program, "", "type Color = alias UInt16|type Level = alias Int16|type Point = struct { x : Int16 = 1; y : Int16 = 0; tag : STRING[10] = STRING[10] 0x7074 }"
-            + "|type Line = struct { a : Point = (Point.x := 5, Point.y := 0, Point.tag := STRING[10] 0x7074); b : Point = (Point.x := 1, Point.y := 0, "
-            + "|c : Color = 2 }|type Flags = array[1..4] of Int16 = [0, 0, 0, 1]|type REF_TO INT = pointer to Int16|type ARRAY[*] OF INT = array[*] of Int16"
-            + "|var pts : ARRAY[1..5] OF Point = [(Point.x := 1, Point.y := 2, Point.tag := STRING[10] 0x7074), (Point.x := 1, Point.y := 2, "
-            + "|var grid : ARRAY[0..1,0..2] OF DINT = [7, 7, 7, 7, 7, 7]|var c : Color = 0|var lvl : Level = 2|var l : Line = (Line.a := (Point.x := 5, Point.y := 3, "
-            + "|Line.c := 2)|var r : REF_TO INT = default|index ARRAY[0..1,0..2] OF DINT grid[Int16 %5, Int32 Int32 1]|index ARRAY[1..5] OF Point pts[Int16 n]"
-            + "|member Point %2.x|eq Color c, Color 0|store Color Color 2 -> c|addressof REF_TO INT n|deref REF_TO INT r|ne REF_TO INT r, %|shl Byte16 %"
-            + "|, UInt8 UInt8 3|intrinsic StringSetAt(src := s|intrinsic UpperBound(arrayPointer := values|add Int32 %27, Int32 5")]
-        [InlineData("TYPE Point : STRUCT x : INT; END_STRUCT; END_TYPE CONFIGURATION C VAR_GLOBAL o : Point := (x := 1); p : REF_TO Point := REF(o); END_VAR END_CONFIGURATION",
-            "", "global o : Point = (Point.x := 1)|global p : REF_TO Point = ref o")]
-        [InlineData("CONFIGURATION C VAR_GLOBAL g : B := (x := 2); END_VAR END_CONFIGURATION FUNCTION_BLOCK B VAR_INPUT x : INT; END_VAR END_FUNCTION_BLOCK", "", "global g : B = (B.x := 2)")]
-        [InlineData("PROGRAM P\nVAR\nn : INT;\nr : REF_TO INT := REF(n);\nEND_VAR\nEND_PROGRAM", "ST0107@4", "")]
-        [InlineData("PROGRAM P\nVAR a : ARRAY[1..3, 0..1] OF INT; END_VAR\na[1, 0] := 1;\na[3, 2] := 2;\nEND_PROGRAM", "ST0107@4", "")]
-        [InlineData("TYPE Point : STRUCT x : INT; END_STRUCT; END_TYPE\nPROGRAM P\nVAR p : Point; END_VAR\np.x := 1;\np.z := 2;\nEND_PROGRAM", "ST0101@5", "")]
-        [InlineData("PROGRAM P\nVAR\ns : STRING[3] := 'abc';\nq : ARRAY[1..2] OF INT := [3(0)];\nEND_VAR\nEND_PROGRAM", "ST0103@4", "")]
-        [InlineData("PROGRAM P\nVAR\ns : STRING[3] := 'abc';\nt : STRING[3] := 'abcd';\nEND_VAR\nEND_PROGRAM", "ST0103@4", "")]
-        public void CompilesIntoTheStandInTarget(string source, string errors, string listing) =>
-            new SemanticBindingTests().CompilesIntoTheStandInTarget(source, errors, listing);
 
         [Fact]
         public void LibraryTypesAreDeclaredFromTheLibrary()
