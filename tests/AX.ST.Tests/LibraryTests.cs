@@ -16,6 +16,8 @@ using AX.Text.Analyzer;
 using AX.Text.Diagnostics;
 using Microsoft.Extensions.Logging;
 using Xunit;
+using static AX.ST.Tests.ProgramTests;
+using static AX.ST.Tests.SemanticBindingTests;
 using Version = SemanticVersioning.Version;
 
 namespace AX.ST.Tests
@@ -27,12 +29,6 @@ FUNCTION_BLOCK Counter VAR_INPUT step : INT; END_VAR VAR_OUTPUT count : INT; END
 FUNCTION_BLOCK Unused VAR_INPUT u : INT; END_VAR u := u + 1; END_FUNCTION_BLOCK";
 
         private const string Main = "PROGRAM Main VAR c : Counter; r : INT; END_VAR c(step := Twice(x := 3)); r := c.count; END_PROGRAM";
-
-        private static (int ExitCode, string Console) Run(params string[] args)
-        {
-            var console = new StringWriter();
-            return (Program.Run(args, console), console.ToString());
-        }
 
         [Fact]
         public void ProgramCallsTheFunctionsOfALibraryFolderAsExternal()
@@ -74,7 +70,7 @@ FUNCTION_BLOCK Unused VAR_INPUT u : INT; END_VAR u := u + 1; END_FUNCTION_BLOCK"
             var settings = new CompilerSettings(new IInput[] { new FileInput(new SourceText(Main, "main.st")) }, new ListingBuilder(null, new StringWriter()),
                 new IAnalyzer[0], flags) { Libraries = new DefaultLibraryProvider(new[] { new MemoryLibrary(frontendVersion) }) };
 
-            var result = STCompiler.Compile(log, new DiagnosticList(), settings);
+            var result = STCompiler.Compile(log, new DiagnosticList(new List<Diagnostic>()), settings);
 
             Assert.Equal(errors, result.NumErrors);
             Assert.Equal(errors, log.Count(m => m.StartsWith("Referenced library 'mylib@1.2.0' is not compatible with this version of the compiler. "
@@ -120,13 +116,6 @@ FUNCTION_BLOCK Unused VAR_INPUT u : INT; END_VAR u := u + 1; END_FUNCTION_BLOCK"
             public bool IsEnabled(LogLevel logLevel) => true;
 
             public IDisposable BeginScope<TState>(TState state) => null;
-        }
-
-        private sealed class DiagnosticList : IDiagLogger
-        {
-            public void Log(Diagnostic diagnostic)
-            {
-            }
         }
     }
 }

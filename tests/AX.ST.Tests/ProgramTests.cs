@@ -29,7 +29,7 @@ sum := c.count;
 END_PROGRAM
 ";
 
-        private static (int ExitCode, string Console) Run(params string[] args)
+        internal static (int ExitCode, string Console) Run(params string[] args)
         {
             var console = new StringWriter();
             return (Program.Run(args, console), console.ToString());

@@ -201,7 +201,7 @@ END_PROGRAM");
             Assert.Equal("ST0106@1", Errors(Bind(source, SemanticOptions.WarnNotAssignedOutputs)));
         }
 
-        private sealed class DiagnosticList : IDiagLogger
+        internal sealed class DiagnosticList : IDiagLogger
         {
             private readonly List<Diagnostic> list;
 
