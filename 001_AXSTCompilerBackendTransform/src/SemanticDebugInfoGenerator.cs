@@ -215,9 +215,10 @@ internal class SemanticDebugInfoGenerator
         IDebugScope currentDebugScope = RootScope;
         foreach (INamespaceDeclaration namespaceDeclaration in EnumerateNamespaceChain().Reverse())
         {
-            if (FullyQualifiedScopes.ContainsKey(namespaceDeclaration.FullyQualifiedName))
+            if (FullyQualifiedScopes.TryGetValue(namespaceDeclaration.FullyQualifiedName, out IDebugScope existingScope))
             {
-                return;
+                currentDebugScope = existingScope;
+                continue;
             }
 
             currentDebugScope = currentDebugScope.AddNamespaceDI(namespaceDeclaration.Name);
