@@ -80,6 +80,14 @@ END_CONFIGURATION
         }
 
         [Fact]
+        public void NamesEachExpectedTokenOfARange()
+        {
+            var tree = Parse("PROGRAM p VAR x : ; END_VAR END_PROGRAM");
+
+            Assert.Contains("expecting Pragma, BOOL, SINT, INT, DINT,", Assert.Single(tree.GetDiagnostics()).Message);
+        }
+
+        [Fact]
         public void RecoversFromABrokenStatement()
         {
             var tree = Parse("PROGRAM p\n x := 1 +* 2;\n y := 3;\nEND_PROGRAM");

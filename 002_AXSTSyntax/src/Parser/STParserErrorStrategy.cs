@@ -90,8 +90,11 @@ namespace AX.ST.Syntax.Parser
         {
             foreach (var interval in expectedTokens.GetIntervals())
             {
-                var tokenLiteral = SyntaxKind.GetTokenLiteral(interval.a);
-                yield return tokenLiteral;
+                for (int tokenType = interval.a; tokenType <= interval.b; tokenType++)
+                {
+                    var tokenLiteral = SyntaxKind.GetTokenLiteral(tokenType);
+                    yield return tokenLiteral;
+                }
             }
         }
     }
