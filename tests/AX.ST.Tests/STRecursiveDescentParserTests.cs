@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using AX.ST.Syntax.Parser;
 using AX.ST.Syntax.Tree;
@@ -33,6 +35,17 @@ END_PROGRAM
             STParser.CompareTrees(recDescent.GetRoot(), antlr.GetRoot());
             Assert.IsAssignableFrom<IOrExpressionSyntax>(
                 STParser.ParseExpression(new SourceText("s.m(1)[2] OR NOT c"), SyntaxTreeOptions.UsingRecDescentParser));
+        }
+
+        [Fact]
+        public async Task KeepsAUsingDirectiveWithoutItsSemicolon()
+        {
+            var tree = await STParser.ParseTextAsync(new SourceText("FUNCTION f USING a.b x := 1; END_FUNCTION"), SyntaxTreeOptions.UsingRecDescentParser);
+            var usings = new List<IUsingDirectiveSyntax>();
+            SyntaxTreeTraversal.EachNode(tree.GetRoot(), n => usings.AddRange(new[] { n.node }.OfType<IUsingDirectiveSyntax>()));
+
+            Assert.Equal("USING a.b", Assert.Single(usings).GetText());
+            await STParser.ParseTextAsync(new SourceText("FUNCTION f USING"), SyntaxTreeOptions.UsingRecDescentParser);
         }
     }
 }

@@ -60,10 +60,7 @@ namespace AX.ST.Syntax.Parser2
 
             var qualifiedIdentifierListSyntax = ParseQualifiedIdentifierList(tokenStream, text);
 
-            if (!ExpectTokenOfType(tokenStream, text, 2, out var semiToken))
-            {
-                return null;
-            }
+            ExpectTokenOfType(tokenStream, text, 2, out var semiToken);
 
             return new UsingDirectiveSyntax(text, usingKeywordToken, qualifiedIdentifierListSyntax, semiToken);
         }
@@ -119,14 +116,11 @@ namespace AX.ST.Syntax.Parser2
 
             var items = new List<T>();
 
-            var nextToken = tokenStream.LT(1);
-            tokenStream.Consume();
-
-            items.Add(parseFunc(SyntaxTokenFromAntlrToken(nextToken, text), null));
+            items.Add(parseFunc(ParseIdentifier(tokenStream, text), null));
 
             while (true)
             {
-                nextToken = tokenStream.LT(1);
+                var nextToken = tokenStream.LT(1);
                 if (nextToken.Type != separatorLexerType)
                 {
                     break;
