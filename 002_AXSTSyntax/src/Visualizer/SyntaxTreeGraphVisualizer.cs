@@ -60,9 +60,9 @@ namespace AX.ST.Syntax.Visualizer
             {
                 builder.AppendLine(
                     "    " + token.NodeName 
-                    + " [label=<<TABLE><TR><TD BGCOLOR=\"grey\">" + string.Join("<BR/>", token.Leading) + "</TD>"
+                    + " [label=<<TABLE><TR><TD BGCOLOR=\"grey\">" + string.Join("<BR/>", token.Leading.Select(t => EscapeToken(t))) + "</TD>"
                     + "<TD PORT=\"token\" BGCOLOR=\"" + token.Color + "\">" + EscapeToken(token.Label) + "</TD>"
-                    + "<TD BGCOLOR=\"grey\">" + string.Join("<BR/>", token.Trailing) + "</TD></TR></TABLE>>];");
+                    + "<TD BGCOLOR=\"grey\">" + string.Join("<BR/>", token.Trailing.Select(t => EscapeToken(t))) + "</TD></TR></TABLE>>];");
             }
         }
 
@@ -123,7 +123,7 @@ namespace AX.ST.Syntax.Visualizer
 
         protected IEnumerable<string> OutputTrivia(IEnumerable<Trivia> trivia)
         {
-            return trivia?.Select(t => $"{t.Span.ToString()}: '{EscapeToken(FormatTrivia(t))}'") ?? Enumerable.Empty<string>();
+            return trivia?.Select(t => $"{t.Span.ToString()}: '{FormatTrivia(t)}'") ?? Enumerable.Empty<string>();
         }
 
         protected string FormatTrivia(Trivia trivia)
