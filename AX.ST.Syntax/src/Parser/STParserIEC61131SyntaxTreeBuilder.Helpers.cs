@@ -112,7 +112,7 @@ namespace AX.ST.Syntax.Parser
 	                continue;
                 }
 
-                if (token.Type == 31)
+                if (token.Type == STLexerIEC61131.EndOfLineTrivia)
                 {
 	                break;
                 }
