@@ -144,13 +144,13 @@ namespace AX.ST.Syntax.Parser
             }
             if (IsEmpty(context)) { return false; }
             AX.ST.Syntax.Tree.NameOfExpressionSyntax node = default;
-            AX.ST.Syntax.Tree.ISyntaxToken refKeyword = default;
+            AX.ST.Syntax.Tree.ISyntaxToken nameOfKeyword = default;
             AX.ST.Syntax.Tree.ISyntaxToken leftParen = default;
             AX.ST.Syntax.Tree.IExpressionSyntax name = default;
             AX.ST.Syntax.Tree.ISyntaxToken rightParen = default;
             if (context.T0 != null)
             {
-                refKeyword = NewToken(context.T0);
+                nameOfKeyword = NewToken(context.T0);
             }
             if (context.T1 != null)
             {
@@ -172,7 +172,7 @@ namespace AX.ST.Syntax.Parser
             {
                 rightParen = NewToken(context.T3);
             }
-            node = new AX.ST.Syntax.Tree.NameOfExpressionSyntax(SourceText, refKeyword, leftParen, name, rightParen);
+            node = new AX.ST.Syntax.Tree.NameOfExpressionSyntax(SourceText, nameOfKeyword, leftParen, name, rightParen);
             AddErrors(node, context);
             ReturnTarget = node;
             return false;
