@@ -68,8 +68,8 @@ namespace AX.ST.Syntax.Parser
 				context.T5.Accept<bool>(this);
 				if (ReturnTarget == null)
 				{
-					var result_issing = new ErrorTypeSyntax(SourceText);
-					ReturnTarget = result_issing;
+					var result_missing = new ErrorTypeSyntax(SourceText);
+					ReturnTarget = result_missing;
 				}
 				AddErrors((SyntaxNode)ReturnTarget, context.T5);
 				result_type = (ITypeSyntax)ReturnTarget;
@@ -175,8 +175,8 @@ namespace AX.ST.Syntax.Parser
 				context.T6.Accept<bool>(this);
 				if (ReturnTarget == null)
 				{
-					var result_issing = new ErrorTypeSyntax(SourceText);
-					ReturnTarget = result_issing;
+					var result_missing = new ErrorTypeSyntax(SourceText);
+					ReturnTarget = result_missing;
 				}
 				AddErrors((SyntaxNode)ReturnTarget, context.T6);
 				result_type = (ITypeSyntax)ReturnTarget;
@@ -495,8 +495,8 @@ namespace AX.ST.Syntax.Parser
 						child.Accept<bool>(this);
 						if (ReturnTarget == null)
 						{
-							var result_issing = new ErrorClassMemberDeclarationSyntax(SourceText);
-							ReturnTarget = result_issing;
+							var result_missing = new ErrorClassMemberDeclarationSyntax(SourceText);
+							ReturnTarget = result_missing;
 						}
 						AddErrors((SyntaxNode)ReturnTarget, child);
 						if (ReturnTarget != null) result_class_member_declaration.Add((IClassMemberDeclarationSyntax)ReturnTarget);
@@ -578,8 +578,8 @@ namespace AX.ST.Syntax.Parser
 				context.T7.Accept<bool>(this);
 				if (ReturnTarget == null)
 				{
-					var result_issing = new ErrorTypeSyntax(SourceText);
-					ReturnTarget = result_issing;
+					var result_missing = new ErrorTypeSyntax(SourceText);
+					ReturnTarget = result_missing;
 				}
 				AddErrors((SyntaxNode)ReturnTarget, context.T7);
 				result_type = (ITypeSyntax)ReturnTarget;
