@@ -384,8 +384,7 @@ namespace AX.ST.Syntax.Parser
             {
                 if (currCtx != null)
                 {
-                    var ctx = (STParserIEC61131.StatementPartContext)currCtx;
-                    ctx.Accept(this);
+                    currCtx.Accept(this);
                     var theReturn = ReturnTarget as IStatementPartSyntax;
                     if (theReturn != null)
                     {
