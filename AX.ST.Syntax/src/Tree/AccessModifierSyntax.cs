@@ -30,7 +30,7 @@ namespace AX.ST.Syntax.Tree
 		[CanBeNull]
 		public ISyntaxToken InternalKeyword { get; }
 		
-		public override Int32 SyntaxKind => 246;
+		public override Int32 SyntaxKind => Tree.SyntaxKind.AccessModifierSyntax;
 
 		public override String KindText => "AccessModifierSyntax";
 		

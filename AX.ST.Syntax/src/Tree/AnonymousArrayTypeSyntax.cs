@@ -24,7 +24,7 @@ namespace AX.ST.Syntax.Tree
 		[CanBeNull]
 		public IArrayDeclarationSyntax ArrayDeclaration { get; }
 		
-		public override Int32 SyntaxKind => 219;
+		public override Int32 SyntaxKind => Tree.SyntaxKind.AnonymousArrayTypeSyntax;
 
 		public override String KindText => "AnonymousArrayTypeSyntax";
 		

@@ -30,7 +30,7 @@ namespace AX.ST.Syntax.Tree
 		[CanBeNull]
 		public ITypeSyntax Type { get; }
 		
-		public override Int32 SyntaxKind => 220;
+		public override Int32 SyntaxKind => Tree.SyntaxKind.AnonymousReferenceTypeSyntax;
 
 		public override String KindText => "AnonymousReferenceTypeSyntax";
 		

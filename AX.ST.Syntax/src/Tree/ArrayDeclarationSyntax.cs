@@ -35,7 +35,7 @@ namespace AX.ST.Syntax.Tree
 
         public ITypeSyntax Type { get; }
 
-        public override int SyntaxKind => 223;
+        public override int SyntaxKind => Tree.SyntaxKind.ArrayDeclarationSyntax;
 
         public override string KindText => "ArrayDeclarationSyntax";
 

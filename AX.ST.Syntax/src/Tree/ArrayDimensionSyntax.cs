@@ -29,7 +29,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken StarToken { get; }
 
-        public override int SyntaxKind => 225;
+        public override int SyntaxKind => Tree.SyntaxKind.ArrayDimensionSyntax;
 
         public override string KindText => "ArrayDimensionSyntax";
 

@@ -17,7 +17,7 @@ namespace AX.ST.Syntax.Tree
 
         public IEnumerable<IArrayDimensionSyntax> ArrayDimensions { get; }
 
-        public override int SyntaxKind => 224;
+        public override int SyntaxKind => Tree.SyntaxKind.ArrayDimensionsSyntax;
 
         public override string KindText => "ArrayDimensionsSyntax";
 

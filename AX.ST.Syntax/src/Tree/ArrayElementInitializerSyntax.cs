@@ -29,7 +29,7 @@ namespace AX.ST.Syntax.Tree
 
         public IInitializerSyntax Initializer { get; }
 
-        public override int SyntaxKind => 240;
+        public override int SyntaxKind => Tree.SyntaxKind.ArrayElementInitializerSyntax;
 
         public override string KindText => "ArrayElementInitializerSyntax";
 

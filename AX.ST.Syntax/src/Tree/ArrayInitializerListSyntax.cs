@@ -17,7 +17,7 @@ namespace AX.ST.Syntax.Tree
 
         public IEnumerable<IArrayElementInitializerSyntax> ArrayElementInitializers { get; }
 
-        public override int SyntaxKind => 239;
+        public override int SyntaxKind => Tree.SyntaxKind.ArrayInitializerListSyntax;
 
         public override string KindText => "ArrayInitializerListSyntax";
 

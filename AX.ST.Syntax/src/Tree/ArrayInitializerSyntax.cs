@@ -23,7 +23,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken CloseBracketToken { get; }
 
-        public override int SyntaxKind => 238;
+        public override int SyntaxKind => Tree.SyntaxKind.ArrayInitializerSyntax;
 
         public override string KindText => "ArrayInitializerSyntax";
 

@@ -35,7 +35,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken SemicolonToken { get; }
 
-        public override int SyntaxKind => 222;
+        public override int SyntaxKind => Tree.SyntaxKind.ArrayTypeDeclarationSyntax;
 
         public override string KindText => "ArrayTypeDeclarationSyntax";
 

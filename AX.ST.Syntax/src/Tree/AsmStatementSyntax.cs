@@ -32,7 +32,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken CloseParenToken { get; }
 
-        public override int SyntaxKind => 302;
+        public override int SyntaxKind => Tree.SyntaxKind.AsmStatementSyntax;
 
         public override string KindText => "AsmStatementSyntax";
 

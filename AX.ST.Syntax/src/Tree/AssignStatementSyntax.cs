@@ -23,7 +23,7 @@ namespace AX.ST.Syntax.Tree
 
         public IExpressionSyntax Rhs { get; }
 
-        public override int SyntaxKind => 297;
+        public override int SyntaxKind => Tree.SyntaxKind.AssignStatementSyntax;
 
         public override string KindText => "AssignStatementSyntax";
 

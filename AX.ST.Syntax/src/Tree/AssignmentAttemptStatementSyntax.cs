@@ -23,7 +23,7 @@ namespace AX.ST.Syntax.Tree
 
         public IExpressionSyntax Rhs { get; }
 
-        public override int SyntaxKind => 299;
+        public override int SyntaxKind => Tree.SyntaxKind.AssignmentAttemptStatementSyntax;
 
         public override string KindText => "AssignmentAttemptStatementSyntax";
 

@@ -35,7 +35,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken CloseParenToken { get; }
 
-        public override int SyntaxKind => 288;
+        public override int SyntaxKind => Tree.SyntaxKind.BoundExpressionSyntax;
 
         public override string KindText => "BoundExpressionSyntax";
 

@@ -26,7 +26,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken CloseParenToken { get; }
 
-        public override int SyntaxKind => 273;
+        public override int SyntaxKind => Tree.SyntaxKind.CallExpressionSyntax;
 
         public override string KindText => "CallExpressionSyntax";
 

@@ -17,7 +17,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken IdentifierToken { get; }
 
-        public override int SyntaxKind => 303;
+        public override int SyntaxKind => Tree.SyntaxKind.CallParamAssignmentLhsSyntax;
 
         public override string KindText => "CallParamAssignmentLhsSyntax";
 

@@ -23,7 +23,7 @@ namespace AX.ST.Syntax.Tree
 
         public IPrimaryExpressionSyntax RangeEnd { get; }
 
-        public override int SyntaxKind => 315;
+        public override int SyntaxKind => Tree.SyntaxKind.CaseListElemSyntax;
 
         public override string KindText => "CaseListElemSyntax";
 

@@ -17,7 +17,7 @@ namespace AX.ST.Syntax.Tree
 
         public IEnumerable<ICommaCaseListElemSyntax> CommaCaseListElems { get; }
 
-        public override int SyntaxKind => 313;
+        public override int SyntaxKind => Tree.SyntaxKind.CaseListSyntax;
 
         public override string KindText => "CaseListSyntax";
 

@@ -25,7 +25,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 312; }
+            get { return Tree.SyntaxKind.CaseSelectionSyntax; }
         }
 
         public override string KindText

@@ -31,7 +31,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 311; }
+            get { return Tree.SyntaxKind.CaseStatementSyntax; }
         }
 
         public override string KindText

@@ -43,7 +43,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 253; }
+            get { return Tree.SyntaxKind.ClassDeclarationSyntax; }
         }
 
         public override string KindText

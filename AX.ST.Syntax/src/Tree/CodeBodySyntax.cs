@@ -21,7 +21,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 296; }
+            get { return Tree.SyntaxKind.CodeBodySyntax; }
         }
 
         public override string KindText

@@ -23,7 +23,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 314; }
+            get { return Tree.SyntaxKind.CommaCaseListElemSyntax; }
         }
 
         public override string KindText

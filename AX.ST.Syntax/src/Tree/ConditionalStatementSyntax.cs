@@ -33,7 +33,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 308; }
+            get { return Tree.SyntaxKind.ConditionalStatementSyntax; }
         }
 
         public override string KindText

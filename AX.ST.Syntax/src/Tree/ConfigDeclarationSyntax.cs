@@ -29,7 +29,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 260; }
+            get { return Tree.SyntaxKind.ConfigDeclarationSyntax; }
         }
 
         public override string KindText

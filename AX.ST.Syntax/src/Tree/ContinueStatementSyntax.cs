@@ -21,7 +21,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 316; }
+            get { return Tree.SyntaxKind.ContinueStatementSyntax; }
         }
 
         public override string KindText

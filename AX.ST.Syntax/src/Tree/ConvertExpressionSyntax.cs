@@ -102,7 +102,7 @@ namespace AX.ST.Syntax.Tree
 		[CanBeNull]
 		public ISyntaxToken CloseParenToken { get; }
 		
-		public override Int32 SyntaxKind => 287;
+		public override Int32 SyntaxKind => Tree.SyntaxKind.ConvertExpressionSyntax;
 
 		public override String KindText => "ConvertExpressionSyntax";
 		

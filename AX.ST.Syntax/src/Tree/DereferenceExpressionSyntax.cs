@@ -23,7 +23,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 275; }
+            get { return Tree.SyntaxKind.DereferenceExpressionSyntax; }
         }
 
         public override string KindText

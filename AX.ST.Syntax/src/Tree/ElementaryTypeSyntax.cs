@@ -121,7 +121,7 @@ namespace AX.ST.Syntax.Tree
 
 		public ISyntaxToken LDateAndTimeKeyword {get;}
 
-		public override int SyntaxKind => 217;
+		public override int SyntaxKind => Tree.SyntaxKind.ElementaryTypeSyntax;
 		public override string KindText => "ElementaryTypeSyntax";
 
 		public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

@@ -23,7 +23,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 310; }
+            get { return Tree.SyntaxKind.ElseStatementSyntax; }
         }
 
         public override string KindText

@@ -27,7 +27,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 309; }
+            get { return Tree.SyntaxKind.ElsifStatementSyntax; }
         }
 
         public override string KindText

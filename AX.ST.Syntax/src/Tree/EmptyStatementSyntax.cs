@@ -21,7 +21,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 301; }
+            get { return Tree.SyntaxKind.EmptyStatementSyntax; }
         }
 
         public override string KindText

@@ -37,7 +37,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 227; }
+            get { return Tree.SyntaxKind.EnumTypeDeclarationSyntax; }
         }
 
         public override string KindText

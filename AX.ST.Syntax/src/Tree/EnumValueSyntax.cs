@@ -23,7 +23,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 228; }
+            get { return Tree.SyntaxKind.EnumValueSyntax; }
         }
 
         public override string KindText

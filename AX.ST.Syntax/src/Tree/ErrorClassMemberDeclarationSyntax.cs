@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
             SetHasError(true);
         }
 
-        public override int SyntaxKind => 328;
+        public override int SyntaxKind => Tree.SyntaxKind.ErrorClassMemberDeclarationSyntax;
 
         public override string KindText => nameof(ErrorClassMemberDeclarationSyntax);
 

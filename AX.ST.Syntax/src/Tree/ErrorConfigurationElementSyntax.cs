@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
             SetHasError(true);
         }
 
-        public override int SyntaxKind => 329;
+        public override int SyntaxKind => Tree.SyntaxKind.ErrorConfigurationElementSyntax;
 
         public override string KindText => nameof(ErrorConfigurationElementSyntax);
 

@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
             SetHasError(true);
         }
 
-        public override int SyntaxKind => 323;
+        public override int SyntaxKind => Tree.SyntaxKind.ErrorDeclarationSyntax;
 
         public override string KindText => nameof(ErrorDeclarationSyntax);
 

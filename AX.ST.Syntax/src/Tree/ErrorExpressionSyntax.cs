@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
             SetHasError(true);
         }
 
-        public override int SyntaxKind => 331;
+        public override int SyntaxKind => Tree.SyntaxKind.ErrorExpressionSyntax;
 
         public override string KindText => nameof(ErrorExpressionSyntax);
 

@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
             SetHasError(true);
         }
 
-        public override int SyntaxKind => 327;
+        public override int SyntaxKind => Tree.SyntaxKind.ErrorInitializerSyntax;
 
         public override string KindText => nameof(ErrorInitializerSyntax);
 

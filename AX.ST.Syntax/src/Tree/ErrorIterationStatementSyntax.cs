@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
             SetHasError(true);
         }
 
-        public override int SyntaxKind => 335;
+        public override int SyntaxKind => Tree.SyntaxKind.ErrorIterationStatementSyntax;
 
         public override string KindText => nameof(ErrorIterationStatementSyntax);
 

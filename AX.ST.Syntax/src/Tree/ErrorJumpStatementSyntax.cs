@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
             SetHasError(true);
         }
 
-        public override int SyntaxKind => 336;
+        public override int SyntaxKind => Tree.SyntaxKind.ErrorJumpStatementSyntax;
 
         public override string KindText => nameof(ErrorJumpStatementSyntax);
 

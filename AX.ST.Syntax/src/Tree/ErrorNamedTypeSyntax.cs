@@ -24,7 +24,7 @@ namespace AX.ST.Syntax.Tree
 			SetHasError(true);
 		}
 
-		public override int SyntaxKind => 324;
+		public override int SyntaxKind => Tree.SyntaxKind.ErrorNamedTypeSyntax;
 		public override string KindText => "ErrorNamedTypeSyntax";
 
 		public override IEnumerable<ISyntaxNode> ChildNodes => Enumerable.Empty<ISyntaxNode>();

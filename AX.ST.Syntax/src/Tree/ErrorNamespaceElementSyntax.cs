@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
             SetHasError(true);
         }
 
-        public override int SyntaxKind => 330;
+        public override int SyntaxKind => Tree.SyntaxKind.ErrorNamespaceElementSyntax;
 
         public override string KindText => nameof(ErrorNamespaceElementSyntax);
 

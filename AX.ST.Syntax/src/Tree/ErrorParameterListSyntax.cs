@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
             SetHasError(true);
         }
 
-        public override int SyntaxKind => 334;
+        public override int SyntaxKind => Tree.SyntaxKind.ErrorParameterListSyntax;
 
         public override string KindText => nameof(ErrorParameterListSyntax);
 

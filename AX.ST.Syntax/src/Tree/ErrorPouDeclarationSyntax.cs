@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
             SetHasError(true);
         }
 
-        public override int SyntaxKind => 322;
+        public override int SyntaxKind => Tree.SyntaxKind.ErrorPouDeclarationSyntax;
 
         public override string KindText => nameof(ErrorPouDeclarationSyntax);
 

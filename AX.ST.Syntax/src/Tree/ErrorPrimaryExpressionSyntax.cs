@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
             SetHasError(true);
         }
 
-        public override int SyntaxKind => 332;
+        public override int SyntaxKind => Tree.SyntaxKind.ErrorPrimaryExpressionSyntax;
 
         public override string KindText => nameof(ErrorPrimaryExpressionSyntax);
 

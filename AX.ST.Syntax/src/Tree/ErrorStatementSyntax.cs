@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
             SetHasError(true);
         }
 
-        public override int SyntaxKind => 333;
+        public override int SyntaxKind => Tree.SyntaxKind.ErrorStatementSyntax;
 
         public override string KindText => nameof(ErrorStatementSyntax);
 

@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
             SetHasError(true);
         }
 
-        public override int SyntaxKind => 326;
+        public override int SyntaxKind => Tree.SyntaxKind.ErrorTypeDeclarationSyntax;
 
         public override string KindText => nameof(ErrorTypeDeclarationSyntax);
 

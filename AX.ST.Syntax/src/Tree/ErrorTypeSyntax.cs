@@ -21,7 +21,7 @@ namespace AX.ST.Syntax.Tree
 			SetHasError(true);
 		}
 
-		public override int SyntaxKind => 325;
+		public override int SyntaxKind => Tree.SyntaxKind.ErrorTypeSyntax;
 		public override string KindText => "ErrorTypeSyntax";
 
 		public override IEnumerable<ISyntaxNode> ChildNodes => Enumerable.Empty<ISyntaxNode>();

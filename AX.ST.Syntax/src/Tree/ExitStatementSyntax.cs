@@ -21,7 +21,7 @@ namespace AX.ST.Syntax.Tree
 
         public override int SyntaxKind
         {
-            get { return 317; }
+            get { return Tree.SyntaxKind.ExitStatementSyntax; }
         }
 
         public override string KindText

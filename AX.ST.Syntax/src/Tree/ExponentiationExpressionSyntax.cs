@@ -25,7 +25,7 @@ namespace AX.ST.Syntax.Tree
 
         public IExpressionSyntax Rhs { get; }
 
-        public override int SyntaxKind => 277;
+        public override int SyntaxKind => Tree.SyntaxKind.ExponentiationExpressionSyntax;
 
         public override string KindText => "ExponentiationExpressionSyntax";
 

@@ -21,7 +21,7 @@ namespace AX.ST.Syntax.Tree
 
         public IExpressionSyntax Expression { get; }
 
-        public override int SyntaxKind => 237;
+        public override int SyntaxKind => Tree.SyntaxKind.ExpressionInitializerSyntax;
 
         public override string KindText => "ExpressionInitializerSyntax";
 

@@ -17,7 +17,7 @@ namespace AX.ST.Syntax.Tree
 
         public IExpressionSyntax Expression { get; }
 
-        public override int SyntaxKind => 300;
+        public override int SyntaxKind => Tree.SyntaxKind.ExpressionStatementSyntax;
 
         public override string KindText => "ExpressionStatementSyntax";
 

@@ -21,7 +21,7 @@ namespace AX.ST.Syntax.Tree
 
         public IQualifiedIdentifierListSyntax QualifiedIdentifierList { get; }
 
-        public override int SyntaxKind => 256;
+        public override int SyntaxKind => Tree.SyntaxKind.ExtendsListSyntax;
 
         public override string KindText => "ExtendsListSyntax";
 

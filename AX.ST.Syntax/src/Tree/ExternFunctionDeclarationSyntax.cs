@@ -49,7 +49,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken EndFunctionKeyword { get; }
 
-        public override int SyntaxKind => 249;
+        public override int SyntaxKind => Tree.SyntaxKind.ExternFunctionDeclarationSyntax;
 
         public override string KindText => "ExternFunctionDeclarationSyntax";
 

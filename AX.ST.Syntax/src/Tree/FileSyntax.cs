@@ -21,7 +21,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken EOF { get; }
 
-        public override int SyntaxKind => 210;
+        public override int SyntaxKind => Tree.SyntaxKind.FileSyntax;
 
         public override string KindText => "FileSyntax";
 

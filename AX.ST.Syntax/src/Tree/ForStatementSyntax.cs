@@ -49,7 +49,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken EndForKeyword { get; }
 
-        public override int SyntaxKind => 319;
+        public override int SyntaxKind => Tree.SyntaxKind.ForStatementSyntax;
 
         public override string KindText => "ForStatementSyntax";
 

@@ -45,7 +45,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken EndFunctionBlockKeyword { get; }
 
-        public override int SyntaxKind => 250;
+        public override int SyntaxKind => Tree.SyntaxKind.FunctionBlockDeclarationSyntax;
 
         public override string KindText => "FunctionBlockDeclarationSyntax";
 

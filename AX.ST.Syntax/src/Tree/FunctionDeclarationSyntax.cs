@@ -53,7 +53,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken EndFunctionKeyword { get; }
 
-        public override int SyntaxKind => 248;
+        public override int SyntaxKind => Tree.SyntaxKind.FunctionDeclarationSyntax;
 
         public override string KindText => "FunctionDeclarationSyntax";
 

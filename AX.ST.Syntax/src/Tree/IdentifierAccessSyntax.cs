@@ -17,7 +17,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken Identifier { get; }
 
-        public override int SyntaxKind => 244;
+        public override int SyntaxKind => Tree.SyntaxKind.IdentifierAccessSyntax;
 
         public override string KindText => "IdentifierAccessSyntax";
 

@@ -21,7 +21,7 @@ namespace AX.ST.Syntax.Tree
 
         public IQualifiedIdentifierListSyntax QualifiedIdentifierList { get; }
 
-        public override int SyntaxKind => 252;
+        public override int SyntaxKind => Tree.SyntaxKind.ImplementsListSyntax;
 
         public override string KindText => "ImplementsListSyntax";
 

@@ -45,7 +45,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken EndInterfaceKeyword { get; }
 
-        public override int SyntaxKind => 257;
+        public override int SyntaxKind => Tree.SyntaxKind.InterfaceDeclarationSyntax;
 
         public override string KindText => "InterfaceDeclarationSyntax";
 

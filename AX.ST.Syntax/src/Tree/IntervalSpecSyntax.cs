@@ -25,7 +25,7 @@ namespace AX.ST.Syntax.Tree
 
         public ILiteralSyntax Interval { get; }
 
-        public override int SyntaxKind => 263;
+        public override int SyntaxKind => Tree.SyntaxKind.IntervalSpecSyntax;
 
         public override string KindText => "IntervalSpecSyntax";
 

@@ -30,7 +30,7 @@ namespace AX.ST.Syntax.Tree
 		public IQualifiedIdentifierSyntax Name { get; }
 
 		[PublicAPI]
-		public override int SyntaxKind => 215;
+		public override int SyntaxKind => Tree.SyntaxKind.ListElementSyntax;
 
 		[PublicAPI]
 		public override string KindText => "ListElementSyntax";

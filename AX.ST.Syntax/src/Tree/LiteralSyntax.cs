@@ -47,7 +47,7 @@ namespace AX.ST.Syntax.Tree
 
 		public ISyntaxToken LiteralToken {get;}
 
-		public override int SyntaxKind => 216;
+		public override int SyntaxKind => Tree.SyntaxKind.LiteralSyntax;
 		public override string KindText => "LiteralSyntax";
 
 		public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

@@ -36,7 +36,7 @@ namespace AX.ST.Syntax.Tree
 		public IExpressionSyntax MemberAccess { get; }
 
 		[PublicAPI]
-		public override int SyntaxKind => 271;
+		public override int SyntaxKind => Tree.SyntaxKind.MemberAccessExpressionSyntax;
 
 		[PublicAPI]
 		public override string KindText => "MemberAccessExpressionSyntax";

@@ -42,7 +42,7 @@ namespace AX.ST.Syntax.Tree
 		public IInitializerSyntax Initializer { get; }
 
 		[PublicAPI]
-		public override int SyntaxKind => 243;
+		public override int SyntaxKind => Tree.SyntaxKind.MemberInitializerSyntax;
 
 		[PublicAPI]
 		public override string KindText => "MemberInitializerSyntax";

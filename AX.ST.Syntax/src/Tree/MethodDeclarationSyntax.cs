@@ -90,7 +90,7 @@ namespace AX.ST.Syntax.Tree
 		public ISyntaxToken EndMethodKeyword { get; }
 
 		[PublicAPI]
-		public override int SyntaxKind => 254;
+		public override int SyntaxKind => Tree.SyntaxKind.MethodDeclarationSyntax;
 
 		[PublicAPI]
 		public override string KindText => "MethodDeclarationSyntax";

@@ -60,7 +60,7 @@ namespace AX.ST.Syntax.Tree
 		public ISyntaxToken EndMethodKeyword { get; }
 
 		[PublicAPI]
-		public override int SyntaxKind => 258;
+		public override int SyntaxKind => Tree.SyntaxKind.MethodPrototypeDeclarationSyntax;
 
 		[PublicAPI]
 		public override string KindText => "MethodPrototypeDeclarationSyntax";

@@ -36,7 +36,7 @@ namespace AX.ST.Syntax.Tree
 		public IExpressionSyntax Rhs { get; }
 
 		[PublicAPI]
-		public override int SyntaxKind => 278;
+		public override int SyntaxKind => Tree.SyntaxKind.MultiplicativeExpressionSyntax;
 
 		[PublicAPI]
 		public override string KindText => "MultiplicativeExpressionSyntax";

@@ -42,7 +42,7 @@ namespace AX.ST.Syntax.Tree
 		public ISyntaxToken CloseParenToken { get; }
 
 		[PublicAPI]
-		public override int SyntaxKind => 285;
+		public override int SyntaxKind => Tree.SyntaxKind.NameOfExpressionSyntax;
 
 		[PublicAPI]
 		public override string KindText => "NameOfExpressionSyntax";

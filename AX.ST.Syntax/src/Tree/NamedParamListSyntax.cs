@@ -24,7 +24,7 @@ namespace AX.ST.Syntax.Tree
 		public IEnumerable<IParameterAssignmentSyntax> ParameterAssignments { get; }
 
 		[PublicAPI]
-		public override int SyntaxKind => 304;
+		public override int SyntaxKind => Tree.SyntaxKind.NamedParamListSyntax;
 
 		[PublicAPI]
 		public override string KindText => "NamedParamListSyntax";

@@ -42,7 +42,7 @@ namespace AX.ST.Syntax.Tree
 		public IExpressionInitializerSyntax ExpressionInitializer { get; }
 
 		[PublicAPI]
-		public override int SyntaxKind => 230;
+		public override int SyntaxKind => Tree.SyntaxKind.NamedValueSyntax;
 
 		[PublicAPI]
 		public override string KindText => "NamedValueSyntax";

@@ -79,7 +79,7 @@ namespace AX.ST.Syntax.Tree
 		public ISyntaxToken SemicolonToken { get; }
 
 		[PublicAPI]
-		public override int SyntaxKind => 229;
+		public override int SyntaxKind => Tree.SyntaxKind.NamedValueTypeDeclarationSyntax;
 
 		[PublicAPI]
 		public override string KindText => "NamedValueTypeDeclarationSyntax";

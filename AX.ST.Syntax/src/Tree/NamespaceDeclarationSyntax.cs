@@ -48,7 +48,7 @@ namespace AX.ST.Syntax.Tree
 		public ISyntaxToken EndNamespaceKeyword { get; }
 
 		[PublicAPI]
-		public override int SyntaxKind => 268;
+		public override int SyntaxKind => Tree.SyntaxKind.NamespaceDeclarationSyntax;
 
 		[PublicAPI]
 		public override string KindText => "NamespaceDeclarationSyntax";

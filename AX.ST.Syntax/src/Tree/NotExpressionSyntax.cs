@@ -30,7 +30,7 @@ namespace AX.ST.Syntax.Tree
 		public IExpressionSyntax Operand { get; }
 
 		[PublicAPI]
-		public override int SyntaxKind => 276;
+		public override int SyntaxKind => Tree.SyntaxKind.NotExpressionSyntax;
 
 		[PublicAPI]
 		public override string KindText => "NotExpressionSyntax";

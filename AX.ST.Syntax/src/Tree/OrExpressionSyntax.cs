@@ -36,7 +36,7 @@ namespace AX.ST.Syntax.Tree
 		public IExpressionSyntax Rhs { get; }
 
 		[PublicAPI]
-		public override int SyntaxKind => 283;
+		public override int SyntaxKind => Tree.SyntaxKind.OrExpressionSyntax;
 
 		[PublicAPI]
 		public override string KindText => "OrExpressionSyntax";

@@ -47,7 +47,7 @@ namespace AX.ST.Syntax.Tree
 		#region SyntaxNode Members
 
 		/// <inheritdoc />
-		public override int SyntaxKind => 305;
+		public override int SyntaxKind => Tree.SyntaxKind.ParameterAssignmentSyntax;
 
 		/// <inheritdoc cref="ISyntaxNode.KindText" />
 		public override string KindText => "ParameterAssignmentSyntax";

@@ -37,7 +37,7 @@ namespace AX.ST.Syntax.Tree
 		#region SyntaxNode Members
 
 		/// <inheritdoc />
-		public override int SyntaxKind => 270;
+		public override int SyntaxKind => Tree.SyntaxKind.ParenthesesExpressionSyntax;
 
 		/// <inheritdoc cref="ISyntaxNode.KindText" />
 		public override string KindText => "ParenthesesExpressionSyntax";

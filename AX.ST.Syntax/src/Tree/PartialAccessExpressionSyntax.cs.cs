@@ -32,7 +32,7 @@ namespace AX.ST.Syntax.Tree
 		#region SyntaxNode Members
 
 		/// <inheritdoc />
-		public override int SyntaxKind => 272;
+		public override int SyntaxKind => Tree.SyntaxKind.PartialAccessExpressionSyntax;
 
 		/// <inheritdoc cref="ISyntaxNode.KindText" />
 		public override string KindText => "PartialAccessExpressionSyntax";

@@ -28,7 +28,7 @@ namespace AX.ST.Syntax.Tree
 
 		public ISyntaxToken PragmaToken {get;}
 
-		public override int SyntaxKind => 211;
+		public override int SyntaxKind => Tree.SyntaxKind.PragmaSyntax;
 		public override string KindText => "PragmaSyntax";
 
 		public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

@@ -37,7 +37,7 @@ namespace AX.ST.Syntax.Tree
 		#region SyntaxNode Members
 
 		/// <inheritdoc />
-		public override int SyntaxKind => 264;
+		public override int SyntaxKind => Tree.SyntaxKind.PrioritySpecSyntax;
 
 		/// <inheritdoc cref="ISyntaxNode.KindText" />
 		public override string KindText => "PrioritySpecSyntax";

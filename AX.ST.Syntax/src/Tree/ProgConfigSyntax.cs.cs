@@ -57,7 +57,7 @@ namespace AX.ST.Syntax.Tree
 		#region SyntaxNode Members
 
 		/// <inheritdoc />
-		public override int SyntaxKind => 266;
+		public override int SyntaxKind => Tree.SyntaxKind.ProgConfigSyntax;
 
 		/// <inheritdoc cref="ISyntaxNode.KindText" />
 		public override string KindText => "ProgConfigSyntax";

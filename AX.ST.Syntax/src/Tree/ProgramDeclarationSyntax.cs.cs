@@ -62,7 +62,7 @@ namespace AX.ST.Syntax.Tree
 		#region SyntaxNode Members
 
 		/// <inheritdoc />
-		public override int SyntaxKind => 251;
+		public override int SyntaxKind => Tree.SyntaxKind.ProgramDeclarationSyntax;
 
 		/// <inheritdoc cref="ISyntaxNode.KindText" />
 		public override string KindText => "ProgramDeclarationSyntax";

@@ -38,7 +38,7 @@ namespace AX.ST.Syntax.Tree
 		#region SyntaxNode Members
 
 		/// <inheritdoc />
-		public override int SyntaxKind => 293;
+		public override int SyntaxKind => Tree.SyntaxKind.QualifiedEnumAccessSyntax;
 
 		/// <inheritdoc cref="ISyntaxNode.KindText" />
 		public override string KindText => "QualifiedEnumAccessSyntax";

@@ -27,7 +27,7 @@ namespace AX.ST.Syntax.Tree
 		#region SyntaxNode Members
 
 		/// <inheritdoc />
-		public override int SyntaxKind => 214;
+		public override int SyntaxKind => Tree.SyntaxKind.QualifiedIdentifierListSyntax;
 
 		/// <inheritdoc cref="ISyntaxNode.KindText" />
 		public override string KindText => "QualifiedIdentifierListSyntax";

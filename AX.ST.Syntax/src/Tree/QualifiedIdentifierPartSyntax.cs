@@ -23,7 +23,7 @@ namespace AX.ST.Syntax.Tree
 
 		public ISyntaxToken IdentifierToken {get;}
 
-		public override int SyntaxKind => 213;
+		public override int SyntaxKind => Tree.SyntaxKind.QualifiedIdentifierPartSyntax;
 		public override string KindText => "QualifiedIdentifierPartSyntax";
 
 		public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

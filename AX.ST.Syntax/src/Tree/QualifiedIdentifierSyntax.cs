@@ -34,7 +34,7 @@ namespace AX.ST.Syntax.Tree
 
 		public IEnumerable<IQualifiedIdentifierPartSyntax> QualifiedIdentifierParts {get;}
 
-		public override int SyntaxKind => 212;
+		public override int SyntaxKind => Tree.SyntaxKind.QualifiedIdentifierSyntax;
 		public override string KindText => "QualifiedIdentifierSyntax";
 
 		public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

@@ -42,7 +42,7 @@ namespace AX.ST.Syntax.Tree
 		#region SyntaxNode Members
 
 		/// <inheritdoc />
-		public override int SyntaxKind => 284;
+		public override int SyntaxKind => Tree.SyntaxKind.ReferenceExpressionSyntax;
 
 		/// <inheritdoc cref="ISyntaxNode.KindText" />
 		public override string KindText => "ReferenceExpressionSyntax";

@@ -53,7 +53,7 @@ namespace AX.ST.Syntax.Tree
 		#region SyntaxNode Members
 
 		/// <inheritdoc />
-		public override int SyntaxKind => 231;
+		public override int SyntaxKind => Tree.SyntaxKind.ReferenceTypeDeclarationSyntax;
 
 		/// <inheritdoc cref="ISyntaxNode.KindText" />
 		public override string KindText => "ReferenceTypeDeclarationSyntax";

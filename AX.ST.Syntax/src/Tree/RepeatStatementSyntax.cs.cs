@@ -47,7 +47,7 @@ namespace AX.ST.Syntax.Tree
 		#region SyntaxNode Members
 
 		/// <inheritdoc />
-		public override int SyntaxKind => 321;
+		public override int SyntaxKind => Tree.SyntaxKind.RepeatStatementSyntax;
 
 		/// <inheritdoc cref="ISyntaxNode.KindText" />
 		public override string KindText => "RepeatStatementSyntax";

@@ -27,7 +27,7 @@ namespace AX.ST.Syntax.Tree
 		#region SyntaxNode Members
 
 		/// <inheritdoc />
-		public override int SyntaxKind => 318;
+		public override int SyntaxKind => Tree.SyntaxKind.ReturnStatementSyntax;
 
 		/// <inheritdoc cref="ISyntaxNode.KindText" />
 		public override string KindText => "ReturnStatementSyntax";

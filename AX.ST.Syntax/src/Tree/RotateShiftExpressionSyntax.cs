@@ -44,7 +44,7 @@ namespace AX.ST.Syntax.Tree
 
 		public ISyntaxToken CloseParenToken {get;}
 
-		public override int SyntaxKind => 286;
+		public override int SyntaxKind => Tree.SyntaxKind.RotateShiftExpressionSyntax;
 		public override string KindText => "RotateShiftExpressionSyntax";
 
 		public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

@@ -37,7 +37,7 @@ namespace AX.ST.Syntax.Tree
 		#region SyntaxNode Members
 
 		/// <inheritdoc />
-		public override int SyntaxKind => 247;
+		public override int SyntaxKind => Tree.SyntaxKind.SectionModifierSyntax;
 
 		/// <inheritdoc cref="ISyntaxNode.KindText" />
 		public override string KindText => "SectionModifierSyntax";

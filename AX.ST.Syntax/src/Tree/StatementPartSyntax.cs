@@ -29,7 +29,7 @@ namespace AX.ST.Syntax.Tree
         public IStatementSyntax Statement { get; }
         public ISyntaxToken SemicolonToken { get; }
         
-        public override int SyntaxKind => 295;
+        public override int SyntaxKind => Tree.SyntaxKind.StatementPartSyntax;
 
         public override string KindText => "StatementPartSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

@@ -49,7 +49,7 @@ namespace AX.ST.Syntax.Tree
 
 		public ISyntaxToken CloseBracketToken {get;}
 
-		public override int SyntaxKind => 226;
+		public override int SyntaxKind => Tree.SyntaxKind.StringDeclarationSyntax;
 		public override string KindText => "StringDeclarationSyntax";
 
 		public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

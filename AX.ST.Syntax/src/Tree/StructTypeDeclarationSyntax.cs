@@ -44,7 +44,7 @@ namespace AX.ST.Syntax.Tree
         public ISyntaxToken EndStructKeyword { get; }
         public ISyntaxToken SemicolonToken { get; }
         
-        public override int SyntaxKind => 221;
+        public override int SyntaxKind => Tree.SyntaxKind.StructTypeDeclarationSyntax;
 
         public override string KindText => "StructTypeDeclarationSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

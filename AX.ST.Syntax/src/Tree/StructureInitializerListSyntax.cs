@@ -26,7 +26,7 @@ namespace AX.ST.Syntax.Tree
         
         public IEnumerable<IMemberInitializerSyntax> MemberInitializers { get; }
         
-        public override int SyntaxKind => 242;
+        public override int SyntaxKind => Tree.SyntaxKind.StructureInitializerListSyntax;
 
         public override string KindText => "StructureInitializerListSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

@@ -32,7 +32,7 @@ namespace AX.ST.Syntax.Tree
         public IStructureInitializerListSyntax StructureInitializerList { get; }
         public ISyntaxToken CloseParenToken { get; }
         
-        public override int SyntaxKind => 241;
+        public override int SyntaxKind => Tree.SyntaxKind.StructureInitializerSyntax;
 
         public override string KindText => "StructureInitializerSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

@@ -41,7 +41,7 @@ namespace AX.ST.Syntax.Tree
         public IParameterListSyntax ParameterList { get; }
         public ISyntaxToken CloseParenToken { get; }
         
-        public override int SyntaxKind => 289;
+        public override int SyntaxKind => Tree.SyntaxKind.SuperExpressionSyntax;
 
         public override string KindText => "SuperExpressionSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

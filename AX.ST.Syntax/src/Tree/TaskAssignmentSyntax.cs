@@ -29,7 +29,7 @@ namespace AX.ST.Syntax.Tree
         public ISyntaxToken WithKeyword { get; }
         public ISyntaxToken TaskName { get; }
         
-        public override int SyntaxKind => 267;
+        public override int SyntaxKind => Tree.SyntaxKind.TaskAssignmentSyntax;
 
         public override string KindText => "TaskAssignmentSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

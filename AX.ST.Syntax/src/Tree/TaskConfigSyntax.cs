@@ -38,7 +38,7 @@ namespace AX.ST.Syntax.Tree
         public ITaskInitSyntax TaskInit { get; }
         public ISyntaxToken SemicolonToken { get; }
         
-        public override int SyntaxKind => 261;
+        public override int SyntaxKind => Tree.SyntaxKind.TaskConfigSyntax;
 
         public override string KindText => "TaskConfigSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

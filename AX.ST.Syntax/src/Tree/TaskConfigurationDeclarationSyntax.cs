@@ -47,7 +47,7 @@ namespace AX.ST.Syntax.Tree
         public IInitializerSyntax Initializer { get; }
         public ISyntaxToken SemicolonToken { get; }
         
-        public override int SyntaxKind => 265;
+        public override int SyntaxKind => Tree.SyntaxKind.TaskConfigurationDeclarationSyntax;
 
         public override string KindText => "TaskConfigurationDeclarationSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

@@ -44,7 +44,7 @@ namespace AX.ST.Syntax.Tree
         public IEnumerable<IVarDeclarationSectionSyntax> Declarations { get; }
         public ISyntaxToken EndTaskKeyword { get; }
         
-        public override int SyntaxKind => 259;
+        public override int SyntaxKind => Tree.SyntaxKind.TaskDeclarationSyntax;
 
         public override string KindText => "TaskDeclarationSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

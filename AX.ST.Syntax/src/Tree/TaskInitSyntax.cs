@@ -38,7 +38,7 @@ namespace AX.ST.Syntax.Tree
         public IPrioritySpecSyntax PrioritySpec { get; }
         public ISyntaxToken CloseParenToken { get; }
         
-        public override int SyntaxKind => 262;
+        public override int SyntaxKind => Tree.SyntaxKind.TaskInitSyntax;
 
         public override string KindText => "TaskInitSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

@@ -26,7 +26,7 @@ namespace AX.ST.Syntax.Tree
         
         public ISyntaxToken ThisKeyword { get; }
         
-        public override int SyntaxKind => 290;
+        public override int SyntaxKind => Tree.SyntaxKind.ThisAccessSyntax;
 
         public override string KindText => "ThisAccessSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

@@ -35,7 +35,7 @@ namespace AX.ST.Syntax.Tree
         public IEnumerable<ITypeDeclarationSyntax> TypeDeclarations { get; }
         public ISyntaxToken EndTypeKeyword { get; }
         
-        public override int SyntaxKind => 232;
+        public override int SyntaxKind => Tree.SyntaxKind.TypeDeclarationSectionSyntax;
 
         public override string KindText => "TypeDeclarationSectionSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

@@ -26,7 +26,7 @@ namespace AX.ST.Syntax.Tree
         
         public IEnumerable<IArgumentExpressionSyntax> ArgumentExpressions { get; }
         
-        public override int SyntaxKind => 306;
+        public override int SyntaxKind => Tree.SyntaxKind.UnnamedParamListSyntax;
 
         public override string KindText => "UnnamedParamListSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

@@ -32,7 +32,7 @@ namespace AX.ST.Syntax.Tree
         public ISyntaxToken ColonEqualsExclamationMarkToken { get; }
         public IExpressionSyntax Rhs { get; }
         
-        public override int SyntaxKind => 298;
+        public override int SyntaxKind => Tree.SyntaxKind.UnsafeAssignStatementSyntax;
 
         public override string KindText => "UnsafeAssignStatementSyntax";
         public override IEnumerable<ISyntaxNode> ChildNodes => GetChildNodes();

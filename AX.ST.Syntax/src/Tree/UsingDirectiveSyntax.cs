@@ -18,7 +18,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken SemicolonToken { get; }
 
-        public override int SyntaxKind => 269;
+        public override int SyntaxKind => Tree.SyntaxKind.UsingDirectiveSyntax;
 
         public override string KindText => nameof(UsingDirectiveSyntax);
 

@@ -24,7 +24,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken EndVarKeyword { get; }
 
-        public override int SyntaxKind => 245;
+        public override int SyntaxKind => Tree.SyntaxKind.VarDeclarationSectionSyntax;
 
         public override string KindText => nameof(VarDeclarationSectionSyntax);
 

@@ -33,7 +33,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken SemicolonToken { get; }
 
-        public override int SyntaxKind => 233;
+        public override int SyntaxKind => Tree.SyntaxKind.VariableDeclarationSyntax;
 
         public override string KindText => nameof(VariableDeclarationSyntax);
 

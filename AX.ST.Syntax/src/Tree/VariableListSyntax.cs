@@ -12,7 +12,7 @@ namespace AX.ST.Syntax.Tree
 
         public System.Collections.Generic.IEnumerable<IAdditionalVariableNameSyntax> AdditionalVariableNames { get; }
 
-        public override int SyntaxKind => 234;
+        public override int SyntaxKind => Tree.SyntaxKind.VariableListSyntax;
 
         public override string KindText => nameof(VariableListSyntax);
 

@@ -18,7 +18,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken Address { get; }
 
-        public override int SyntaxKind => 236;
+        public override int SyntaxKind => Tree.SyntaxKind.VariableNameAtSyntax;
 
         public override string KindText => nameof(VariableNameAtSyntax);
 

@@ -24,7 +24,7 @@ namespace AX.ST.Syntax.Tree
 
         public ISyntaxToken EndWhileKeyword { get; }
 
-        public override int SyntaxKind => 320;
+        public override int SyntaxKind => Tree.SyntaxKind.WhileStatementSyntax;
 
         public override string KindText => nameof(WhileStatementSyntax);
 

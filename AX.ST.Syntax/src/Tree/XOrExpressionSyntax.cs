@@ -18,7 +18,7 @@ namespace AX.ST.Syntax.Tree
 
         public IExpressionSyntax Rhs { get; }
 
-        public override int SyntaxKind => 282;
+        public override int SyntaxKind => Tree.SyntaxKind.XOrExpressionSyntax;
 
         public override string KindText => nameof(XOrExpressionSyntax);
 
