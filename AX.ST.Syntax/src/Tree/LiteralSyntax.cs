@@ -20,18 +20,18 @@ namespace AX.ST.Syntax.Tree
 		{
 			switch (LiteralToken.SyntaxKind)
 			{
-				case 37:
-				case 38:
-				case 40:
-				case 42:
-				case 43:
-				case 44:
-				case 47:
-				case 48:
-				case 49:
-				case 50:
-				case 51:
-				case 52:
+				case Tree.SyntaxKind.TypedIntToken:
+				case Tree.SyntaxKind.TypedBitStreamToken:
+				case Tree.SyntaxKind.TypedRealToken:
+				case Tree.SyntaxKind.TypedBoolToken:
+				case Tree.SyntaxKind.TypedStringSToken:
+				case Tree.SyntaxKind.TypedStringDToken:
+				case Tree.SyntaxKind.TypedCharToken:
+				case Tree.SyntaxKind.TypedWCharToken:
+				case Tree.SyntaxKind.DurationToken:
+				case Tree.SyntaxKind.Time_Of_DayToken:
+				case Tree.SyntaxKind.DateToken:
+				case Tree.SyntaxKind.Date_And_TimeToken:
 					return LiteralToken.Text.Substring(0, LiteralToken.Text.IndexOf("#", StringComparison.InvariantCulture));
 				default:
 					return string.Empty;
