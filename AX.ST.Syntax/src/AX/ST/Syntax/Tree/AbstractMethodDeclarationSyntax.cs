@@ -82,7 +82,7 @@ namespace AX.ST.Syntax.Tree
         public ISyntaxToken EndMethodKeyword { get; }
 
         /// <inheritdoc/>
-        public override int SyntaxKind => (int)Tree.SyntaxKind.AbstractMethodDeclarationSyntax;
+        public override int SyntaxKind => Tree.SyntaxKind.AbstractMethodDeclarationSyntax;
 
         /// <inheritdoc/>
         public override string KindText => nameof(AbstractMethodDeclarationSyntax);

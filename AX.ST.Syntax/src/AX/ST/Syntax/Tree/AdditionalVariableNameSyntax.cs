@@ -33,7 +33,7 @@ namespace AX.ST.Syntax.Tree
         public ISyntaxToken Name { get; }
 
         /// <inheritdoc/>
-        public override int SyntaxKind => (int)Tree.SyntaxKind.AdditionalVariableNameSyntax;
+        public override int SyntaxKind => Tree.SyntaxKind.AdditionalVariableNameSyntax;
 
         /// <inheritdoc/>
         public override string KindText => nameof(AdditionalVariableNameSyntax);

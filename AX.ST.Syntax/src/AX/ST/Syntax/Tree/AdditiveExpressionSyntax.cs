@@ -40,7 +40,7 @@ namespace AX.ST.Syntax.Tree
         public IExpressionSyntax Rhs { get; }
 
         /// <inheritdoc/>
-        public override int SyntaxKind => (int)Tree.SyntaxKind.AdditiveExpressionSyntax;
+        public override int SyntaxKind => Tree.SyntaxKind.AdditiveExpressionSyntax;
 
         /// <inheritdoc/>
         public override string KindText => nameof(AdditiveExpressionSyntax);

@@ -33,7 +33,7 @@ namespace AX.ST.Syntax.Tree
         public IExpressionSyntax Expression { get; }
 
         /// <inheritdoc/>
-        public override int SyntaxKind => (int)Tree.SyntaxKind.ArgumentExpressionSyntax;
+        public override int SyntaxKind => Tree.SyntaxKind.ArgumentExpressionSyntax;
 
         /// <inheritdoc/>
         public override string KindText => nameof(ArgumentExpressionSyntax);

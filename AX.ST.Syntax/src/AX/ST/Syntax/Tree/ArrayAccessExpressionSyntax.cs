@@ -47,7 +47,7 @@ namespace AX.ST.Syntax.Tree
         public ISyntaxToken CloseBracketToken { get; }
 
         /// <inheritdoc/>
-        public override int SyntaxKind => (int)Tree.SyntaxKind.ArrayAccessExpressionSyntax;
+        public override int SyntaxKind => Tree.SyntaxKind.ArrayAccessExpressionSyntax;
 
         /// <inheritdoc/>
         public override string KindText => nameof(ArrayAccessExpressionSyntax);

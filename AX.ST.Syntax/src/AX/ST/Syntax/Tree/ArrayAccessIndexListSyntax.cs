@@ -26,7 +26,7 @@ namespace AX.ST.Syntax.Tree
         public IEnumerable<IArrayAccessIndexSyntax> ArrayAccessIndexs { get; }
 
         /// <inheritdoc/>
-        public override int SyntaxKind => (int)Tree.SyntaxKind.ArrayAccessIndexListSyntax;
+        public override int SyntaxKind => Tree.SyntaxKind.ArrayAccessIndexListSyntax;
 
         /// <inheritdoc/>
         public override string KindText => nameof(ArrayAccessIndexListSyntax);

@@ -33,7 +33,7 @@ namespace AX.ST.Syntax.Tree
         public IExpressionSyntax IndexExpression { get; }
 
         /// <inheritdoc/>
-        public override int SyntaxKind => (int)Tree.SyntaxKind.ArrayAccessIndexSyntax;
+        public override int SyntaxKind => Tree.SyntaxKind.ArrayAccessIndexSyntax;
 
         /// <inheritdoc/>
         public override string KindText => nameof(ArrayAccessIndexSyntax);

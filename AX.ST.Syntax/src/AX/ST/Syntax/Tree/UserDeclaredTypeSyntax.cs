@@ -35,7 +35,7 @@ namespace AX.ST.Syntax.Tree
         public IQualifiedIdentifierSyntax QualifiedIdentifier { get; }
 
         /// <inheritdoc/>
-        public override int SyntaxKind => (int)Tree.SyntaxKind.UserDeclaredTypeSyntax;
+        public override int SyntaxKind => Tree.SyntaxKind.UserDeclaredTypeSyntax;
 
         /// <inheritdoc/>
         public override string KindText => nameof(UserDeclaredTypeSyntax);
