@@ -92,8 +92,7 @@ namespace AX.ST.Syntax.Parser
             {
                 for (int tokenType = interval.a; tokenType <= interval.b; tokenType++)
                 {
-                    var tokenLiteral = SyntaxKind.GetTokenLiteral(tokenType);
-                    yield return tokenLiteral;
+                    yield return SyntaxKind.GetTokenLiteral(tokenType);
                 }
             }
         }
