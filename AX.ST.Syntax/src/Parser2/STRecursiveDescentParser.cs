@@ -19,7 +19,7 @@ namespace AX.ST.Syntax.Parser2
 		{
 			ISyntaxToken tokenKeywordConfiguration;
 			STRecursiveDescentParser expectInRule_configuration = this;
-			bool flag1 = expectInRule_configuration.ExpectTokenOfType(135, out tokenKeywordConfiguration);
+			bool flag1 = expectInRule_configuration.ExpectTokenOfType(STLexerIEC61131.ConfigurationKeyword, out tokenKeywordConfiguration);
 			if (!flag1)
 				return (IConfigDeclarationSyntax)null;
 			ISyntaxToken identifier = this.ParseIdentifier();
@@ -30,10 +30,10 @@ namespace AX.ST.Syntax.Parser2
 				IConfigurationElementSyntax configElement;
 				switch (this.tokenStream.LT(1).Type)
 				{
-					case 129:
+					case STLexerIEC61131.ProgramKeyword:
 						configElement = this.ParseProgram_InsideConfiguration();
 						break;
-					case 141:
+					case STLexerIEC61131.TaskKeyword:
 						configElement = (IConfigurationElementSyntax)this.ParseTaskConfig(objList);
 						break;
 					default:
@@ -45,54 +45,54 @@ namespace AX.ST.Syntax.Parser2
 				configurationElementList.Add(configElement);
 			}
 			ISyntaxToken tokenKeywordEndconfiguration;
-			bool flag2 = this.ExpectTokenOfType(136, out tokenKeywordEndconfiguration);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndConfigurationKeyword, out tokenKeywordEndconfiguration);
 			return !flag2 ? (IConfigDeclarationSyntax)null : (IConfigDeclarationSyntax)new ConfigDeclarationSyntax(this.text, pragmas, tokenKeywordConfiguration, identifier, (IList<IConfigurationElementSyntax>)configurationElementList, tokenKeywordEndconfiguration);
 		}
 
 		public IConfigurationElementSyntax ParseProgram_InsideConfiguration()
 		{
 			ISyntaxToken tokenKeywordProgram;
-			bool flag1 = this.ExpectTokenOfType(129, out tokenKeywordProgram);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ProgramKeyword, out tokenKeywordProgram);
 			if (!flag1)
 				return (IConfigurationElementSyntax)null;
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ITaskAssignmentSyntax withIdentifier = (ITaskAssignmentSyntax)null;
-			if (this.tokenStream.LT(1).Type == 145)
+			if (this.tokenStream.LT(1).Type == STLexerIEC61131.WithKeyword)
 			{
 				ISyntaxToken tokenIndStar;
-				bool flag2 = this.ExpectTokenOfType(145, out tokenIndStar);
+				bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.WithKeyword, out tokenIndStar);
 				if (!flag2)
 					return (IConfigurationElementSyntax)null;
 				ISyntaxToken identifier2 = this.ParseIdentifier();
 				withIdentifier = (ITaskAssignmentSyntax)new TaskAssignmentSyntax(this.text, tokenIndStar, identifier2);
 			}
 			ISyntaxToken tokenOnKeyword;
-			bool flag3 = this.ExpectTokenOfType(1, out tokenOnKeyword);
+			bool flag3 = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenOnKeyword);
 			if (!flag3)
 				return (IConfigurationElementSyntax)null;
 			ISyntaxToken identifier3 = this.ParseIdentifier();
 			ISyntaxToken tokenEndOfStatement;
-			bool flag4 = this.ExpectTokenOfType(2, out tokenEndOfStatement);
+			bool flag4 = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenEndOfStatement);
 			return !flag4 ? (IConfigurationElementSyntax)null : (IConfigurationElementSyntax)new ProgConfigSyntax(this.text, (IList<IPragmaSyntax>)null, tokenKeywordProgram, identifier, withIdentifier, tokenOnKeyword, identifier3, tokenEndOfStatement);
 		}
 
 		public ITaskConfigSyntax ParseTaskConfig(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordTask;
-			bool flag1 = this.ExpectTokenOfType(141, out tokenKeywordTask);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.TaskKeyword, out tokenKeywordTask);
 			if (!flag1)
 				return (ITaskConfigSyntax)null;
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ITaskInitSyntax taskInitSyntax = this.ParseTaskInit();
 			ISyntaxToken tokenEndOfStatement;
-			bool flag2 = this.ExpectTokenOfType(2, out tokenEndOfStatement);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenEndOfStatement);
 			return !flag2 ? (ITaskConfigSyntax)null : (ITaskConfigSyntax)new TaskConfigSyntax(this.text, pragmas, tokenKeywordTask, identifier, taskInitSyntax, tokenEndOfStatement);
 		}
 
 		public ITaskInitSyntax ParseTaskInit()
 		{
 			ISyntaxToken tokenLeftParen;
-			bool flag1 = this.ExpectTokenOfType(13, out tokenLeftParen);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out tokenLeftParen);
 			if (!flag1)
 				return (ITaskInitSyntax)null;
 			IPrioritySpecSyntax prioritySpec = (IPrioritySpecSyntax)null;
@@ -100,36 +100,36 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenComma = (ISyntaxToken)null;
 			switch (this.tokenStream.LT(1).Type)
 			{
-				case 143:
+				case STLexerIEC61131.IntervalKeyword:
 					IIntervalSpecSyntax intervalSpecSyntax = ParseIntervalSpec();
 					intervalSpec = intervalSpecSyntax;
-					bool flag2 = this.ExpectTokenOfType(7, out tokenComma);
+					bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.CommaToken, out tokenComma);
 					if (!flag2)
 						return (ITaskInitSyntax)null;
 					IPrioritySpecSyntax prioritySpecSyntax1 = ParsePrioritySpec();
 					prioritySpec = prioritySpecSyntax1;
 					break;
-				case 144:
+				case STLexerIEC61131.PriorityKeyword:
 					IPrioritySpecSyntax prioritySpecSyntax2 = ParsePrioritySpec();
 					prioritySpec = prioritySpecSyntax2;
-					if (!this.ExpectTokenOfType(7, out tokenComma))
+					if (!this.ExpectTokenOfType(STLexerIEC61131.CommaToken, out tokenComma))
 						break;
 					IIntervalSpecSyntax intervalSpecSyntax1 = ParseIntervalSpec();
 					intervalSpec = intervalSpecSyntax1;
 					break;
 			}
 			ISyntaxToken tokenRightParen;
-			bool flag3 = this.ExpectTokenOfType(14, out tokenRightParen);
+			bool flag3 = this.ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out tokenRightParen);
 			return !flag3 ? (ITaskInitSyntax)null : (ITaskInitSyntax)new TaskInitSyntax(this.text, tokenLeftParen, intervalSpec, tokenComma, prioritySpec, tokenRightParen);
 
 			PrioritySpecSyntax ParsePrioritySpec()
 			{
 				ISyntaxToken tokenIdentPriority;
-				bool flag4 = this.ExpectTokenOfType(144, out tokenIdentPriority);
+				bool flag4 = this.ExpectTokenOfType(STLexerIEC61131.PriorityKeyword, out tokenIdentPriority);
 				if (!flag4)
 					return (PrioritySpecSyntax)null;
 				ISyntaxToken tokenAssignOp;
-				bool flag5 = this.ExpectTokenOfType(3, out tokenAssignOp);
+				bool flag5 = this.ExpectTokenOfType(STLexerIEC61131.ColonEqualsToken, out tokenAssignOp);
 				if (!flag5)
 					return (PrioritySpecSyntax)null;
 				ILiteralSyntax literal = this.ParseLiteral();
@@ -139,11 +139,11 @@ namespace AX.ST.Syntax.Parser2
 			IntervalSpecSyntax ParseIntervalSpec()
 			{
 				ISyntaxToken tokenIntervalIdentInInterval;
-				bool flag4 = this.ExpectTokenOfType(143, out tokenIntervalIdentInInterval);
+				bool flag4 = this.ExpectTokenOfType(STLexerIEC61131.IntervalKeyword, out tokenIntervalIdentInInterval);
 				if (!flag4)
 					return (IntervalSpecSyntax)null;
 				ISyntaxToken tokenColonOperator;
-				bool flag5 = this.ExpectTokenOfType(3, out tokenColonOperator);
+				bool flag5 = this.ExpectTokenOfType(STLexerIEC61131.ColonEqualsToken, out tokenColonOperator);
 				if (!flag5)
 					return (IntervalSpecSyntax)null;
 				ILiteralSyntax multipliedTInInterval = this.ParseLiteral();
@@ -178,7 +178,7 @@ namespace AX.ST.Syntax.Parser2
 					break;
 			}
 			ISyntaxToken tokenEOF;
-			bool flag = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, -1, out tokenEOF);
+			bool flag = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, TokenConstants.EOF, out tokenEOF);
 			if (!flag)
 				return (ISyntaxNode)null;
 			return (ISyntaxNode)new FileSyntax(this.text, (IList<IDeclarationSyntax>)declarations, tokenEOF);
@@ -189,19 +189,19 @@ namespace AX.ST.Syntax.Parser2
 			IList<IPragmaSyntax> pragmas = this.ParsePragmas();
 			switch (this.tokenStream.LT(1).Type)
 			{
-				case 84:
+				case STLexerIEC61131.TypeKeyword:
 					return (IDeclarationSyntax)this.ParseTypeSection((IList<IPragmaSyntax>)pragmas);
-				case 114:
+				case STLexerIEC61131.FunctionKeyword:
 					return (IDeclarationSyntax)this.ParseFunction((IList<IPragmaSyntax>)pragmas);
-				case 116:
+				case STLexerIEC61131.FunctionBlockKeyword:
 					return (IDeclarationSyntax)this.ParseFunctionBlock((IList<IPragmaSyntax>)pragmas);
-				case 124:
+				case STLexerIEC61131.ClassKeyword:
 					return (IDeclarationSyntax)this.ParseClass((IList<IPragmaSyntax>)pragmas);
-				case 129:
+				case STLexerIEC61131.ProgramKeyword:
 					return (IDeclarationSyntax)this.ParseProgram((IList<IPragmaSyntax>)pragmas);
-				case 135:
+				case STLexerIEC61131.ConfigurationKeyword:
 					return (IDeclarationSyntax)this.ParseConfiguration((IList<IPragmaSyntax>)pragmas);
-				case 146:
+				case STLexerIEC61131.NamespaceKeyword:
 					return (IDeclarationSyntax)this.ParseNamespace();
 				default:
 					return (IDeclarationSyntax)null;
@@ -227,13 +227,13 @@ namespace AX.ST.Syntax.Parser2
 			IToken currentToken = this.tokenStream.LT(1);
 			switch (currentToken.Type)
 			{
-				case 99:
-				case 101:
-				case 102:
-				case 103:
-				case 104:
-				case 105:
-				case 106:
+				case STLexerIEC61131.VarKeyword:
+				case STLexerIEC61131.VarInputKeyword:
+				case STLexerIEC61131.VarOutputKeyword:
+				case STLexerIEC61131.VarInOutKeyword:
+				case STLexerIEC61131.VarTempKeyword:
+				case STLexerIEC61131.VarExternalKeyword:
+				case STLexerIEC61131.VarGlobalKeyword:
 					this.tokenStream.Consume();
 					ISectionModifierSyntax sectionModifier = this.ParseSectionModifier();
 					IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
@@ -247,7 +247,7 @@ namespace AX.ST.Syntax.Parser2
 							break;
 					}
 					ISyntaxToken tokenEndofsection;
-					bool flag = this.ExpectTokenOfType(100, out tokenEndofsection);
+					bool flag = this.ExpectTokenOfType(STLexerIEC61131.EndVarKeyword, out tokenEndofsection);
 					return !flag ? (IVarDeclarationSectionSyntax)null : (IVarDeclarationSectionSyntax)new VarDeclarationSectionSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(currentToken, this.text), sectionModifier, accessModifier, (IList<IVariableDeclarationSyntax>)variableDeclarations, tokenEndofsection);
 				default:
 					return (IVarDeclarationSectionSyntax)null;
@@ -263,16 +263,16 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenProtected = (ISyntaxToken)null;
 			switch (current.Type)
 			{
-				case 131:
+				case STLexerIEC61131.PublicKeyword:
 					tokenAuto = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 132:
+				case STLexerIEC61131.ProtectedKeyword:
 					tokenInternal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 133:
+				case STLexerIEC61131.PrivateKeyword:
 					tokenPrivate = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 134:
+				case STLexerIEC61131.InternalKeyword:
 					tokenProtected = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				default:
@@ -287,11 +287,11 @@ namespace AX.ST.Syntax.Parser2
 		public ISectionModifierSyntax ParseSectionModifier()
 		{
 			ISyntaxToken tokenConstant;
-			bool flag1 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, 111, out tokenConstant);
+			bool flag1 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.ConstantKeyword, out tokenConstant);
 			ISyntaxToken tokenRetain;
-			bool flag2 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, 97, out tokenRetain);
+			bool flag2 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.RetainKeyword, out tokenRetain);
 			ISyntaxToken tokenPersistent;
-			bool flag3 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, 98, out tokenPersistent);
+			bool flag3 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.NonRetainKeyword, out tokenPersistent);
 			return !flag1 && !flag2 && !flag3 ? (ISectionModifierSyntax)null : (ISectionModifierSyntax)new SectionModifierSyntax(this.text, tokenConstant, tokenRetain, tokenPersistent);
 		}
 
@@ -314,12 +314,12 @@ namespace AX.ST.Syntax.Parser2
 			IList<IPragmaSyntax> pragmas = this.ParsePragmas();
 			VariableListSyntax variableList = this.ParseVariableList();
 			ISyntaxToken tokenColonOperator;
-			bool flag1 = this.ExpectTokenOfType(1, out tokenColonOperator);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
 			if (!flag1)
 				return (IVariableDeclarationSyntax)null;
 			ITypeSyntax type1 = this.ParseType();
 			ISyntaxToken tokenSemicolon;
-			bool flag2 = this.ExpectTokenOfType(2, out tokenSemicolon);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
 			return !flag2 ? (IVariableDeclarationSyntax)null : (IVariableDeclarationSyntax)new VariableDeclarationSyntax(this.text, pragmas, variableList, (IVariableNameAtSyntax)null, tokenColonOperator, type1, (ISyntaxToken)null, (IInitializerSyntax)null, tokenSemicolon);
 		}
 
@@ -329,7 +329,7 @@ namespace AX.ST.Syntax.Parser2
 			while (true)
 			{
 				IToken current = this.tokenStream.LT(1);
-				if (current.Type == 36)
+				if (current.Type == STLexerIEC61131.PragmaToken)
 				{
 					this.tokenStream.Consume();
 					IPragmaSyntax pragma = (IPragmaSyntax)new PragmaSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text));
@@ -350,7 +350,7 @@ namespace AX.ST.Syntax.Parser2
 			while (true)
 			{
 				IToken current = this.tokenStream.LT(1);
-				if (current.Type == 7)
+				if (current.Type == STLexerIEC61131.CommaToken)
 				{
 					this.tokenStream.Consume();
 					ISyntaxToken ident2 = this.ParseIdentifier();
@@ -397,83 +397,83 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenTypeDateAndTime = (ISyntaxToken)null;
 			switch (current.Type)
 			{
-				case 55:
+				case STLexerIEC61131.BoolKeyword:
 					tokenTypeReserved = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 58:
+				case STLexerIEC61131.SIntKeyword:
 					tokenType = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 59:
+				case STLexerIEC61131.IntKeyword:
 					tokenTypeByte = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 60:
+				case STLexerIEC61131.DIntKeyword:
 					tokenTypeSint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 61:
+				case STLexerIEC61131.LIntKeyword:
 					tokenTypeInt = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 62:
+				case STLexerIEC61131.USIntKeyword:
 					tokenTypeDint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 63:
+				case STLexerIEC61131.UIntKeyword:
 					tokenTypeLint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 64:
+				case STLexerIEC61131.UDIntKeyword:
 					tokenTypeUsint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 65:
+				case STLexerIEC61131.ULIntKeyword:
 					tokenTypeUint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 66:
+				case STLexerIEC61131.RealKeyword:
 					tokenTypeUdint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 67:
+				case STLexerIEC61131.LRealKeyword:
 					tokenTypeUlint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 68:
+				case STLexerIEC61131.ByteKeyword:
 					tokenTypeReal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 69:
+				case STLexerIEC61131.WordKeyword:
 					name = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 70:
+				case STLexerIEC61131.DWordKeyword:
 					tokenTypeChar = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 71:
+				case STLexerIEC61131.LWordKeyword:
 					tokenTypeWchar = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 72:
-				case 73:
+				case STLexerIEC61131.StringKeyword:
+				case STLexerIEC61131.WStringKeyword:
 					this.tokenStream.Consume();
-					return (ITypeSyntax)new StringDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, current.Type == 72 ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, current.Type == 73 ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, (ISyntaxToken)null, (IExpressionSyntax)null, (ISyntaxToken)null);
-				case 74:
+					return (ITypeSyntax)new StringDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, current.Type == STLexerIEC61131.StringKeyword ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, current.Type == STLexerIEC61131.WStringKeyword ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, (ISyntaxToken)null, (IExpressionSyntax)null, (ISyntaxToken)null);
+				case STLexerIEC61131.CharKeyword:
 					tokenTypeString = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 75:
+				case STLexerIEC61131.WCharKeyword:
 					tokenTypeWstring = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 76:
+				case STLexerIEC61131.TimeKeyword:
 					tokenTypeLreal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 77:
+				case STLexerIEC61131.LTimeKeyword:
 					tokenTypeTime = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 78:
+				case STLexerIEC61131.DateKeyword:
 					tokenTypeLtime = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 79:
+				case STLexerIEC61131.LDateKeyword:
 					tokenTypeDate = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 80:
+				case STLexerIEC61131.TimeOfDayKeyword:
 					tokenTypeLdate = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 81:
+				case STLexerIEC61131.LTimeOfDayKeyword:
 					tokenTypeTimeOfDay = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 82:
+				case STLexerIEC61131.DateAndTimeKeyword:
 					tokenTypeLtimeOfDay = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 83:
+				case STLexerIEC61131.LDateAndTimeKeyword:
 					tokenTypeDateAndTime = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				default:
@@ -489,15 +489,15 @@ namespace AX.ST.Syntax.Parser2
 		{
 			switch (this.tokenStream.LT(1).Type)
 			{
-				case 84:
+				case STLexerIEC61131.TypeKeyword:
 					return (INamespaceElementSyntax)this.ParseTypeSection(pragmas);
-				case 114:
+				case STLexerIEC61131.FunctionKeyword:
 					return (INamespaceElementSyntax)this.ParseFunction(pragmas);
-				case 116:
+				case STLexerIEC61131.FunctionBlockKeyword:
 					return (INamespaceElementSyntax)this.ParseFunctionBlock(pragmas);
-				case 124:
+				case STLexerIEC61131.ClassKeyword:
 					return (INamespaceElementSyntax)this.ParseClass(pragmas);
-				case 146:
+				case STLexerIEC61131.NamespaceKeyword:
 					return (INamespaceElementSyntax)this.ParseNamespace();
 				default:
 					return (INamespaceElementSyntax)null;
@@ -507,7 +507,7 @@ namespace AX.ST.Syntax.Parser2
 		public ClassDeclarationSyntax ParseClass(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordClass;
-			bool flag1 = this.ExpectTokenOfType(124, out tokenKeywordClass);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ClassKeyword, out tokenKeywordClass);
 			if (!flag1)
 				return (ClassDeclarationSyntax)null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
@@ -518,10 +518,10 @@ namespace AX.ST.Syntax.Parser2
 			{
 				switch ((int)finalOrAbstract.SyntaxKind)
 				{
-					case 118:
+					case SyntaxKind.FinalKeyword:
 						tokenKeywordFinal = finalOrAbstract;
 						break;
-					case 119:
+					case SyntaxKind.AbstractKeyword:
 						tokenKeywordAbstract = finalOrAbstract;
 						break;
 				}
@@ -545,14 +545,14 @@ namespace AX.ST.Syntax.Parser2
 				}
 			}
 			ISyntaxToken tokenEnd;
-			bool flag2 = this.ExpectTokenOfType(125, out tokenEnd);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndClassKeyword, out tokenEnd);
 			return !flag2 ? (ClassDeclarationSyntax)null : new ClassDeclarationSyntax(this.text, pragmas, tokenKeywordClass, accessModifier, tokenKeywordFinal, tokenKeywordAbstract, identifier, usingDirectiveList, (ISyntaxToken)null, (IQualifiedIdentifierSyntax)null, inheritedInterfaces, (IList<IClassMemberDeclarationSyntax>)classMembers, tokenEnd);
 		}
 
 		public MethodDeclarationSyntax ParseMethod(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenMethodKeyword;
-			bool flag1 = this.ExpectTokenOfType(122, out tokenMethodKeyword);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.MethodKeyword, out tokenMethodKeyword);
 			if (!flag1)
 				return (MethodDeclarationSyntax)null;
 			IAccessModifierSyntax methodAccessModifierSyntax = this.ParseAccessModifier();
@@ -561,7 +561,7 @@ namespace AX.ST.Syntax.Parser2
 			ITypeSyntax methodReturnType = (ITypeSyntax)null;
 			IToken current = this.tokenStream.LT(1);
 			ISyntaxToken tokenMethodSep = (ISyntaxToken)null;
-			if (current.Type == 1)
+			if (current.Type == STLexerIEC61131.ColonToken)
 			{
 				tokenMethodSep = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 				this.tokenStream.Consume();
@@ -571,14 +571,14 @@ namespace AX.ST.Syntax.Parser2
 			IList<IVarDeclarationSectionSyntax> functionDeclarationSections = this.ParseSections();
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenEndMethod;
-			bool flag2 = this.ExpectTokenOfType(123, out tokenEndMethod);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndMethodKeyword, out tokenEndMethod);
 			return !flag2 ? (MethodDeclarationSyntax)null : new MethodDeclarationSyntax(this.text, pragmas, tokenMethodKeyword, methodAccessModifierSyntax, finalOrAbstract, (ISyntaxToken)null, methodIdentifier, tokenMethodSep, methodReturnType, methodUsings, (IList<IVarDeclarationSectionSyntax>)functionDeclarationSections, codeBody, tokenEndMethod);
 		}
 
 		public NamespaceDeclarationSyntax ParseNamespace()
 		{
 			ISyntaxToken tokenKeywordNamespace;
-			bool flag1 = this.ExpectTokenOfType(146, out tokenKeywordNamespace);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.NamespaceKeyword, out tokenKeywordNamespace);
 			if (!flag1)
 				return (NamespaceDeclarationSyntax)null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
@@ -595,14 +595,14 @@ namespace AX.ST.Syntax.Parser2
 					break;
 			}
 			ISyntaxToken tokenKeywordEndnamespace;
-			bool flag2 = this.ExpectTokenOfType(147, out tokenKeywordEndnamespace);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndNamespaceKeyword, out tokenKeywordEndnamespace);
 			return !flag2 ? (NamespaceDeclarationSyntax)null : new NamespaceDeclarationSyntax(this.text, tokenKeywordNamespace, identifier, usingDirectiveList, (IList<INamespaceElementSyntax>)namespaceElements, tokenKeywordEndnamespace);
 		}
 
 		public FunctionDeclarationSyntax ParseFunction(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenFunctionKeyword;
-			bool flag1 = this.ExpectTokenOfType(114, out tokenFunctionKeyword);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.FunctionKeyword, out tokenFunctionKeyword);
 			if (!flag1)
 				return (FunctionDeclarationSyntax)null;
 			IAccessModifierSyntax functionAccessModifierSyntax = this.ParseAccessModifier();
@@ -610,7 +610,7 @@ namespace AX.ST.Syntax.Parser2
 			ITypeSyntax functionReturnType = (ITypeSyntax)null;
 			IToken current = this.tokenStream.LT(1);
 			ISyntaxToken tokenMethodSep = (ISyntaxToken)null;
-			if (current.Type == 1)
+			if (current.Type == STLexerIEC61131.ColonToken)
 			{
 				tokenMethodSep = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 				this.tokenStream.Consume();
@@ -620,50 +620,50 @@ namespace AX.ST.Syntax.Parser2
 			IList<IVarDeclarationSectionSyntax> functionDeclarationSections = this.ParseSections();
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenKeywordEndfunction;
-			bool flag2 = this.ExpectTokenOfType(115, out tokenKeywordEndfunction);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndFunctionKeyword, out tokenKeywordEndfunction);
 			return !flag2 ? (FunctionDeclarationSyntax)null : new FunctionDeclarationSyntax(this.text, pragmas, tokenFunctionKeyword, functionAccessModifierSyntax, functionIdentifier, tokenMethodSep, functionReturnType, functionUsings, (IList<IVarDeclarationSectionSyntax>)functionDeclarationSections, codeBody, tokenKeywordEndfunction);
 		}
 
 		public TypeDeclarationSectionSyntax ParseTypeSection(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenTypeKeyword;
-			bool flag1 = this.ExpectTokenOfType(84, out tokenTypeKeyword);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.TypeKeyword, out tokenTypeKeyword);
 			if (!flag1)
 				return (TypeDeclarationSectionSyntax)null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			List<ITypeDeclarationSyntax> declarations = new List<ITypeDeclarationSyntax>();
 			switch (this.tokenStream.LT(3).Type)
 			{
-				case 13:
+				case STLexerIEC61131.OpenParenToken:
 					EnumTypeDeclarationSyntax enumType = this.ParseEnum();
 					declarations.Add((ITypeDeclarationSyntax)enumType);
 					break;
-				case 86:
+				case STLexerIEC61131.ArrayKeyword:
 					ArrayTypeDeclarationSyntax arrayType = this.ParseNamedArray();
 					declarations.Add((ITypeDeclarationSyntax)arrayType);
 					break;
-				case 88:
+				case STLexerIEC61131.StructKeyword:
 					StructTypeDeclarationSyntax structType = this.ParseNamedStruct();
 					declarations.Add((ITypeDeclarationSyntax)structType);
 					break;
 			}
 			ISyntaxToken tokenKeywordEndType;
-			bool flag2 = this.ExpectTokenOfType(85, out tokenKeywordEndType);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndTypeKeyword, out tokenKeywordEndType);
 			return !flag2 ? (TypeDeclarationSectionSyntax)null : new TypeDeclarationSectionSyntax(this.text, tokenTypeKeyword, accessModifier, (IList<ITypeDeclarationSyntax>)declarations, tokenKeywordEndType);
 		}
 
 		public ArrayDeclarationSyntax ParseUnnamedArray()
 		{
 			ISyntaxToken tokenArray;
-			bool flag1 = this.ExpectTokenOfType(86, out tokenArray);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ArrayKeyword, out tokenArray);
 			if (!flag1)
 				return (ArrayDeclarationSyntax)null;
 			ISyntaxToken tokenLeftBracket;
-			bool flag2 = this.ExpectTokenOfType(18, out tokenLeftBracket);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.OpenBracketToken, out tokenLeftBracket);
 			if (!flag2)
 				return (ArrayDeclarationSyntax)null;
 			STRecursiveDescentBodyParser bodyParser = new STRecursiveDescentBodyParser(this.text, this.tokenStream);
-			IList<IArrayDimensionSyntax> dimensionList = this.ParseSeparatedList<IArrayDimensionSyntax>(7, (Func<ISyntaxToken, IArrayDimensionSyntax>)(commaToken =>
+			IList<IArrayDimensionSyntax> dimensionList = this.ParseSeparatedList<IArrayDimensionSyntax>(STLexerIEC61131.CommaToken, (Func<ISyntaxToken, IArrayDimensionSyntax>)(commaToken =>
 		   {
 			   ISyntaxToken tokenAsterisk = (ISyntaxToken)null;
 			   ISyntaxToken tokenRange = (ISyntaxToken)null;
@@ -671,12 +671,12 @@ namespace AX.ST.Syntax.Parser2
 			   IExpressionSyntax upperBoundExpression = (IExpressionSyntax)null;
 			   switch (this.tokenStream.LT(1).Type)
 			   {
-				   case 8:
-					   this.ExpectTokenOfType(8, out tokenAsterisk);
+				   case STLexerIEC61131.StarToken:
+					   this.ExpectTokenOfType(STLexerIEC61131.StarToken, out tokenAsterisk);
 					   break;
 				   default:
 					   lowerBoundExpression = bodyParser.ParseExpression();
-					   bool flag = this.ExpectTokenOfType(6, out tokenRange);
+					   bool flag = this.ExpectTokenOfType(STLexerIEC61131.DotDotToken, out tokenRange);
 					   if (!flag)
 						   return (IArrayDimensionSyntax)null;
 					   upperBoundExpression = bodyParser.ParseExpression();
@@ -686,11 +686,11 @@ namespace AX.ST.Syntax.Parser2
 		   }));
 			ArrayDimensionsSyntax arrayDimensionsSyntax = new ArrayDimensionsSyntax(this.text, dimensionList);
 			ISyntaxToken tokenRightBracket;
-			bool flag3 = this.ExpectTokenOfType(19, out tokenRightBracket);
+			bool flag3 = this.ExpectTokenOfType(STLexerIEC61131.CloseBracketToken, out tokenRightBracket);
 			if (!flag3)
 				return (ArrayDeclarationSyntax)null;
 			ISyntaxToken tokenOfArray;
-			bool flag4 = this.ExpectTokenOfType(87, out tokenOfArray);
+			bool flag4 = this.ExpectTokenOfType(STLexerIEC61131.OfKeyword, out tokenOfArray);
 			if (!flag4)
 				return (ArrayDeclarationSyntax)null;
 			ITypeSyntax arrayElementType = this.ParseType();
@@ -705,8 +705,8 @@ namespace AX.ST.Syntax.Parser2
 			IToken currentToken = this.tokenStream.LT(1);
 			switch (currentToken.Type)
 			{
-				case 208:
-					QualifiedIdentifierSyntax qualifiedIdentifierSyntax = new QualifiedIdentifierSyntax(this.text, this.ParseCommaSeparatedList<IQualifiedIdentifierPartSyntax>(5, (Func<ISyntaxToken, ISyntaxToken, IQualifiedIdentifierPartSyntax>)((id, st2) => (IQualifiedIdentifierPartSyntax)new QualifiedIdentifierPartSyntax(this.text, st2, id))));
+				case STLexerIEC61131.IdentifierToken:
+					QualifiedIdentifierSyntax qualifiedIdentifierSyntax = new QualifiedIdentifierSyntax(this.text, this.ParseCommaSeparatedList<IQualifiedIdentifierPartSyntax>(STLexerIEC61131.DotToken, (Func<ISyntaxToken, ISyntaxToken, IQualifiedIdentifierPartSyntax>)((id, st2) => (IQualifiedIdentifierPartSyntax)new QualifiedIdentifierPartSyntax(this.text, st2, id))));
 					return (ITypeSyntax)new UserDeclaredTypeSyntax(this.text, (IQualifiedIdentifierSyntax)qualifiedIdentifierSyntax);
 				default:
 					ArrayDeclarationSyntax arrayDeclaration = this.ParseUnnamedArray();
@@ -723,12 +723,12 @@ namespace AX.ST.Syntax.Parser2
 		{
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ISyntaxToken tokenColonOperator;
-			bool flag1 = this.ExpectTokenOfType(1, out tokenColonOperator);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
 			if (!flag1)
 				return (ArrayTypeDeclarationSyntax)null;
 			ArrayDeclarationSyntax namedArray = this.ParseUnnamedArray();
 			ISyntaxToken tokenSemicolon;
-			bool flag2 = this.ExpectTokenOfType(2, out tokenSemicolon);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
 			return !flag2 ? (ArrayTypeDeclarationSyntax)null : new ArrayTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, namedArray, (ISyntaxToken)null, (IArrayInitializerSyntax)null, tokenSemicolon);
 		}
 
@@ -736,20 +736,20 @@ namespace AX.ST.Syntax.Parser2
 		{
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ISyntaxToken tokenColonOperator;
-			bool flag1 = this.ExpectTokenOfType(1, out tokenColonOperator);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
 			if (!flag1)
 				return (EnumTypeDeclarationSyntax)null;
 			ISyntaxToken tokenLeftParen;
-			bool flag2 = this.ExpectTokenOfType(13, out tokenLeftParen);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out tokenLeftParen);
 			if (!flag2)
 				return (EnumTypeDeclarationSyntax)null;
-			IList<IEnumValueSyntax> enumValues = this.ParseCommaSeparatedList<IEnumValueSyntax>(7, (Func<ISyntaxToken, ISyntaxToken, IEnumValueSyntax>)((st, commaToken) => (IEnumValueSyntax)new EnumValueSyntax(this.text, commaToken, st)));
+			IList<IEnumValueSyntax> enumValues = this.ParseCommaSeparatedList<IEnumValueSyntax>(STLexerIEC61131.CommaToken, (Func<ISyntaxToken, ISyntaxToken, IEnumValueSyntax>)((st, commaToken) => (IEnumValueSyntax)new EnumValueSyntax(this.text, commaToken, st)));
 			ISyntaxToken tokenRightParen;
-			bool flag3 = this.ExpectTokenOfType(14, out tokenRightParen);
+			bool flag3 = this.ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out tokenRightParen);
 			if (!flag3)
 				return (EnumTypeDeclarationSyntax)null;
 			ISyntaxToken tokenSemicolon;
-			bool flag4 = this.ExpectTokenOfType(2, out tokenSemicolon);
+			bool flag4 = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
 			return !flag4 ? (EnumTypeDeclarationSyntax)null : new EnumTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, tokenLeftParen, (IList<IEnumValueSyntax>)enumValues, tokenRightParen, (ISyntaxToken)null, (IExpressionInitializerSyntax)null, tokenSemicolon);
 		}
 
@@ -757,27 +757,27 @@ namespace AX.ST.Syntax.Parser2
 		{
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ISyntaxToken tokenColonOperator;
-			bool flag1 = this.ExpectTokenOfType(1, out tokenColonOperator);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
 			if (!flag1)
 				return (StructTypeDeclarationSyntax)null;
 			ISyntaxToken tokenKeywordStruct;
-			bool flag2 = this.ExpectTokenOfType(88, out tokenKeywordStruct);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.StructKeyword, out tokenKeywordStruct);
 			if (!flag2)
 				return (StructTypeDeclarationSyntax)null;
 			IList<IVariableDeclarationSyntax> declarations = this.ParseVariableDeclarations();
 			ISyntaxToken tokenKeywordEndstruct;
-			bool flag3 = this.ExpectTokenOfType(89, out tokenKeywordEndstruct);
+			bool flag3 = this.ExpectTokenOfType(STLexerIEC61131.EndStructKeyword, out tokenKeywordEndstruct);
 			if (!flag3)
 				return (StructTypeDeclarationSyntax)null;
 			ISyntaxToken tokenSemicolon;
-			bool flag4 = this.ExpectTokenOfType(2, out tokenSemicolon);
+			bool flag4 = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
 			return !flag4 ? (StructTypeDeclarationSyntax)null : new StructTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, tokenKeywordStruct, declarations, tokenKeywordEndstruct, tokenSemicolon);
 		}
 
 		public FunctionBlockDeclarationSyntax ParseFunctionBlock(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordFunctionblock;
-			bool flag1 = this.ExpectTokenOfType(116, out tokenKeywordFunctionblock);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.FunctionBlockKeyword, out tokenKeywordFunctionblock);
 			if (!flag1)
 				return (FunctionBlockDeclarationSyntax)null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
@@ -786,14 +786,14 @@ namespace AX.ST.Syntax.Parser2
 			IList<IVarDeclarationSectionSyntax> functionBlockDeclarationSections = this.ParseSections();
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenKeywordEndfunctionblock;
-			bool flag2 = this.ExpectTokenOfType(117, out tokenKeywordEndfunctionblock);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndFunctionBlockKeyword, out tokenKeywordEndfunctionblock);
 			return !flag2 ? (FunctionBlockDeclarationSyntax)null : new FunctionBlockDeclarationSyntax(this.text, pragmas, tokenKeywordFunctionblock, accessModifier, identifier, usingDirectiveList, functionBlockDeclarationSections, codeBody, tokenKeywordEndfunctionblock);
 		}
 
 		public ProgramDeclarationSyntax ParseProgram(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordProgram;
-			bool flag1 = this.ExpectTokenOfType(129, out tokenKeywordProgram);
+			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ProgramKeyword, out tokenKeywordProgram);
 			if (!flag1)
 				return (ProgramDeclarationSyntax)null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
@@ -802,7 +802,7 @@ namespace AX.ST.Syntax.Parser2
 			IList<IVarDeclarationSectionSyntax> programDeclarationSections = this.ParseSections();
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenKeywordEndprogram;
-			bool flag2 = this.ExpectTokenOfType(130, out tokenKeywordEndprogram);
+			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndProgramKeyword, out tokenKeywordEndprogram);
 			return !flag2 ? (ProgramDeclarationSyntax)null : new ProgramDeclarationSyntax(this.text, pragmas, tokenKeywordProgram, accessModifier, identifier, usingDirectiveList, programDeclarationSections, codeBody, tokenKeywordEndprogram);
 		}
 

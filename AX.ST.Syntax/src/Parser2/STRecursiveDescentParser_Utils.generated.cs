@@ -5,6 +5,7 @@ namespace AX.ST.Syntax.Parser2
     using System.Diagnostics.CodeAnalysis;
     using AX.Text;
     using AX.ST.Syntax.Checks;
+    using AX.ST.Syntax.Parser;
     using AX.ST.Syntax.Tree;
     using Antlr4.Runtime;
     using Antlr4.Runtime.Misc;
@@ -15,7 +16,7 @@ namespace AX.ST.Syntax.Parser2
         internal static ISyntaxToken ParseFinalOrAbstract(CommonTokenStream tokenStream, SourceText text)
         {
             var nextToken = tokenStream.LT(1);
-            if (nextToken.Type == 118 || nextToken.Type == 119)
+            if (nextToken.Type == STLexerIEC61131.FinalKeyword || nextToken.Type == STLexerIEC61131.AbstractKeyword)
             {
                 tokenStream.Consume();
                 return SyntaxTokenFromAntlrToken(nextToken, text);
@@ -26,7 +27,7 @@ namespace AX.ST.Syntax.Parser2
         internal static ISyntaxToken ParseIdentifier(CommonTokenStream tokenStream, SourceText text)
         {
             var nextToken = tokenStream.LT(1);
-            if (nextToken.Type == 208 || nextToken.Type == 95)
+            if (nextToken.Type == STLexerIEC61131.IdentifierToken || nextToken.Type == STLexerIEC61131.ThisKeyword)
             {
                 tokenStream.Consume();
                 return SyntaxTokenFromAntlrToken(nextToken, text);
@@ -53,14 +54,14 @@ namespace AX.ST.Syntax.Parser2
         {
             // USING Identifier { '.' Identifier } { ',' Identifier { '.' Identifier } } ';'
 
-            if (!ExpectTokenOfType(tokenStream, text, 148, out var usingKeywordToken))
+            if (!ExpectTokenOfType(tokenStream, text, STLexerIEC61131.UsingKeyword, out var usingKeywordToken))
             {
                 return null;
             }
 
             var qualifiedIdentifierListSyntax = ParseQualifiedIdentifierList(tokenStream, text);
 
-            ExpectTokenOfType(tokenStream, text, 2, out var semiToken);
+            ExpectTokenOfType(tokenStream, text, STLexerIEC61131.SemicolonToken, out var semiToken);
 
             return new UsingDirectiveSyntax(text, usingKeywordToken, qualifiedIdentifierListSyntax, semiToken);
         }
@@ -69,7 +70,7 @@ namespace AX.ST.Syntax.Parser2
         {
             // IMPLEMENTS Identifier { '.' Identifier } { ',' Identifier { '.' Identifier } }
 
-            if (!ExpectTokenOfType(tokenStream, text, 121, out var implementsKeywordToken))
+            if (!ExpectTokenOfType(tokenStream, text, STLexerIEC61131.ImplementsKeyword, out var implementsKeywordToken))
             {
                 return null;
             }
@@ -83,7 +84,7 @@ namespace AX.ST.Syntax.Parser2
             SourceText text)
         {
             return new QualifiedIdentifierSyntax(text,
-                ParseCommaSeparatedList<IQualifiedIdentifierPartSyntax>(tokenStream, text, 5,
+                ParseCommaSeparatedList<IQualifiedIdentifierPartSyntax>(tokenStream, text, STLexerIEC61131.DotToken,
                     (id, st2) => new QualifiedIdentifierPartSyntax(text, st2, id)));
         }
 
@@ -95,7 +96,7 @@ namespace AX.ST.Syntax.Parser2
             {
                 var qualifiedIdentifierSyntax = ParseQualifiedIdentifier(tokenStream, text);
 
-                if (!ExpectTokenOfType(tokenStream, text, 7, out var commaToken))
+                if (!ExpectTokenOfType(tokenStream, text, STLexerIEC61131.CommaToken, out var commaToken))
                 {
                     if (qualifiedIdentifierSyntax != null)
                     {
@@ -165,22 +166,22 @@ namespace AX.ST.Syntax.Parser2
 
             switch (nextToken.Type)
             {
-                case 37:
-                case 38:
-                case 39:
-                case 40:
-                case 41:
-                case 42:
-                case 43:
-                case 44:
-                case 45:
-                case 46:
-                case 49:
-                case 50:
-                case 51:
-                case 52:
-                case 56:
-                case 57:
+                case STLexerIEC61131.TypedIntToken:
+                case STLexerIEC61131.TypedBitStreamToken:
+                case STLexerIEC61131.UntypedIntToken:
+                case STLexerIEC61131.TypedRealToken:
+                case STLexerIEC61131.UntypedRealToken:
+                case STLexerIEC61131.TypedBoolToken:
+                case STLexerIEC61131.TypedStringSToken:
+                case STLexerIEC61131.TypedStringDToken:
+                case STLexerIEC61131.UntypedStringSToken:
+                case STLexerIEC61131.UntypedStringDToken:
+                case STLexerIEC61131.DurationToken:
+                case STLexerIEC61131.Time_Of_DayToken:
+                case STLexerIEC61131.DateToken:
+                case STLexerIEC61131.Date_And_TimeToken:
+                case STLexerIEC61131.TrueKeyword:
+                case STLexerIEC61131.FalseKeyword:
                     tokenStream.Consume();
                     return new LiteralSyntax(text, SyntaxTokenFromAntlrToken(nextToken, text));
             }
