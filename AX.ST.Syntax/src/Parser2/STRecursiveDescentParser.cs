@@ -66,14 +66,14 @@ namespace AX.ST.Syntax.Parser2
 				ISyntaxToken identifier2 = this.ParseIdentifier();
 				withIdentifier = (ITaskAssignmentSyntax)new TaskAssignmentSyntax(this.text, tokenIndStar, identifier2);
 			}
-			ISyntaxToken tokenOnKeyword;
-			bool flag3 = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenOnKeyword);
+			ISyntaxToken tokenColonOperator;
+			bool flag3 = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
 			if (!flag3)
 				return (IConfigurationElementSyntax)null;
 			ISyntaxToken identifier3 = this.ParseIdentifier();
 			ISyntaxToken tokenEndOfStatement;
 			bool flag4 = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenEndOfStatement);
-			return !flag4 ? (IConfigurationElementSyntax)null : (IConfigurationElementSyntax)new ProgConfigSyntax(this.text, (IList<IPragmaSyntax>)null, tokenKeywordProgram, identifier, withIdentifier, tokenOnKeyword, identifier3, tokenEndOfStatement);
+			return !flag4 ? (IConfigurationElementSyntax)null : (IConfigurationElementSyntax)new ProgConfigSyntax(this.text, (IList<IPragmaSyntax>)null, tokenKeywordProgram, identifier, withIdentifier, tokenColonOperator, identifier3, tokenEndOfStatement);
 		}
 
 		public ITaskConfigSyntax ParseTaskConfig(IList<IPragmaSyntax> pragmas)
@@ -257,29 +257,29 @@ namespace AX.ST.Syntax.Parser2
 		public IAccessModifierSyntax ParseAccessModifier()
 		{
 			IToken current = this.tokenStream.LT(1);
-			ISyntaxToken tokenAuto = (ISyntaxToken)null;
-			ISyntaxToken tokenInternal = (ISyntaxToken)null;
-			ISyntaxToken tokenPrivate = (ISyntaxToken)null;
+			ISyntaxToken tokenPublic = (ISyntaxToken)null;
 			ISyntaxToken tokenProtected = (ISyntaxToken)null;
+			ISyntaxToken tokenPrivate = (ISyntaxToken)null;
+			ISyntaxToken tokenInternal = (ISyntaxToken)null;
 			switch (current.Type)
 			{
 				case STLexerIEC61131.PublicKeyword:
-					tokenAuto = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					tokenPublic = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case STLexerIEC61131.ProtectedKeyword:
-					tokenInternal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					tokenProtected = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case STLexerIEC61131.PrivateKeyword:
 					tokenPrivate = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case STLexerIEC61131.InternalKeyword:
-					tokenProtected = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					tokenInternal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				default:
 					return (IAccessModifierSyntax)null;
 			}
 			this.tokenStream.Consume();
-			return (IAccessModifierSyntax)new AccessModifierSyntax(this.text, tokenAuto, tokenPrivate, tokenInternal, tokenProtected);
+			return (IAccessModifierSyntax)new AccessModifierSyntax(this.text, tokenPublic, tokenPrivate, tokenProtected, tokenInternal);
 		}
 
 		public ISyntaxToken ParseFinalOrAbstract() => STRecursiveDescentParser_Utils.ParseFinalOrAbstract(this.tokenStream, this.text);
@@ -290,9 +290,9 @@ namespace AX.ST.Syntax.Parser2
 			bool flag1 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.ConstantKeyword, out tokenConstant);
 			ISyntaxToken tokenRetain;
 			bool flag2 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.RetainKeyword, out tokenRetain);
-			ISyntaxToken tokenPersistent;
-			bool flag3 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.NonRetainKeyword, out tokenPersistent);
-			return !flag1 && !flag2 && !flag3 ? (ISectionModifierSyntax)null : (ISectionModifierSyntax)new SectionModifierSyntax(this.text, tokenConstant, tokenRetain, tokenPersistent);
+			ISyntaxToken tokenNonRetain;
+			bool flag3 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.NonRetainKeyword, out tokenNonRetain);
+			return !flag1 && !flag2 && !flag3 ? (ISectionModifierSyntax)null : (ISectionModifierSyntax)new SectionModifierSyntax(this.text, tokenConstant, tokenRetain, tokenNonRetain);
 		}
 
 		public IList<IVariableDeclarationSyntax> ParseVariableDeclarations()
@@ -370,8 +370,6 @@ namespace AX.ST.Syntax.Parser2
 		public ITypeSyntax ParseElementaryType()
 		{
 			IToken current = this.tokenStream.LT(1);
-			ISyntaxToken tokenType = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeByte = (ISyntaxToken)null;
 			ISyntaxToken tokenTypeSint = (ISyntaxToken)null;
 			ISyntaxToken tokenTypeInt = (ISyntaxToken)null;
 			ISyntaxToken tokenTypeDint = (ISyntaxToken)null;
@@ -381,13 +379,14 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenTypeUdint = (ISyntaxToken)null;
 			ISyntaxToken tokenTypeUlint = (ISyntaxToken)null;
 			ISyntaxToken tokenTypeReal = (ISyntaxToken)null;
-			ISyntaxToken name = (ISyntaxToken)null;
+			ISyntaxToken tokenTypeLreal = (ISyntaxToken)null;
+			ISyntaxToken tokenTypeByte = (ISyntaxToken)null;
+			ISyntaxToken tokenTypeWord = (ISyntaxToken)null;
+			ISyntaxToken tokenTypeDword = (ISyntaxToken)null;
+			ISyntaxToken tokenTypeLword = (ISyntaxToken)null;
+			ISyntaxToken tokenTypeBool = (ISyntaxToken)null;
 			ISyntaxToken tokenTypeChar = (ISyntaxToken)null;
 			ISyntaxToken tokenTypeWchar = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeReserved = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeString = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeWstring = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeLreal = (ISyntaxToken)null;
 			ISyntaxToken tokenTypeTime = (ISyntaxToken)null;
 			ISyntaxToken tokenTypeLtime = (ISyntaxToken)null;
 			ISyntaxToken tokenTypeDate = (ISyntaxToken)null;
@@ -395,92 +394,93 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenTypeTimeOfDay = (ISyntaxToken)null;
 			ISyntaxToken tokenTypeLtimeOfDay = (ISyntaxToken)null;
 			ISyntaxToken tokenTypeDateAndTime = (ISyntaxToken)null;
+			ISyntaxToken tokenTypeLdateAndTime = (ISyntaxToken)null;
 			switch (current.Type)
 			{
 				case STLexerIEC61131.BoolKeyword:
-					tokenTypeReserved = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					tokenTypeBool = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case STLexerIEC61131.SIntKeyword:
-					tokenType = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
-				case STLexerIEC61131.IntKeyword:
-					tokenTypeByte = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
-				case STLexerIEC61131.DIntKeyword:
 					tokenTypeSint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.LIntKeyword:
+				case STLexerIEC61131.IntKeyword:
 					tokenTypeInt = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.USIntKeyword:
+				case STLexerIEC61131.DIntKeyword:
 					tokenTypeDint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.UIntKeyword:
+				case STLexerIEC61131.LIntKeyword:
 					tokenTypeLint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.UDIntKeyword:
+				case STLexerIEC61131.USIntKeyword:
 					tokenTypeUsint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.ULIntKeyword:
+				case STLexerIEC61131.UIntKeyword:
 					tokenTypeUint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.RealKeyword:
+				case STLexerIEC61131.UDIntKeyword:
 					tokenTypeUdint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.LRealKeyword:
+				case STLexerIEC61131.ULIntKeyword:
 					tokenTypeUlint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.ByteKeyword:
+				case STLexerIEC61131.RealKeyword:
 					tokenTypeReal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
+				case STLexerIEC61131.LRealKeyword:
+					tokenTypeLreal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					break;
+				case STLexerIEC61131.ByteKeyword:
+					tokenTypeByte = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					break;
 				case STLexerIEC61131.WordKeyword:
-					name = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					tokenTypeWord = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case STLexerIEC61131.DWordKeyword:
-					tokenTypeChar = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					tokenTypeDword = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case STLexerIEC61131.LWordKeyword:
-					tokenTypeWchar = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					tokenTypeLword = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case STLexerIEC61131.StringKeyword:
 				case STLexerIEC61131.WStringKeyword:
 					this.tokenStream.Consume();
 					return (ITypeSyntax)new StringDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, current.Type == STLexerIEC61131.StringKeyword ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, current.Type == STLexerIEC61131.WStringKeyword ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, (ISyntaxToken)null, (IExpressionSyntax)null, (ISyntaxToken)null);
 				case STLexerIEC61131.CharKeyword:
-					tokenTypeString = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					tokenTypeChar = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case STLexerIEC61131.WCharKeyword:
-					tokenTypeWstring = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					tokenTypeWchar = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				case STLexerIEC61131.TimeKeyword:
-					tokenTypeLreal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
-				case STLexerIEC61131.LTimeKeyword:
 					tokenTypeTime = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.DateKeyword:
+				case STLexerIEC61131.LTimeKeyword:
 					tokenTypeLtime = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.LDateKeyword:
+				case STLexerIEC61131.DateKeyword:
 					tokenTypeDate = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.TimeOfDayKeyword:
+				case STLexerIEC61131.LDateKeyword:
 					tokenTypeLdate = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.LTimeOfDayKeyword:
+				case STLexerIEC61131.TimeOfDayKeyword:
 					tokenTypeTimeOfDay = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.DateAndTimeKeyword:
+				case STLexerIEC61131.LTimeOfDayKeyword:
 					tokenTypeLtimeOfDay = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case STLexerIEC61131.LDateAndTimeKeyword:
+				case STLexerIEC61131.DateAndTimeKeyword:
 					tokenTypeDateAndTime = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					break;
+				case STLexerIEC61131.LDateAndTimeKeyword:
+					tokenTypeLdateAndTime = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				default:
 					return (ITypeSyntax)null;
 			}
 			this.tokenStream.Consume();
-			return (ITypeSyntax)new ElementaryTypeSyntax(this.text, tokenType, tokenTypeByte, tokenTypeSint, tokenTypeInt, tokenTypeDint, tokenTypeLint, tokenTypeUsint, tokenTypeUint, tokenTypeUdint, tokenTypeUlint, tokenTypeReal, name, tokenTypeChar, tokenTypeWchar, tokenTypeReserved, tokenTypeString, tokenTypeWstring, tokenTypeLreal, tokenTypeTime, tokenTypeLtime, tokenTypeDate, tokenTypeLdate, tokenTypeTimeOfDay, tokenTypeLtimeOfDay, tokenTypeDateAndTime);
+			return (ITypeSyntax)new ElementaryTypeSyntax(this.text, tokenTypeSint, tokenTypeInt, tokenTypeDint, tokenTypeLint, tokenTypeUsint, tokenTypeUint, tokenTypeUdint, tokenTypeUlint, tokenTypeReal, tokenTypeLreal, tokenTypeByte, tokenTypeWord, tokenTypeDword, tokenTypeLword, tokenTypeBool, tokenTypeChar, tokenTypeWchar, tokenTypeTime, tokenTypeLtime, tokenTypeDate, tokenTypeLdate, tokenTypeTimeOfDay, tokenTypeLtimeOfDay, tokenTypeDateAndTime, tokenTypeLdateAndTime);
 		}
 
 		public ILiteralSyntax ParseLiteral() => STRecursiveDescentParser_Utils.ParseLiteral(this.tokenStream, this.text);
