@@ -19,14 +19,14 @@ namespace AX.ST.Syntax.Parser2
 		{
 			ISyntaxToken tokenKeywordConfiguration;
 			STRecursiveDescentParser expectInRule_configuration = this;
-			bool flag1 = expectInRule_configuration.ExpectTokenOfType(STLexerIEC61131.ConfigurationKeyword, out tokenKeywordConfiguration);
-			if (!flag1)
+			bool foundKeywordConfiguration = expectInRule_configuration.ExpectTokenOfType(STLexerIEC61131.ConfigurationKeyword, out tokenKeywordConfiguration);
+			if (!foundKeywordConfiguration)
 				return (IConfigDeclarationSyntax)null;
 			ISyntaxToken identifier = this.ParseIdentifier();
 			List<IConfigurationElementSyntax> configurationElementList = new List<IConfigurationElementSyntax>();
 			while (true)
 			{
-				IList<IPragmaSyntax> objList = this.ParsePragmas();
+				IList<IPragmaSyntax> elementPragmas = this.ParsePragmas();
 				IConfigurationElementSyntax configElement;
 				switch (this.tokenStream.LT(1).Type)
 				{
@@ -34,7 +34,7 @@ namespace AX.ST.Syntax.Parser2
 						configElement = this.ParseProgram_InsideConfiguration();
 						break;
 					case STLexerIEC61131.TaskKeyword:
-						configElement = (IConfigurationElementSyntax)this.ParseTaskConfig(objList);
+						configElement = (IConfigurationElementSyntax)this.ParseTaskConfig(elementPragmas);
 						break;
 					default:
 						configElement = (IConfigurationElementSyntax)this.ParseSingleSection();
@@ -45,55 +45,55 @@ namespace AX.ST.Syntax.Parser2
 				configurationElementList.Add(configElement);
 			}
 			ISyntaxToken tokenKeywordEndconfiguration;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndConfigurationKeyword, out tokenKeywordEndconfiguration);
-			return !flag2 ? (IConfigDeclarationSyntax)null : (IConfigDeclarationSyntax)new ConfigDeclarationSyntax(this.text, pragmas, tokenKeywordConfiguration, identifier, (IList<IConfigurationElementSyntax>)configurationElementList, tokenKeywordEndconfiguration);
+			bool foundKeywordEndconfiguration = this.ExpectTokenOfType(STLexerIEC61131.EndConfigurationKeyword, out tokenKeywordEndconfiguration);
+			return !foundKeywordEndconfiguration ? (IConfigDeclarationSyntax)null : (IConfigDeclarationSyntax)new ConfigDeclarationSyntax(this.text, pragmas, tokenKeywordConfiguration, identifier, (IList<IConfigurationElementSyntax>)configurationElementList, tokenKeywordEndconfiguration);
 		}
 
 		public IConfigurationElementSyntax ParseProgram_InsideConfiguration()
 		{
 			ISyntaxToken tokenKeywordProgram;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ProgramKeyword, out tokenKeywordProgram);
-			if (!flag1)
+			bool foundKeywordProgram = this.ExpectTokenOfType(STLexerIEC61131.ProgramKeyword, out tokenKeywordProgram);
+			if (!foundKeywordProgram)
 				return (IConfigurationElementSyntax)null;
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ITaskAssignmentSyntax withIdentifier = (ITaskAssignmentSyntax)null;
 			if (this.tokenStream.LT(1).Type == STLexerIEC61131.WithKeyword)
 			{
-				ISyntaxToken tokenIndStar;
-				bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.WithKeyword, out tokenIndStar);
-				if (!flag2)
+				ISyntaxToken tokenKeywordWith;
+				bool foundKeywordWith = this.ExpectTokenOfType(STLexerIEC61131.WithKeyword, out tokenKeywordWith);
+				if (!foundKeywordWith)
 					return (IConfigurationElementSyntax)null;
-				ISyntaxToken identifier2 = this.ParseIdentifier();
-				withIdentifier = (ITaskAssignmentSyntax)new TaskAssignmentSyntax(this.text, tokenIndStar, identifier2);
+				ISyntaxToken taskName = this.ParseIdentifier();
+				withIdentifier = (ITaskAssignmentSyntax)new TaskAssignmentSyntax(this.text, tokenKeywordWith, taskName);
 			}
 			ISyntaxToken tokenColonOperator;
-			bool flag3 = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
-			if (!flag3)
+			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
+			if (!foundColonOperator)
 				return (IConfigurationElementSyntax)null;
-			ISyntaxToken identifier3 = this.ParseIdentifier();
+			ISyntaxToken programName = this.ParseIdentifier();
 			ISyntaxToken tokenEndOfStatement;
-			bool flag4 = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenEndOfStatement);
-			return !flag4 ? (IConfigurationElementSyntax)null : (IConfigurationElementSyntax)new ProgConfigSyntax(this.text, (IList<IPragmaSyntax>)null, tokenKeywordProgram, identifier, withIdentifier, tokenColonOperator, identifier3, tokenEndOfStatement);
+			bool foundEndOfStatement = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenEndOfStatement);
+			return !foundEndOfStatement ? (IConfigurationElementSyntax)null : (IConfigurationElementSyntax)new ProgConfigSyntax(this.text, (IList<IPragmaSyntax>)null, tokenKeywordProgram, identifier, withIdentifier, tokenColonOperator, programName, tokenEndOfStatement);
 		}
 
 		public ITaskConfigSyntax ParseTaskConfig(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordTask;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.TaskKeyword, out tokenKeywordTask);
-			if (!flag1)
+			bool foundKeywordTask = this.ExpectTokenOfType(STLexerIEC61131.TaskKeyword, out tokenKeywordTask);
+			if (!foundKeywordTask)
 				return (ITaskConfigSyntax)null;
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ITaskInitSyntax taskInitSyntax = this.ParseTaskInit();
 			ISyntaxToken tokenEndOfStatement;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenEndOfStatement);
-			return !flag2 ? (ITaskConfigSyntax)null : (ITaskConfigSyntax)new TaskConfigSyntax(this.text, pragmas, tokenKeywordTask, identifier, taskInitSyntax, tokenEndOfStatement);
+			bool foundEndOfStatement = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenEndOfStatement);
+			return !foundEndOfStatement ? (ITaskConfigSyntax)null : (ITaskConfigSyntax)new TaskConfigSyntax(this.text, pragmas, tokenKeywordTask, identifier, taskInitSyntax, tokenEndOfStatement);
 		}
 
 		public ITaskInitSyntax ParseTaskInit()
 		{
 			ISyntaxToken tokenLeftParen;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out tokenLeftParen);
-			if (!flag1)
+			bool foundLeftParen = this.ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out tokenLeftParen);
+			if (!foundLeftParen)
 				return (ITaskInitSyntax)null;
 			IPrioritySpecSyntax prioritySpec = (IPrioritySpecSyntax)null;
 			IIntervalSpecSyntax intervalSpec = (IIntervalSpecSyntax)null;
@@ -103,8 +103,8 @@ namespace AX.ST.Syntax.Parser2
 				case STLexerIEC61131.IntervalKeyword:
 					IIntervalSpecSyntax intervalSpecSyntax = ParseIntervalSpec();
 					intervalSpec = intervalSpecSyntax;
-					bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.CommaToken, out tokenComma);
-					if (!flag2)
+					bool foundComma = this.ExpectTokenOfType(STLexerIEC61131.CommaToken, out tokenComma);
+					if (!foundComma)
 						return (ITaskInitSyntax)null;
 					IPrioritySpecSyntax prioritySpecSyntax1 = ParsePrioritySpec();
 					prioritySpec = prioritySpecSyntax1;
@@ -119,18 +119,18 @@ namespace AX.ST.Syntax.Parser2
 					break;
 			}
 			ISyntaxToken tokenRightParen;
-			bool flag3 = this.ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out tokenRightParen);
-			return !flag3 ? (ITaskInitSyntax)null : (ITaskInitSyntax)new TaskInitSyntax(this.text, tokenLeftParen, intervalSpec, tokenComma, prioritySpec, tokenRightParen);
+			bool foundRightParen = this.ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out tokenRightParen);
+			return !foundRightParen ? (ITaskInitSyntax)null : (ITaskInitSyntax)new TaskInitSyntax(this.text, tokenLeftParen, intervalSpec, tokenComma, prioritySpec, tokenRightParen);
 
 			PrioritySpecSyntax ParsePrioritySpec()
 			{
 				ISyntaxToken tokenIdentPriority;
-				bool flag4 = this.ExpectTokenOfType(STLexerIEC61131.PriorityKeyword, out tokenIdentPriority);
-				if (!flag4)
+				bool foundIdentPriority = this.ExpectTokenOfType(STLexerIEC61131.PriorityKeyword, out tokenIdentPriority);
+				if (!foundIdentPriority)
 					return (PrioritySpecSyntax)null;
 				ISyntaxToken tokenAssignOp;
-				bool flag5 = this.ExpectTokenOfType(STLexerIEC61131.ColonEqualsToken, out tokenAssignOp);
-				if (!flag5)
+				bool foundAssignOp = this.ExpectTokenOfType(STLexerIEC61131.ColonEqualsToken, out tokenAssignOp);
+				if (!foundAssignOp)
 					return (PrioritySpecSyntax)null;
 				ILiteralSyntax literal = this.ParseLiteral();
 				return new PrioritySpecSyntax(this.text, tokenIdentPriority, tokenAssignOp, literal);
@@ -139,12 +139,12 @@ namespace AX.ST.Syntax.Parser2
 			IntervalSpecSyntax ParseIntervalSpec()
 			{
 				ISyntaxToken tokenIntervalIdentInInterval;
-				bool flag4 = this.ExpectTokenOfType(STLexerIEC61131.IntervalKeyword, out tokenIntervalIdentInInterval);
-				if (!flag4)
+				bool foundIntervalIdentInInterval = this.ExpectTokenOfType(STLexerIEC61131.IntervalKeyword, out tokenIntervalIdentInInterval);
+				if (!foundIntervalIdentInInterval)
 					return (IntervalSpecSyntax)null;
 				ISyntaxToken tokenColonOperator;
-				bool flag5 = this.ExpectTokenOfType(STLexerIEC61131.ColonEqualsToken, out tokenColonOperator);
-				if (!flag5)
+				bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonEqualsToken, out tokenColonOperator);
+				if (!foundColonOperator)
 					return (IntervalSpecSyntax)null;
 				ILiteralSyntax multipliedTInInterval = this.ParseLiteral();
 				return new IntervalSpecSyntax(this.text, tokenIntervalIdentInInterval, tokenColonOperator, multipliedTInInterval);
@@ -178,8 +178,8 @@ namespace AX.ST.Syntax.Parser2
 					break;
 			}
 			ISyntaxToken tokenEOF;
-			bool flag = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, TokenConstants.EOF, out tokenEOF);
-			if (!flag)
+			bool foundEOF = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, TokenConstants.EOF, out tokenEOF);
+			if (!foundEOF)
 				return (ISyntaxNode)null;
 			return (ISyntaxNode)new FileSyntax(this.text, (IList<IDeclarationSyntax>)declarations, tokenEOF);
 		}
@@ -247,8 +247,8 @@ namespace AX.ST.Syntax.Parser2
 							break;
 					}
 					ISyntaxToken tokenEndofsection;
-					bool flag = this.ExpectTokenOfType(STLexerIEC61131.EndVarKeyword, out tokenEndofsection);
-					return !flag ? (IVarDeclarationSectionSyntax)null : (IVarDeclarationSectionSyntax)new VarDeclarationSectionSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(currentToken, this.text), sectionModifier, accessModifier, (IList<IVariableDeclarationSyntax>)variableDeclarations, tokenEndofsection);
+					bool foundEndofsection = this.ExpectTokenOfType(STLexerIEC61131.EndVarKeyword, out tokenEndofsection);
+					return !foundEndofsection ? (IVarDeclarationSectionSyntax)null : (IVarDeclarationSectionSyntax)new VarDeclarationSectionSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(currentToken, this.text), sectionModifier, accessModifier, (IList<IVariableDeclarationSyntax>)variableDeclarations, tokenEndofsection);
 				default:
 					return (IVarDeclarationSectionSyntax)null;
 			}
@@ -287,12 +287,12 @@ namespace AX.ST.Syntax.Parser2
 		public ISectionModifierSyntax ParseSectionModifier()
 		{
 			ISyntaxToken tokenConstant;
-			bool flag1 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.ConstantKeyword, out tokenConstant);
+			bool foundConstant = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.ConstantKeyword, out tokenConstant);
 			ISyntaxToken tokenRetain;
-			bool flag2 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.RetainKeyword, out tokenRetain);
+			bool foundRetain = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.RetainKeyword, out tokenRetain);
 			ISyntaxToken tokenNonRetain;
-			bool flag3 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.NonRetainKeyword, out tokenNonRetain);
-			return !flag1 && !flag2 && !flag3 ? (ISectionModifierSyntax)null : (ISectionModifierSyntax)new SectionModifierSyntax(this.text, tokenConstant, tokenRetain, tokenNonRetain);
+			bool foundNonRetain = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.NonRetainKeyword, out tokenNonRetain);
+			return !foundConstant && !foundRetain && !foundNonRetain ? (ISectionModifierSyntax)null : (ISectionModifierSyntax)new SectionModifierSyntax(this.text, tokenConstant, tokenRetain, tokenNonRetain);
 		}
 
 		public IList<IVariableDeclarationSyntax> ParseVariableDeclarations()
@@ -314,13 +314,13 @@ namespace AX.ST.Syntax.Parser2
 			IList<IPragmaSyntax> pragmas = this.ParsePragmas();
 			VariableListSyntax variableList = this.ParseVariableList();
 			ISyntaxToken tokenColonOperator;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
-			if (!flag1)
+			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
+			if (!foundColonOperator)
 				return (IVariableDeclarationSyntax)null;
-			ITypeSyntax type1 = this.ParseType();
+			ITypeSyntax type = this.ParseType();
 			ISyntaxToken tokenSemicolon;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
-			return !flag2 ? (IVariableDeclarationSyntax)null : (IVariableDeclarationSyntax)new VariableDeclarationSyntax(this.text, pragmas, variableList, (IVariableNameAtSyntax)null, tokenColonOperator, type1, (ISyntaxToken)null, (IInitializerSyntax)null, tokenSemicolon);
+			bool foundSemicolon = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
+			return !foundSemicolon ? (IVariableDeclarationSyntax)null : (IVariableDeclarationSyntax)new VariableDeclarationSyntax(this.text, pragmas, variableList, (IVariableNameAtSyntax)null, tokenColonOperator, type, (ISyntaxToken)null, (IInitializerSyntax)null, tokenSemicolon);
 		}
 
 		public IList<IPragmaSyntax> ParsePragmas()
@@ -344,18 +344,18 @@ namespace AX.ST.Syntax.Parser2
 		public VariableListSyntax ParseVariableList()
 		{
 			List<IAdditionalVariableNameSyntax> additionalVariableNameSyntaxList = new List<IAdditionalVariableNameSyntax>();
-			ISyntaxToken ident1 = this.ParseIdentifier();
-			AdditionalVariableNameSyntax variableNameSyntax1 = new AdditionalVariableNameSyntax(this.text, (ISyntaxToken)null, ident1);
-			additionalVariableNameSyntaxList.Add((IAdditionalVariableNameSyntax)variableNameSyntax1);
+			ISyntaxToken firstIdentifier = this.ParseIdentifier();
+			AdditionalVariableNameSyntax firstVariableName = new AdditionalVariableNameSyntax(this.text, (ISyntaxToken)null, firstIdentifier);
+			additionalVariableNameSyntaxList.Add((IAdditionalVariableNameSyntax)firstVariableName);
 			while (true)
 			{
 				IToken current = this.tokenStream.LT(1);
 				if (current.Type == STLexerIEC61131.CommaToken)
 				{
 					this.tokenStream.Consume();
-					ISyntaxToken ident2 = this.ParseIdentifier();
-					AdditionalVariableNameSyntax variableNameSyntax2 = new AdditionalVariableNameSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text), ident2);
-					additionalVariableNameSyntaxList.Add((IAdditionalVariableNameSyntax)variableNameSyntax2);
+					ISyntaxToken nextIdentifier = this.ParseIdentifier();
+					AdditionalVariableNameSyntax nextVariableName = new AdditionalVariableNameSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text), nextIdentifier);
+					additionalVariableNameSyntaxList.Add((IAdditionalVariableNameSyntax)nextVariableName);
 				}
 				else
 					break;
@@ -507,8 +507,8 @@ namespace AX.ST.Syntax.Parser2
 		public ClassDeclarationSyntax ParseClass(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordClass;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ClassKeyword, out tokenKeywordClass);
-			if (!flag1)
+			bool foundKeywordClass = this.ExpectTokenOfType(STLexerIEC61131.ClassKeyword, out tokenKeywordClass);
+			if (!foundKeywordClass)
 				return (ClassDeclarationSyntax)null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			ISyntaxToken finalOrAbstract = this.ParseFinalOrAbstract();
@@ -545,15 +545,15 @@ namespace AX.ST.Syntax.Parser2
 				}
 			}
 			ISyntaxToken tokenEnd;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndClassKeyword, out tokenEnd);
-			return !flag2 ? (ClassDeclarationSyntax)null : new ClassDeclarationSyntax(this.text, pragmas, tokenKeywordClass, accessModifier, tokenKeywordFinal, tokenKeywordAbstract, identifier, usingDirectiveList, (ISyntaxToken)null, (IQualifiedIdentifierSyntax)null, inheritedInterfaces, (IList<IClassMemberDeclarationSyntax>)classMembers, tokenEnd);
+			bool foundEnd = this.ExpectTokenOfType(STLexerIEC61131.EndClassKeyword, out tokenEnd);
+			return !foundEnd ? (ClassDeclarationSyntax)null : new ClassDeclarationSyntax(this.text, pragmas, tokenKeywordClass, accessModifier, tokenKeywordFinal, tokenKeywordAbstract, identifier, usingDirectiveList, (ISyntaxToken)null, (IQualifiedIdentifierSyntax)null, inheritedInterfaces, (IList<IClassMemberDeclarationSyntax>)classMembers, tokenEnd);
 		}
 
 		public MethodDeclarationSyntax ParseMethod(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenMethodKeyword;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.MethodKeyword, out tokenMethodKeyword);
-			if (!flag1)
+			bool foundMethodKeyword = this.ExpectTokenOfType(STLexerIEC61131.MethodKeyword, out tokenMethodKeyword);
+			if (!foundMethodKeyword)
 				return (MethodDeclarationSyntax)null;
 			IAccessModifierSyntax methodAccessModifierSyntax = this.ParseAccessModifier();
 			ISyntaxToken finalOrAbstract = this.ParseFinalOrAbstract();
@@ -571,15 +571,15 @@ namespace AX.ST.Syntax.Parser2
 			IList<IVarDeclarationSectionSyntax> functionDeclarationSections = this.ParseSections();
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenEndMethod;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndMethodKeyword, out tokenEndMethod);
-			return !flag2 ? (MethodDeclarationSyntax)null : new MethodDeclarationSyntax(this.text, pragmas, tokenMethodKeyword, methodAccessModifierSyntax, finalOrAbstract, (ISyntaxToken)null, methodIdentifier, tokenMethodSep, methodReturnType, methodUsings, (IList<IVarDeclarationSectionSyntax>)functionDeclarationSections, codeBody, tokenEndMethod);
+			bool foundEndMethod = this.ExpectTokenOfType(STLexerIEC61131.EndMethodKeyword, out tokenEndMethod);
+			return !foundEndMethod ? (MethodDeclarationSyntax)null : new MethodDeclarationSyntax(this.text, pragmas, tokenMethodKeyword, methodAccessModifierSyntax, finalOrAbstract, (ISyntaxToken)null, methodIdentifier, tokenMethodSep, methodReturnType, methodUsings, (IList<IVarDeclarationSectionSyntax>)functionDeclarationSections, codeBody, tokenEndMethod);
 		}
 
 		public NamespaceDeclarationSyntax ParseNamespace()
 		{
 			ISyntaxToken tokenKeywordNamespace;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.NamespaceKeyword, out tokenKeywordNamespace);
-			if (!flag1)
+			bool foundKeywordNamespace = this.ExpectTokenOfType(STLexerIEC61131.NamespaceKeyword, out tokenKeywordNamespace);
+			if (!foundKeywordNamespace)
 				return (NamespaceDeclarationSyntax)null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			IQualifiedIdentifierSyntax identifier = STRecursiveDescentParser_Utils.ParseQualifiedIdentifier(this.tokenStream, this.text);
@@ -595,15 +595,15 @@ namespace AX.ST.Syntax.Parser2
 					break;
 			}
 			ISyntaxToken tokenKeywordEndnamespace;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndNamespaceKeyword, out tokenKeywordEndnamespace);
-			return !flag2 ? (NamespaceDeclarationSyntax)null : new NamespaceDeclarationSyntax(this.text, tokenKeywordNamespace, identifier, usingDirectiveList, (IList<INamespaceElementSyntax>)namespaceElements, tokenKeywordEndnamespace);
+			bool foundKeywordEndnamespace = this.ExpectTokenOfType(STLexerIEC61131.EndNamespaceKeyword, out tokenKeywordEndnamespace);
+			return !foundKeywordEndnamespace ? (NamespaceDeclarationSyntax)null : new NamespaceDeclarationSyntax(this.text, tokenKeywordNamespace, identifier, usingDirectiveList, (IList<INamespaceElementSyntax>)namespaceElements, tokenKeywordEndnamespace);
 		}
 
 		public FunctionDeclarationSyntax ParseFunction(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenFunctionKeyword;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.FunctionKeyword, out tokenFunctionKeyword);
-			if (!flag1)
+			bool foundFunctionKeyword = this.ExpectTokenOfType(STLexerIEC61131.FunctionKeyword, out tokenFunctionKeyword);
+			if (!foundFunctionKeyword)
 				return (FunctionDeclarationSyntax)null;
 			IAccessModifierSyntax functionAccessModifierSyntax = this.ParseAccessModifier();
 			ISyntaxToken functionIdentifier = this.ParseIdentifier();
@@ -620,15 +620,15 @@ namespace AX.ST.Syntax.Parser2
 			IList<IVarDeclarationSectionSyntax> functionDeclarationSections = this.ParseSections();
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenKeywordEndfunction;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndFunctionKeyword, out tokenKeywordEndfunction);
-			return !flag2 ? (FunctionDeclarationSyntax)null : new FunctionDeclarationSyntax(this.text, pragmas, tokenFunctionKeyword, functionAccessModifierSyntax, functionIdentifier, tokenMethodSep, functionReturnType, functionUsings, (IList<IVarDeclarationSectionSyntax>)functionDeclarationSections, codeBody, tokenKeywordEndfunction);
+			bool foundKeywordEndfunction = this.ExpectTokenOfType(STLexerIEC61131.EndFunctionKeyword, out tokenKeywordEndfunction);
+			return !foundKeywordEndfunction ? (FunctionDeclarationSyntax)null : new FunctionDeclarationSyntax(this.text, pragmas, tokenFunctionKeyword, functionAccessModifierSyntax, functionIdentifier, tokenMethodSep, functionReturnType, functionUsings, (IList<IVarDeclarationSectionSyntax>)functionDeclarationSections, codeBody, tokenKeywordEndfunction);
 		}
 
 		public TypeDeclarationSectionSyntax ParseTypeSection(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenTypeKeyword;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.TypeKeyword, out tokenTypeKeyword);
-			if (!flag1)
+			bool foundTypeKeyword = this.ExpectTokenOfType(STLexerIEC61131.TypeKeyword, out tokenTypeKeyword);
+			if (!foundTypeKeyword)
 				return (TypeDeclarationSectionSyntax)null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			List<ITypeDeclarationSyntax> declarations = new List<ITypeDeclarationSyntax>();
@@ -648,19 +648,19 @@ namespace AX.ST.Syntax.Parser2
 					break;
 			}
 			ISyntaxToken tokenKeywordEndType;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndTypeKeyword, out tokenKeywordEndType);
-			return !flag2 ? (TypeDeclarationSectionSyntax)null : new TypeDeclarationSectionSyntax(this.text, tokenTypeKeyword, accessModifier, (IList<ITypeDeclarationSyntax>)declarations, tokenKeywordEndType);
+			bool foundKeywordEndType = this.ExpectTokenOfType(STLexerIEC61131.EndTypeKeyword, out tokenKeywordEndType);
+			return !foundKeywordEndType ? (TypeDeclarationSectionSyntax)null : new TypeDeclarationSectionSyntax(this.text, tokenTypeKeyword, accessModifier, (IList<ITypeDeclarationSyntax>)declarations, tokenKeywordEndType);
 		}
 
 		public ArrayDeclarationSyntax ParseUnnamedArray()
 		{
 			ISyntaxToken tokenArray;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ArrayKeyword, out tokenArray);
-			if (!flag1)
+			bool foundArray = this.ExpectTokenOfType(STLexerIEC61131.ArrayKeyword, out tokenArray);
+			if (!foundArray)
 				return (ArrayDeclarationSyntax)null;
 			ISyntaxToken tokenLeftBracket;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.OpenBracketToken, out tokenLeftBracket);
-			if (!flag2)
+			bool foundLeftBracket = this.ExpectTokenOfType(STLexerIEC61131.OpenBracketToken, out tokenLeftBracket);
+			if (!foundLeftBracket)
 				return (ArrayDeclarationSyntax)null;
 			STRecursiveDescentBodyParser bodyParser = new STRecursiveDescentBodyParser(this.text, this.tokenStream);
 			IList<IArrayDimensionSyntax> dimensionList = this.ParseSeparatedList<IArrayDimensionSyntax>(STLexerIEC61131.CommaToken, (Func<ISyntaxToken, IArrayDimensionSyntax>)(commaToken =>
@@ -676,8 +676,8 @@ namespace AX.ST.Syntax.Parser2
 					   break;
 				   default:
 					   lowerBoundExpression = bodyParser.ParseExpression();
-					   bool flag = this.ExpectTokenOfType(STLexerIEC61131.DotDotToken, out tokenRange);
-					   if (!flag)
+					   bool foundRange = this.ExpectTokenOfType(STLexerIEC61131.DotDotToken, out tokenRange);
+					   if (!foundRange)
 						   return (IArrayDimensionSyntax)null;
 					   upperBoundExpression = bodyParser.ParseExpression();
 					   break;
@@ -686,12 +686,12 @@ namespace AX.ST.Syntax.Parser2
 		   }));
 			ArrayDimensionsSyntax arrayDimensionsSyntax = new ArrayDimensionsSyntax(this.text, dimensionList);
 			ISyntaxToken tokenRightBracket;
-			bool flag3 = this.ExpectTokenOfType(STLexerIEC61131.CloseBracketToken, out tokenRightBracket);
-			if (!flag3)
+			bool foundRightBracket = this.ExpectTokenOfType(STLexerIEC61131.CloseBracketToken, out tokenRightBracket);
+			if (!foundRightBracket)
 				return (ArrayDeclarationSyntax)null;
 			ISyntaxToken tokenOfArray;
-			bool flag4 = this.ExpectTokenOfType(STLexerIEC61131.OfKeyword, out tokenOfArray);
-			if (!flag4)
+			bool foundOfArray = this.ExpectTokenOfType(STLexerIEC61131.OfKeyword, out tokenOfArray);
+			if (!foundOfArray)
 				return (ArrayDeclarationSyntax)null;
 			ITypeSyntax arrayElementType = this.ParseType();
 			return new ArrayDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, tokenArray, tokenLeftBracket, arrayDimensionsSyntax, tokenRightBracket, tokenOfArray, arrayElementType);
@@ -699,21 +699,21 @@ namespace AX.ST.Syntax.Parser2
 
 		public ITypeSyntax ParseType()
 		{
-			ITypeSyntax type1 = this.ParseElementaryType();
-			if (type1 != null)
-				return type1;
+			ITypeSyntax type = this.ParseElementaryType();
+			if (type != null)
+				return type;
 			IToken currentToken = this.tokenStream.LT(1);
 			switch (currentToken.Type)
 			{
 				case STLexerIEC61131.IdentifierToken:
-					QualifiedIdentifierSyntax qualifiedIdentifierSyntax = new QualifiedIdentifierSyntax(this.text, this.ParseCommaSeparatedList<IQualifiedIdentifierPartSyntax>(STLexerIEC61131.DotToken, (Func<ISyntaxToken, ISyntaxToken, IQualifiedIdentifierPartSyntax>)((id, st2) => (IQualifiedIdentifierPartSyntax)new QualifiedIdentifierPartSyntax(this.text, st2, id))));
+					QualifiedIdentifierSyntax qualifiedIdentifierSyntax = new QualifiedIdentifierSyntax(this.text, this.ParseCommaSeparatedList<IQualifiedIdentifierPartSyntax>(STLexerIEC61131.DotToken, (Func<ISyntaxToken, ISyntaxToken, IQualifiedIdentifierPartSyntax>)((id, dotToken) => (IQualifiedIdentifierPartSyntax)new QualifiedIdentifierPartSyntax(this.text, dotToken, id))));
 					return (ITypeSyntax)new UserDeclaredTypeSyntax(this.text, (IQualifiedIdentifierSyntax)qualifiedIdentifierSyntax);
 				default:
 					ArrayDeclarationSyntax arrayDeclaration = this.ParseUnnamedArray();
 					if (arrayDeclaration != null)
 					{
-						type1 = (ITypeSyntax)new AnonymousArrayTypeSyntax(this.text, arrayDeclaration);
-						return type1;
+						type = (ITypeSyntax)new AnonymousArrayTypeSyntax(this.text, arrayDeclaration);
+						return type;
 					}
 					return (ITypeSyntax)null;
 			}
@@ -723,62 +723,62 @@ namespace AX.ST.Syntax.Parser2
 		{
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ISyntaxToken tokenColonOperator;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
-			if (!flag1)
+			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
+			if (!foundColonOperator)
 				return (ArrayTypeDeclarationSyntax)null;
 			ArrayDeclarationSyntax namedArray = this.ParseUnnamedArray();
 			ISyntaxToken tokenSemicolon;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
-			return !flag2 ? (ArrayTypeDeclarationSyntax)null : new ArrayTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, namedArray, (ISyntaxToken)null, (IArrayInitializerSyntax)null, tokenSemicolon);
+			bool foundSemicolon = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
+			return !foundSemicolon ? (ArrayTypeDeclarationSyntax)null : new ArrayTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, namedArray, (ISyntaxToken)null, (IArrayInitializerSyntax)null, tokenSemicolon);
 		}
 
 		public EnumTypeDeclarationSyntax ParseEnum()
 		{
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ISyntaxToken tokenColonOperator;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
-			if (!flag1)
+			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
+			if (!foundColonOperator)
 				return (EnumTypeDeclarationSyntax)null;
 			ISyntaxToken tokenLeftParen;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out tokenLeftParen);
-			if (!flag2)
+			bool foundLeftParen = this.ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out tokenLeftParen);
+			if (!foundLeftParen)
 				return (EnumTypeDeclarationSyntax)null;
-			IList<IEnumValueSyntax> enumValues = this.ParseCommaSeparatedList<IEnumValueSyntax>(STLexerIEC61131.CommaToken, (Func<ISyntaxToken, ISyntaxToken, IEnumValueSyntax>)((st, commaToken) => (IEnumValueSyntax)new EnumValueSyntax(this.text, commaToken, st)));
+			IList<IEnumValueSyntax> enumValues = this.ParseCommaSeparatedList<IEnumValueSyntax>(STLexerIEC61131.CommaToken, (Func<ISyntaxToken, ISyntaxToken, IEnumValueSyntax>)((name, commaToken) => (IEnumValueSyntax)new EnumValueSyntax(this.text, commaToken, name)));
 			ISyntaxToken tokenRightParen;
-			bool flag3 = this.ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out tokenRightParen);
-			if (!flag3)
+			bool foundRightParen = this.ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out tokenRightParen);
+			if (!foundRightParen)
 				return (EnumTypeDeclarationSyntax)null;
 			ISyntaxToken tokenSemicolon;
-			bool flag4 = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
-			return !flag4 ? (EnumTypeDeclarationSyntax)null : new EnumTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, tokenLeftParen, (IList<IEnumValueSyntax>)enumValues, tokenRightParen, (ISyntaxToken)null, (IExpressionInitializerSyntax)null, tokenSemicolon);
+			bool foundSemicolon = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
+			return !foundSemicolon ? (EnumTypeDeclarationSyntax)null : new EnumTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, tokenLeftParen, (IList<IEnumValueSyntax>)enumValues, tokenRightParen, (ISyntaxToken)null, (IExpressionInitializerSyntax)null, tokenSemicolon);
 		}
 
 		public StructTypeDeclarationSyntax ParseNamedStruct()
 		{
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ISyntaxToken tokenColonOperator;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
-			if (!flag1)
+			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
+			if (!foundColonOperator)
 				return (StructTypeDeclarationSyntax)null;
 			ISyntaxToken tokenKeywordStruct;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.StructKeyword, out tokenKeywordStruct);
-			if (!flag2)
+			bool foundKeywordStruct = this.ExpectTokenOfType(STLexerIEC61131.StructKeyword, out tokenKeywordStruct);
+			if (!foundKeywordStruct)
 				return (StructTypeDeclarationSyntax)null;
 			IList<IVariableDeclarationSyntax> declarations = this.ParseVariableDeclarations();
 			ISyntaxToken tokenKeywordEndstruct;
-			bool flag3 = this.ExpectTokenOfType(STLexerIEC61131.EndStructKeyword, out tokenKeywordEndstruct);
-			if (!flag3)
+			bool foundKeywordEndstruct = this.ExpectTokenOfType(STLexerIEC61131.EndStructKeyword, out tokenKeywordEndstruct);
+			if (!foundKeywordEndstruct)
 				return (StructTypeDeclarationSyntax)null;
 			ISyntaxToken tokenSemicolon;
-			bool flag4 = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
-			return !flag4 ? (StructTypeDeclarationSyntax)null : new StructTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, tokenKeywordStruct, declarations, tokenKeywordEndstruct, tokenSemicolon);
+			bool foundSemicolon = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
+			return !foundSemicolon ? (StructTypeDeclarationSyntax)null : new StructTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, tokenKeywordStruct, declarations, tokenKeywordEndstruct, tokenSemicolon);
 		}
 
 		public FunctionBlockDeclarationSyntax ParseFunctionBlock(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordFunctionblock;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.FunctionBlockKeyword, out tokenKeywordFunctionblock);
-			if (!flag1)
+			bool foundKeywordFunctionblock = this.ExpectTokenOfType(STLexerIEC61131.FunctionBlockKeyword, out tokenKeywordFunctionblock);
+			if (!foundKeywordFunctionblock)
 				return (FunctionBlockDeclarationSyntax)null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			ISyntaxToken identifier = this.ParseIdentifier();
@@ -786,15 +786,15 @@ namespace AX.ST.Syntax.Parser2
 			IList<IVarDeclarationSectionSyntax> functionBlockDeclarationSections = this.ParseSections();
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenKeywordEndfunctionblock;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndFunctionBlockKeyword, out tokenKeywordEndfunctionblock);
-			return !flag2 ? (FunctionBlockDeclarationSyntax)null : new FunctionBlockDeclarationSyntax(this.text, pragmas, tokenKeywordFunctionblock, accessModifier, identifier, usingDirectiveList, functionBlockDeclarationSections, codeBody, tokenKeywordEndfunctionblock);
+			bool foundKeywordEndfunctionblock = this.ExpectTokenOfType(STLexerIEC61131.EndFunctionBlockKeyword, out tokenKeywordEndfunctionblock);
+			return !foundKeywordEndfunctionblock ? (FunctionBlockDeclarationSyntax)null : new FunctionBlockDeclarationSyntax(this.text, pragmas, tokenKeywordFunctionblock, accessModifier, identifier, usingDirectiveList, functionBlockDeclarationSections, codeBody, tokenKeywordEndfunctionblock);
 		}
 
 		public ProgramDeclarationSyntax ParseProgram(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordProgram;
-			bool flag1 = this.ExpectTokenOfType(STLexerIEC61131.ProgramKeyword, out tokenKeywordProgram);
-			if (!flag1)
+			bool foundKeywordProgram = this.ExpectTokenOfType(STLexerIEC61131.ProgramKeyword, out tokenKeywordProgram);
+			if (!foundKeywordProgram)
 				return (ProgramDeclarationSyntax)null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			ISyntaxToken identifier = this.ParseIdentifier();
@@ -802,8 +802,8 @@ namespace AX.ST.Syntax.Parser2
 			IList<IVarDeclarationSectionSyntax> programDeclarationSections = this.ParseSections();
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenKeywordEndprogram;
-			bool flag2 = this.ExpectTokenOfType(STLexerIEC61131.EndProgramKeyword, out tokenKeywordEndprogram);
-			return !flag2 ? (ProgramDeclarationSyntax)null : new ProgramDeclarationSyntax(this.text, pragmas, tokenKeywordProgram, accessModifier, identifier, usingDirectiveList, programDeclarationSections, codeBody, tokenKeywordEndprogram);
+			bool foundKeywordEndprogram = this.ExpectTokenOfType(STLexerIEC61131.EndProgramKeyword, out tokenKeywordEndprogram);
+			return !foundKeywordEndprogram ? (ProgramDeclarationSyntax)null : new ProgramDeclarationSyntax(this.text, pragmas, tokenKeywordProgram, accessModifier, identifier, usingDirectiveList, programDeclarationSections, codeBody, tokenKeywordEndprogram);
 		}
 
 		public ISyntaxToken ParseIdentifier() => STRecursiveDescentParser_Utils.ParseIdentifier(this.tokenStream, this.text);

@@ -85,7 +85,7 @@ namespace AX.ST.Syntax.Parser2
         {
             return new QualifiedIdentifierSyntax(text,
                 ParseCommaSeparatedList<IQualifiedIdentifierPartSyntax>(tokenStream, text, STLexerIEC61131.DotToken,
-                    (id, st2) => new QualifiedIdentifierPartSyntax(text, st2, id)));
+                    (id, dotToken) => new QualifiedIdentifierPartSyntax(text, dotToken, id)));
         }
 
         private static IQualifiedIdentifierListSyntax ParseQualifiedIdentifierList(CommonTokenStream tokenStream,
