@@ -21,7 +21,7 @@ namespace AX.ST.Syntax.Parser2
 			STRecursiveDescentParser expectInRule_configuration = this;
 			bool foundKeywordConfiguration = expectInRule_configuration.ExpectTokenOfType(STLexerIEC61131.ConfigurationKeyword, out tokenKeywordConfiguration);
 			if (!foundKeywordConfiguration)
-				return (IConfigDeclarationSyntax)null;
+				return null;
 			ISyntaxToken identifier = this.ParseIdentifier();
 			List<IConfigurationElementSyntax> configurationElementList = new List<IConfigurationElementSyntax>();
 			while (true)
@@ -34,10 +34,10 @@ namespace AX.ST.Syntax.Parser2
 						configElement = this.ParseProgram_InsideConfiguration();
 						break;
 					case STLexerIEC61131.TaskKeyword:
-						configElement = (IConfigurationElementSyntax)this.ParseTaskConfig(elementPragmas);
+						configElement = this.ParseTaskConfig(elementPragmas);
 						break;
 					default:
-						configElement = (IConfigurationElementSyntax)this.ParseSingleSection();
+						configElement = this.ParseSingleSection();
 						break;
 				}
 				if (configElement == null)
@@ -46,7 +46,7 @@ namespace AX.ST.Syntax.Parser2
 			}
 			ISyntaxToken tokenKeywordEndconfiguration;
 			bool foundKeywordEndconfiguration = this.ExpectTokenOfType(STLexerIEC61131.EndConfigurationKeyword, out tokenKeywordEndconfiguration);
-			return !foundKeywordEndconfiguration ? (IConfigDeclarationSyntax)null : (IConfigDeclarationSyntax)new ConfigDeclarationSyntax(this.text, pragmas, tokenKeywordConfiguration, identifier, (IList<IConfigurationElementSyntax>)configurationElementList, tokenKeywordEndconfiguration);
+			return !foundKeywordEndconfiguration ? null : (IConfigDeclarationSyntax)new ConfigDeclarationSyntax(this.text, pragmas, tokenKeywordConfiguration, identifier, configurationElementList, tokenKeywordEndconfiguration);
 		}
 
 		public IConfigurationElementSyntax ParseProgram_InsideConfiguration()
@@ -54,26 +54,26 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenKeywordProgram;
 			bool foundKeywordProgram = this.ExpectTokenOfType(STLexerIEC61131.ProgramKeyword, out tokenKeywordProgram);
 			if (!foundKeywordProgram)
-				return (IConfigurationElementSyntax)null;
+				return null;
 			ISyntaxToken identifier = this.ParseIdentifier();
-			ITaskAssignmentSyntax withIdentifier = (ITaskAssignmentSyntax)null;
+			ITaskAssignmentSyntax withIdentifier = null;
 			if (this.tokenStream.LT(1).Type == STLexerIEC61131.WithKeyword)
 			{
 				ISyntaxToken tokenKeywordWith;
 				bool foundKeywordWith = this.ExpectTokenOfType(STLexerIEC61131.WithKeyword, out tokenKeywordWith);
 				if (!foundKeywordWith)
-					return (IConfigurationElementSyntax)null;
+					return null;
 				ISyntaxToken taskName = this.ParseIdentifier();
-				withIdentifier = (ITaskAssignmentSyntax)new TaskAssignmentSyntax(this.text, tokenKeywordWith, taskName);
+				withIdentifier = new TaskAssignmentSyntax(this.text, tokenKeywordWith, taskName);
 			}
 			ISyntaxToken tokenColonOperator;
 			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
 			if (!foundColonOperator)
-				return (IConfigurationElementSyntax)null;
+				return null;
 			ISyntaxToken programName = this.ParseIdentifier();
 			ISyntaxToken tokenEndOfStatement;
 			bool foundEndOfStatement = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenEndOfStatement);
-			return !foundEndOfStatement ? (IConfigurationElementSyntax)null : (IConfigurationElementSyntax)new ProgConfigSyntax(this.text, (IList<IPragmaSyntax>)null, tokenKeywordProgram, identifier, withIdentifier, tokenColonOperator, programName, tokenEndOfStatement);
+			return !foundEndOfStatement ? null : (IConfigurationElementSyntax)new ProgConfigSyntax(this.text, null, tokenKeywordProgram, identifier, withIdentifier, tokenColonOperator, programName, tokenEndOfStatement);
 		}
 
 		public ITaskConfigSyntax ParseTaskConfig(IList<IPragmaSyntax> pragmas)
@@ -81,12 +81,12 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenKeywordTask;
 			bool foundKeywordTask = this.ExpectTokenOfType(STLexerIEC61131.TaskKeyword, out tokenKeywordTask);
 			if (!foundKeywordTask)
-				return (ITaskConfigSyntax)null;
+				return null;
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ITaskInitSyntax taskInitSyntax = this.ParseTaskInit();
 			ISyntaxToken tokenEndOfStatement;
 			bool foundEndOfStatement = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenEndOfStatement);
-			return !foundEndOfStatement ? (ITaskConfigSyntax)null : (ITaskConfigSyntax)new TaskConfigSyntax(this.text, pragmas, tokenKeywordTask, identifier, taskInitSyntax, tokenEndOfStatement);
+			return !foundEndOfStatement ? null : (ITaskConfigSyntax)new TaskConfigSyntax(this.text, pragmas, tokenKeywordTask, identifier, taskInitSyntax, tokenEndOfStatement);
 		}
 
 		public ITaskInitSyntax ParseTaskInit()
@@ -94,10 +94,10 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenLeftParen;
 			bool foundLeftParen = this.ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out tokenLeftParen);
 			if (!foundLeftParen)
-				return (ITaskInitSyntax)null;
-			IPrioritySpecSyntax prioritySpec = (IPrioritySpecSyntax)null;
-			IIntervalSpecSyntax intervalSpec = (IIntervalSpecSyntax)null;
-			ISyntaxToken tokenComma = (ISyntaxToken)null;
+				return null;
+			IPrioritySpecSyntax prioritySpec = null;
+			IIntervalSpecSyntax intervalSpec = null;
+			ISyntaxToken tokenComma = null;
 			switch (this.tokenStream.LT(1).Type)
 			{
 				case STLexerIEC61131.IntervalKeyword:
@@ -105,7 +105,7 @@ namespace AX.ST.Syntax.Parser2
 					intervalSpec = intervalSpecSyntax;
 					bool foundComma = this.ExpectTokenOfType(STLexerIEC61131.CommaToken, out tokenComma);
 					if (!foundComma)
-						return (ITaskInitSyntax)null;
+						return null;
 					IPrioritySpecSyntax prioritySpecSyntax1 = ParsePrioritySpec();
 					prioritySpec = prioritySpecSyntax1;
 					break;
@@ -120,18 +120,18 @@ namespace AX.ST.Syntax.Parser2
 			}
 			ISyntaxToken tokenRightParen;
 			bool foundRightParen = this.ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out tokenRightParen);
-			return !foundRightParen ? (ITaskInitSyntax)null : (ITaskInitSyntax)new TaskInitSyntax(this.text, tokenLeftParen, intervalSpec, tokenComma, prioritySpec, tokenRightParen);
+			return !foundRightParen ? null : (ITaskInitSyntax)new TaskInitSyntax(this.text, tokenLeftParen, intervalSpec, tokenComma, prioritySpec, tokenRightParen);
 
 			PrioritySpecSyntax ParsePrioritySpec()
 			{
 				ISyntaxToken tokenIdentPriority;
 				bool foundIdentPriority = this.ExpectTokenOfType(STLexerIEC61131.PriorityKeyword, out tokenIdentPriority);
 				if (!foundIdentPriority)
-					return (PrioritySpecSyntax)null;
+					return null;
 				ISyntaxToken tokenAssignOp;
 				bool foundAssignOp = this.ExpectTokenOfType(STLexerIEC61131.ColonEqualsToken, out tokenAssignOp);
 				if (!foundAssignOp)
-					return (PrioritySpecSyntax)null;
+					return null;
 				ILiteralSyntax literal = this.ParseLiteral();
 				return new PrioritySpecSyntax(this.text, tokenIdentPriority, tokenAssignOp, literal);
 			}
@@ -141,11 +141,11 @@ namespace AX.ST.Syntax.Parser2
 				ISyntaxToken tokenIntervalIdentInInterval;
 				bool foundIntervalIdentInInterval = this.ExpectTokenOfType(STLexerIEC61131.IntervalKeyword, out tokenIntervalIdentInInterval);
 				if (!foundIntervalIdentInInterval)
-					return (IntervalSpecSyntax)null;
+					return null;
 				ISyntaxToken tokenColonOperator;
 				bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonEqualsToken, out tokenColonOperator);
 				if (!foundColonOperator)
-					return (IntervalSpecSyntax)null;
+					return null;
 				ILiteralSyntax multipliedTInInterval = this.ParseLiteral();
 				return new IntervalSpecSyntax(this.text, tokenIntervalIdentInInterval, tokenColonOperator, multipliedTInInterval);
 			}
@@ -156,8 +156,8 @@ namespace AX.ST.Syntax.Parser2
 			if (sourceText == null)
 				throw new ArgumentNullException(nameof(sourceText));
 			this.text = sourceText;
-			STLexerIEC61131 stLexerIec61131 = new STLexerIEC61131((ICharStream)new AntlrInputStream(sourceText.Content));
-			this.tokenStream = new CommonTokenStream((ITokenSource)stLexerIec61131);
+			STLexerIEC61131 stLexerIec61131 = new STLexerIEC61131(new AntlrInputStream(sourceText.Content));
+			this.tokenStream = new CommonTokenStream(stLexerIec61131);
 		}
 
 		public static ISyntaxNode Parse(SourceText sourceText)
@@ -180,8 +180,8 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenEOF;
 			bool foundEOF = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, TokenConstants.EOF, out tokenEOF);
 			if (!foundEOF)
-				return (ISyntaxNode)null;
-			return (ISyntaxNode)new FileSyntax(this.text, (IList<IDeclarationSyntax>)declarations, tokenEOF);
+				return null;
+			return new FileSyntax(this.text, declarations, tokenEOF);
 		}
 
 		public IDeclarationSyntax ParseNamespaceElement()
@@ -190,21 +190,21 @@ namespace AX.ST.Syntax.Parser2
 			switch (this.tokenStream.LT(1).Type)
 			{
 				case STLexerIEC61131.TypeKeyword:
-					return (IDeclarationSyntax)this.ParseTypeSection((IList<IPragmaSyntax>)pragmas);
+					return this.ParseTypeSection(pragmas);
 				case STLexerIEC61131.FunctionKeyword:
-					return (IDeclarationSyntax)this.ParseFunction((IList<IPragmaSyntax>)pragmas);
+					return this.ParseFunction(pragmas);
 				case STLexerIEC61131.FunctionBlockKeyword:
-					return (IDeclarationSyntax)this.ParseFunctionBlock((IList<IPragmaSyntax>)pragmas);
+					return this.ParseFunctionBlock(pragmas);
 				case STLexerIEC61131.ClassKeyword:
-					return (IDeclarationSyntax)this.ParseClass((IList<IPragmaSyntax>)pragmas);
+					return this.ParseClass(pragmas);
 				case STLexerIEC61131.ProgramKeyword:
-					return (IDeclarationSyntax)this.ParseProgram((IList<IPragmaSyntax>)pragmas);
+					return this.ParseProgram(pragmas);
 				case STLexerIEC61131.ConfigurationKeyword:
-					return (IDeclarationSyntax)this.ParseConfiguration((IList<IPragmaSyntax>)pragmas);
+					return this.ParseConfiguration(pragmas);
 				case STLexerIEC61131.NamespaceKeyword:
-					return (IDeclarationSyntax)this.ParseNamespace();
+					return this.ParseNamespace();
 				default:
-					return (IDeclarationSyntax)null;
+					return null;
 			}
 		}
 
@@ -219,7 +219,7 @@ namespace AX.ST.Syntax.Parser2
 				else
 					break;
 			}
-			return (IList<IVarDeclarationSectionSyntax>)listOfSections;
+			return listOfSections;
 		}
 
 		public IVarDeclarationSectionSyntax ParseSingleSection()
@@ -248,19 +248,19 @@ namespace AX.ST.Syntax.Parser2
 					}
 					ISyntaxToken tokenEndofsection;
 					bool foundEndofsection = this.ExpectTokenOfType(STLexerIEC61131.EndVarKeyword, out tokenEndofsection);
-					return !foundEndofsection ? (IVarDeclarationSectionSyntax)null : (IVarDeclarationSectionSyntax)new VarDeclarationSectionSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(currentToken, this.text), sectionModifier, accessModifier, (IList<IVariableDeclarationSyntax>)variableDeclarations, tokenEndofsection);
+					return !foundEndofsection ? null : (IVarDeclarationSectionSyntax)new VarDeclarationSectionSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(currentToken, this.text), sectionModifier, accessModifier, variableDeclarations, tokenEndofsection);
 				default:
-					return (IVarDeclarationSectionSyntax)null;
+					return null;
 			}
 		}
 
 		public IAccessModifierSyntax ParseAccessModifier()
 		{
 			IToken current = this.tokenStream.LT(1);
-			ISyntaxToken tokenPublic = (ISyntaxToken)null;
-			ISyntaxToken tokenProtected = (ISyntaxToken)null;
-			ISyntaxToken tokenPrivate = (ISyntaxToken)null;
-			ISyntaxToken tokenInternal = (ISyntaxToken)null;
+			ISyntaxToken tokenPublic = null;
+			ISyntaxToken tokenProtected = null;
+			ISyntaxToken tokenPrivate = null;
+			ISyntaxToken tokenInternal = null;
 			switch (current.Type)
 			{
 				case STLexerIEC61131.PublicKeyword:
@@ -276,10 +276,10 @@ namespace AX.ST.Syntax.Parser2
 					tokenInternal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				default:
-					return (IAccessModifierSyntax)null;
+					return null;
 			}
 			this.tokenStream.Consume();
-			return (IAccessModifierSyntax)new AccessModifierSyntax(this.text, tokenPublic, tokenPrivate, tokenProtected, tokenInternal);
+			return new AccessModifierSyntax(this.text, tokenPublic, tokenPrivate, tokenProtected, tokenInternal);
 		}
 
 		public ISyntaxToken ParseFinalOrAbstract() => STRecursiveDescentParser_Utils.ParseFinalOrAbstract(this.tokenStream, this.text);
@@ -292,7 +292,7 @@ namespace AX.ST.Syntax.Parser2
 			bool foundRetain = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.RetainKeyword, out tokenRetain);
 			ISyntaxToken tokenNonRetain;
 			bool foundNonRetain = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.NonRetainKeyword, out tokenNonRetain);
-			return !foundConstant && !foundRetain && !foundNonRetain ? (ISectionModifierSyntax)null : (ISectionModifierSyntax)new SectionModifierSyntax(this.text, tokenConstant, tokenRetain, tokenNonRetain);
+			return !foundConstant && !foundRetain && !foundNonRetain ? null : (ISectionModifierSyntax)new SectionModifierSyntax(this.text, tokenConstant, tokenRetain, tokenNonRetain);
 		}
 
 		public IList<IVariableDeclarationSyntax> ParseVariableDeclarations()
@@ -306,7 +306,7 @@ namespace AX.ST.Syntax.Parser2
 				else
 					break;
 			}
-			return (IList<IVariableDeclarationSyntax>)declarationList;
+			return declarationList;
 		}
 
 		public IVariableDeclarationSyntax ParseVariableDeclaration()
@@ -316,11 +316,11 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenColonOperator;
 			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
 			if (!foundColonOperator)
-				return (IVariableDeclarationSyntax)null;
+				return null;
 			ITypeSyntax type = this.ParseType();
 			ISyntaxToken tokenSemicolon;
 			bool foundSemicolon = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
-			return !foundSemicolon ? (IVariableDeclarationSyntax)null : (IVariableDeclarationSyntax)new VariableDeclarationSyntax(this.text, pragmas, variableList, (IVariableNameAtSyntax)null, tokenColonOperator, type, (ISyntaxToken)null, (IInitializerSyntax)null, tokenSemicolon);
+			return !foundSemicolon ? null : (IVariableDeclarationSyntax)new VariableDeclarationSyntax(this.text, pragmas, variableList, null, tokenColonOperator, type, null, null, tokenSemicolon);
 		}
 
 		public IList<IPragmaSyntax> ParsePragmas()
@@ -332,21 +332,21 @@ namespace AX.ST.Syntax.Parser2
 				if (current.Type == STLexerIEC61131.PragmaToken)
 				{
 					this.tokenStream.Consume();
-					IPragmaSyntax pragma = (IPragmaSyntax)new PragmaSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text));
+					IPragmaSyntax pragma = new PragmaSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text));
 					list.Add(pragma);
 				}
 				else
 					break;
 			}
-			return (IList<IPragmaSyntax>)list;
+			return list;
 		}
 
 		public VariableListSyntax ParseVariableList()
 		{
 			List<IAdditionalVariableNameSyntax> additionalVariableNameSyntaxList = new List<IAdditionalVariableNameSyntax>();
 			ISyntaxToken firstIdentifier = this.ParseIdentifier();
-			AdditionalVariableNameSyntax firstVariableName = new AdditionalVariableNameSyntax(this.text, (ISyntaxToken)null, firstIdentifier);
-			additionalVariableNameSyntaxList.Add((IAdditionalVariableNameSyntax)firstVariableName);
+			AdditionalVariableNameSyntax firstVariableName = new AdditionalVariableNameSyntax(this.text, null, firstIdentifier);
+			additionalVariableNameSyntaxList.Add(firstVariableName);
 			while (true)
 			{
 				IToken current = this.tokenStream.LT(1);
@@ -355,12 +355,12 @@ namespace AX.ST.Syntax.Parser2
 					this.tokenStream.Consume();
 					ISyntaxToken nextIdentifier = this.ParseIdentifier();
 					AdditionalVariableNameSyntax nextVariableName = new AdditionalVariableNameSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text), nextIdentifier);
-					additionalVariableNameSyntaxList.Add((IAdditionalVariableNameSyntax)nextVariableName);
+					additionalVariableNameSyntaxList.Add(nextVariableName);
 				}
 				else
 					break;
 			}
-			return new VariableListSyntax(this.text, (IList<IAdditionalVariableNameSyntax>)additionalVariableNameSyntaxList);
+			return new VariableListSyntax(this.text, additionalVariableNameSyntaxList);
 		}
 
 		public IList<T> ParseCommaSeparatedList<T>(int separatorLexerType, Func<ISyntaxToken, ISyntaxToken, T> parseFunc) => STRecursiveDescentParser_Utils.ParseCommaSeparatedList<T>(this.tokenStream, this.text, separatorLexerType, parseFunc);
@@ -370,31 +370,31 @@ namespace AX.ST.Syntax.Parser2
 		public ITypeSyntax ParseElementaryType()
 		{
 			IToken current = this.tokenStream.LT(1);
-			ISyntaxToken tokenTypeSint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeInt = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeDint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeLint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeUsint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeUint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeUdint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeUlint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeReal = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeLreal = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeByte = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeWord = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeDword = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeLword = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeBool = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeChar = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeWchar = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeTime = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeLtime = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeDate = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeLdate = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeTimeOfDay = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeLtimeOfDay = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeDateAndTime = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeLdateAndTime = (ISyntaxToken)null;
+			ISyntaxToken tokenTypeSint = null;
+			ISyntaxToken tokenTypeInt = null;
+			ISyntaxToken tokenTypeDint = null;
+			ISyntaxToken tokenTypeLint = null;
+			ISyntaxToken tokenTypeUsint = null;
+			ISyntaxToken tokenTypeUint = null;
+			ISyntaxToken tokenTypeUdint = null;
+			ISyntaxToken tokenTypeUlint = null;
+			ISyntaxToken tokenTypeReal = null;
+			ISyntaxToken tokenTypeLreal = null;
+			ISyntaxToken tokenTypeByte = null;
+			ISyntaxToken tokenTypeWord = null;
+			ISyntaxToken tokenTypeDword = null;
+			ISyntaxToken tokenTypeLword = null;
+			ISyntaxToken tokenTypeBool = null;
+			ISyntaxToken tokenTypeChar = null;
+			ISyntaxToken tokenTypeWchar = null;
+			ISyntaxToken tokenTypeTime = null;
+			ISyntaxToken tokenTypeLtime = null;
+			ISyntaxToken tokenTypeDate = null;
+			ISyntaxToken tokenTypeLdate = null;
+			ISyntaxToken tokenTypeTimeOfDay = null;
+			ISyntaxToken tokenTypeLtimeOfDay = null;
+			ISyntaxToken tokenTypeDateAndTime = null;
+			ISyntaxToken tokenTypeLdateAndTime = null;
 			switch (current.Type)
 			{
 				case STLexerIEC61131.BoolKeyword:
@@ -445,7 +445,7 @@ namespace AX.ST.Syntax.Parser2
 				case STLexerIEC61131.StringKeyword:
 				case STLexerIEC61131.WStringKeyword:
 					this.tokenStream.Consume();
-					return (ITypeSyntax)new StringDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, current.Type == STLexerIEC61131.StringKeyword ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, current.Type == STLexerIEC61131.WStringKeyword ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, (ISyntaxToken)null, (IExpressionSyntax)null, (ISyntaxToken)null);
+					return new StringDeclarationSyntax(this.text, null, current.Type == STLexerIEC61131.StringKeyword ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, current.Type == STLexerIEC61131.WStringKeyword ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, null, null, null);
 				case STLexerIEC61131.CharKeyword:
 					tokenTypeChar = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
@@ -477,10 +477,10 @@ namespace AX.ST.Syntax.Parser2
 					tokenTypeLdateAndTime = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
 				default:
-					return (ITypeSyntax)null;
+					return null;
 			}
 			this.tokenStream.Consume();
-			return (ITypeSyntax)new ElementaryTypeSyntax(this.text, tokenTypeSint, tokenTypeInt, tokenTypeDint, tokenTypeLint, tokenTypeUsint, tokenTypeUint, tokenTypeUdint, tokenTypeUlint, tokenTypeReal, tokenTypeLreal, tokenTypeByte, tokenTypeWord, tokenTypeDword, tokenTypeLword, tokenTypeBool, tokenTypeChar, tokenTypeWchar, tokenTypeTime, tokenTypeLtime, tokenTypeDate, tokenTypeLdate, tokenTypeTimeOfDay, tokenTypeLtimeOfDay, tokenTypeDateAndTime, tokenTypeLdateAndTime);
+			return new ElementaryTypeSyntax(this.text, tokenTypeSint, tokenTypeInt, tokenTypeDint, tokenTypeLint, tokenTypeUsint, tokenTypeUint, tokenTypeUdint, tokenTypeUlint, tokenTypeReal, tokenTypeLreal, tokenTypeByte, tokenTypeWord, tokenTypeDword, tokenTypeLword, tokenTypeBool, tokenTypeChar, tokenTypeWchar, tokenTypeTime, tokenTypeLtime, tokenTypeDate, tokenTypeLdate, tokenTypeTimeOfDay, tokenTypeLtimeOfDay, tokenTypeDateAndTime, tokenTypeLdateAndTime);
 		}
 
 		public ILiteralSyntax ParseLiteral() => STRecursiveDescentParser_Utils.ParseLiteral(this.tokenStream, this.text);
@@ -490,17 +490,17 @@ namespace AX.ST.Syntax.Parser2
 			switch (this.tokenStream.LT(1).Type)
 			{
 				case STLexerIEC61131.TypeKeyword:
-					return (INamespaceElementSyntax)this.ParseTypeSection(pragmas);
+					return this.ParseTypeSection(pragmas);
 				case STLexerIEC61131.FunctionKeyword:
-					return (INamespaceElementSyntax)this.ParseFunction(pragmas);
+					return this.ParseFunction(pragmas);
 				case STLexerIEC61131.FunctionBlockKeyword:
-					return (INamespaceElementSyntax)this.ParseFunctionBlock(pragmas);
+					return this.ParseFunctionBlock(pragmas);
 				case STLexerIEC61131.ClassKeyword:
-					return (INamespaceElementSyntax)this.ParseClass(pragmas);
+					return this.ParseClass(pragmas);
 				case STLexerIEC61131.NamespaceKeyword:
-					return (INamespaceElementSyntax)this.ParseNamespace();
+					return this.ParseNamespace();
 				default:
-					return (INamespaceElementSyntax)null;
+					return null;
 			}
 		}
 
@@ -509,14 +509,14 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenKeywordClass;
 			bool foundKeywordClass = this.ExpectTokenOfType(STLexerIEC61131.ClassKeyword, out tokenKeywordClass);
 			if (!foundKeywordClass)
-				return (ClassDeclarationSyntax)null;
+				return null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			ISyntaxToken finalOrAbstract = this.ParseFinalOrAbstract();
-			ISyntaxToken tokenKeywordFinal = (ISyntaxToken)null;
-			ISyntaxToken tokenKeywordAbstract = (ISyntaxToken)null;
+			ISyntaxToken tokenKeywordFinal = null;
+			ISyntaxToken tokenKeywordAbstract = null;
 			if (finalOrAbstract != null)
 			{
-				switch ((int)finalOrAbstract.SyntaxKind)
+				switch (finalOrAbstract.SyntaxKind)
 				{
 					case SyntaxKind.FinalKeyword:
 						tokenKeywordFinal = finalOrAbstract;
@@ -534,19 +534,19 @@ namespace AX.ST.Syntax.Parser2
 			{
 				IVarDeclarationSectionSyntax section = this.ParseSingleSection();
 				if (section != null)
-					classMembers.Add((IClassMemberDeclarationSyntax)section);
+					classMembers.Add(section);
 				else
 				{
-					MethodDeclarationSyntax methodDeclaration = this.ParseMethod((IList<IPragmaSyntax>)null);
+					MethodDeclarationSyntax methodDeclaration = this.ParseMethod(null);
 					if (methodDeclaration != null)
-						classMembers.Add((IClassMemberDeclarationSyntax)methodDeclaration);
+						classMembers.Add(methodDeclaration);
 					else
 						break;
 				}
 			}
 			ISyntaxToken tokenEnd;
 			bool foundEnd = this.ExpectTokenOfType(STLexerIEC61131.EndClassKeyword, out tokenEnd);
-			return !foundEnd ? (ClassDeclarationSyntax)null : new ClassDeclarationSyntax(this.text, pragmas, tokenKeywordClass, accessModifier, tokenKeywordFinal, tokenKeywordAbstract, identifier, usingDirectiveList, (ISyntaxToken)null, (IQualifiedIdentifierSyntax)null, inheritedInterfaces, (IList<IClassMemberDeclarationSyntax>)classMembers, tokenEnd);
+			return !foundEnd ? null : new ClassDeclarationSyntax(this.text, pragmas, tokenKeywordClass, accessModifier, tokenKeywordFinal, tokenKeywordAbstract, identifier, usingDirectiveList, null, null, inheritedInterfaces, classMembers, tokenEnd);
 		}
 
 		public MethodDeclarationSyntax ParseMethod(IList<IPragmaSyntax> pragmas)
@@ -554,13 +554,13 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenMethodKeyword;
 			bool foundMethodKeyword = this.ExpectTokenOfType(STLexerIEC61131.MethodKeyword, out tokenMethodKeyword);
 			if (!foundMethodKeyword)
-				return (MethodDeclarationSyntax)null;
+				return null;
 			IAccessModifierSyntax methodAccessModifierSyntax = this.ParseAccessModifier();
 			ISyntaxToken finalOrAbstract = this.ParseFinalOrAbstract();
 			ISyntaxToken methodIdentifier = this.ParseIdentifier();
-			ITypeSyntax methodReturnType = (ITypeSyntax)null;
+			ITypeSyntax methodReturnType = null;
 			IToken current = this.tokenStream.LT(1);
-			ISyntaxToken tokenMethodSep = (ISyntaxToken)null;
+			ISyntaxToken tokenMethodSep = null;
 			if (current.Type == STLexerIEC61131.ColonToken)
 			{
 				tokenMethodSep = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
@@ -572,7 +572,7 @@ namespace AX.ST.Syntax.Parser2
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenEndMethod;
 			bool foundEndMethod = this.ExpectTokenOfType(STLexerIEC61131.EndMethodKeyword, out tokenEndMethod);
-			return !foundEndMethod ? (MethodDeclarationSyntax)null : new MethodDeclarationSyntax(this.text, pragmas, tokenMethodKeyword, methodAccessModifierSyntax, finalOrAbstract, (ISyntaxToken)null, methodIdentifier, tokenMethodSep, methodReturnType, methodUsings, (IList<IVarDeclarationSectionSyntax>)functionDeclarationSections, codeBody, tokenEndMethod);
+			return !foundEndMethod ? null : new MethodDeclarationSyntax(this.text, pragmas, tokenMethodKeyword, methodAccessModifierSyntax, finalOrAbstract, null, methodIdentifier, tokenMethodSep, methodReturnType, methodUsings, functionDeclarationSections, codeBody, tokenEndMethod);
 		}
 
 		public NamespaceDeclarationSyntax ParseNamespace()
@@ -580,7 +580,7 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenKeywordNamespace;
 			bool foundKeywordNamespace = this.ExpectTokenOfType(STLexerIEC61131.NamespaceKeyword, out tokenKeywordNamespace);
 			if (!foundKeywordNamespace)
-				return (NamespaceDeclarationSyntax)null;
+				return null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			IQualifiedIdentifierSyntax identifier = STRecursiveDescentParser_Utils.ParseQualifiedIdentifier(this.tokenStream, this.text);
 			IList<IUsingDirectiveSyntax> usingDirectiveList = STRecursiveDescentParser_Utils.ParseUsingDirectives(this.tokenStream, this.text);
@@ -596,7 +596,7 @@ namespace AX.ST.Syntax.Parser2
 			}
 			ISyntaxToken tokenKeywordEndnamespace;
 			bool foundKeywordEndnamespace = this.ExpectTokenOfType(STLexerIEC61131.EndNamespaceKeyword, out tokenKeywordEndnamespace);
-			return !foundKeywordEndnamespace ? (NamespaceDeclarationSyntax)null : new NamespaceDeclarationSyntax(this.text, tokenKeywordNamespace, identifier, usingDirectiveList, (IList<INamespaceElementSyntax>)namespaceElements, tokenKeywordEndnamespace);
+			return !foundKeywordEndnamespace ? null : new NamespaceDeclarationSyntax(this.text, tokenKeywordNamespace, identifier, usingDirectiveList, namespaceElements, tokenKeywordEndnamespace);
 		}
 
 		public FunctionDeclarationSyntax ParseFunction(IList<IPragmaSyntax> pragmas)
@@ -604,12 +604,12 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenFunctionKeyword;
 			bool foundFunctionKeyword = this.ExpectTokenOfType(STLexerIEC61131.FunctionKeyword, out tokenFunctionKeyword);
 			if (!foundFunctionKeyword)
-				return (FunctionDeclarationSyntax)null;
+				return null;
 			IAccessModifierSyntax functionAccessModifierSyntax = this.ParseAccessModifier();
 			ISyntaxToken functionIdentifier = this.ParseIdentifier();
-			ITypeSyntax functionReturnType = (ITypeSyntax)null;
+			ITypeSyntax functionReturnType = null;
 			IToken current = this.tokenStream.LT(1);
-			ISyntaxToken tokenMethodSep = (ISyntaxToken)null;
+			ISyntaxToken tokenMethodSep = null;
 			if (current.Type == STLexerIEC61131.ColonToken)
 			{
 				tokenMethodSep = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
@@ -621,7 +621,7 @@ namespace AX.ST.Syntax.Parser2
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenKeywordEndfunction;
 			bool foundKeywordEndfunction = this.ExpectTokenOfType(STLexerIEC61131.EndFunctionKeyword, out tokenKeywordEndfunction);
-			return !foundKeywordEndfunction ? (FunctionDeclarationSyntax)null : new FunctionDeclarationSyntax(this.text, pragmas, tokenFunctionKeyword, functionAccessModifierSyntax, functionIdentifier, tokenMethodSep, functionReturnType, functionUsings, (IList<IVarDeclarationSectionSyntax>)functionDeclarationSections, codeBody, tokenKeywordEndfunction);
+			return !foundKeywordEndfunction ? null : new FunctionDeclarationSyntax(this.text, pragmas, tokenFunctionKeyword, functionAccessModifierSyntax, functionIdentifier, tokenMethodSep, functionReturnType, functionUsings, functionDeclarationSections, codeBody, tokenKeywordEndfunction);
 		}
 
 		public TypeDeclarationSectionSyntax ParseTypeSection(IList<IPragmaSyntax> pragmas)
@@ -629,27 +629,27 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenTypeKeyword;
 			bool foundTypeKeyword = this.ExpectTokenOfType(STLexerIEC61131.TypeKeyword, out tokenTypeKeyword);
 			if (!foundTypeKeyword)
-				return (TypeDeclarationSectionSyntax)null;
+				return null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			List<ITypeDeclarationSyntax> declarations = new List<ITypeDeclarationSyntax>();
 			switch (this.tokenStream.LT(3).Type)
 			{
 				case STLexerIEC61131.OpenParenToken:
 					EnumTypeDeclarationSyntax enumType = this.ParseEnum();
-					declarations.Add((ITypeDeclarationSyntax)enumType);
+					declarations.Add(enumType);
 					break;
 				case STLexerIEC61131.ArrayKeyword:
 					ArrayTypeDeclarationSyntax arrayType = this.ParseNamedArray();
-					declarations.Add((ITypeDeclarationSyntax)arrayType);
+					declarations.Add(arrayType);
 					break;
 				case STLexerIEC61131.StructKeyword:
 					StructTypeDeclarationSyntax structType = this.ParseNamedStruct();
-					declarations.Add((ITypeDeclarationSyntax)structType);
+					declarations.Add(structType);
 					break;
 			}
 			ISyntaxToken tokenKeywordEndType;
 			bool foundKeywordEndType = this.ExpectTokenOfType(STLexerIEC61131.EndTypeKeyword, out tokenKeywordEndType);
-			return !foundKeywordEndType ? (TypeDeclarationSectionSyntax)null : new TypeDeclarationSectionSyntax(this.text, tokenTypeKeyword, accessModifier, (IList<ITypeDeclarationSyntax>)declarations, tokenKeywordEndType);
+			return !foundKeywordEndType ? null : new TypeDeclarationSectionSyntax(this.text, tokenTypeKeyword, accessModifier, declarations, tokenKeywordEndType);
 		}
 
 		public ArrayDeclarationSyntax ParseUnnamedArray()
@@ -657,18 +657,18 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenArray;
 			bool foundArray = this.ExpectTokenOfType(STLexerIEC61131.ArrayKeyword, out tokenArray);
 			if (!foundArray)
-				return (ArrayDeclarationSyntax)null;
+				return null;
 			ISyntaxToken tokenLeftBracket;
 			bool foundLeftBracket = this.ExpectTokenOfType(STLexerIEC61131.OpenBracketToken, out tokenLeftBracket);
 			if (!foundLeftBracket)
-				return (ArrayDeclarationSyntax)null;
+				return null;
 			STRecursiveDescentBodyParser bodyParser = new STRecursiveDescentBodyParser(this.text, this.tokenStream);
-			IList<IArrayDimensionSyntax> dimensionList = this.ParseSeparatedList<IArrayDimensionSyntax>(STLexerIEC61131.CommaToken, (Func<ISyntaxToken, IArrayDimensionSyntax>)(commaToken =>
+			IList<IArrayDimensionSyntax> dimensionList = this.ParseSeparatedList<IArrayDimensionSyntax>(STLexerIEC61131.CommaToken, commaToken =>
 		   {
-			   ISyntaxToken tokenAsterisk = (ISyntaxToken)null;
-			   ISyntaxToken tokenRange = (ISyntaxToken)null;
-			   IExpressionSyntax lowerBoundExpression = (IExpressionSyntax)null;
-			   IExpressionSyntax upperBoundExpression = (IExpressionSyntax)null;
+			   ISyntaxToken tokenAsterisk = null;
+			   ISyntaxToken tokenRange = null;
+			   IExpressionSyntax lowerBoundExpression = null;
+			   IExpressionSyntax upperBoundExpression = null;
 			   switch (this.tokenStream.LT(1).Type)
 			   {
 				   case STLexerIEC61131.StarToken:
@@ -678,23 +678,23 @@ namespace AX.ST.Syntax.Parser2
 					   lowerBoundExpression = bodyParser.ParseExpression();
 					   bool foundRange = this.ExpectTokenOfType(STLexerIEC61131.DotDotToken, out tokenRange);
 					   if (!foundRange)
-						   return (IArrayDimensionSyntax)null;
+						   return null;
 					   upperBoundExpression = bodyParser.ParseExpression();
 					   break;
 			   }
-			   return (IArrayDimensionSyntax)new ArrayDimensionSyntax(this.text, commaToken, lowerBoundExpression, tokenRange, upperBoundExpression, tokenAsterisk);
-		   }));
+			   return new ArrayDimensionSyntax(this.text, commaToken, lowerBoundExpression, tokenRange, upperBoundExpression, tokenAsterisk);
+		   });
 			ArrayDimensionsSyntax arrayDimensionsSyntax = new ArrayDimensionsSyntax(this.text, dimensionList);
 			ISyntaxToken tokenRightBracket;
 			bool foundRightBracket = this.ExpectTokenOfType(STLexerIEC61131.CloseBracketToken, out tokenRightBracket);
 			if (!foundRightBracket)
-				return (ArrayDeclarationSyntax)null;
+				return null;
 			ISyntaxToken tokenOfArray;
 			bool foundOfArray = this.ExpectTokenOfType(STLexerIEC61131.OfKeyword, out tokenOfArray);
 			if (!foundOfArray)
-				return (ArrayDeclarationSyntax)null;
+				return null;
 			ITypeSyntax arrayElementType = this.ParseType();
-			return new ArrayDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, tokenArray, tokenLeftBracket, arrayDimensionsSyntax, tokenRightBracket, tokenOfArray, arrayElementType);
+			return new ArrayDeclarationSyntax(this.text, null, tokenArray, tokenLeftBracket, arrayDimensionsSyntax, tokenRightBracket, tokenOfArray, arrayElementType);
 		}
 
 		public ITypeSyntax ParseType()
@@ -706,16 +706,16 @@ namespace AX.ST.Syntax.Parser2
 			switch (currentToken.Type)
 			{
 				case STLexerIEC61131.IdentifierToken:
-					QualifiedIdentifierSyntax qualifiedIdentifierSyntax = new QualifiedIdentifierSyntax(this.text, this.ParseCommaSeparatedList<IQualifiedIdentifierPartSyntax>(STLexerIEC61131.DotToken, (Func<ISyntaxToken, ISyntaxToken, IQualifiedIdentifierPartSyntax>)((id, dotToken) => (IQualifiedIdentifierPartSyntax)new QualifiedIdentifierPartSyntax(this.text, dotToken, id))));
-					return (ITypeSyntax)new UserDeclaredTypeSyntax(this.text, (IQualifiedIdentifierSyntax)qualifiedIdentifierSyntax);
+					QualifiedIdentifierSyntax qualifiedIdentifierSyntax = new QualifiedIdentifierSyntax(this.text, this.ParseCommaSeparatedList<IQualifiedIdentifierPartSyntax>(STLexerIEC61131.DotToken, (id, dotToken) => new QualifiedIdentifierPartSyntax(this.text, dotToken, id)));
+					return new UserDeclaredTypeSyntax(this.text, qualifiedIdentifierSyntax);
 				default:
 					ArrayDeclarationSyntax arrayDeclaration = this.ParseUnnamedArray();
 					if (arrayDeclaration != null)
 					{
-						type = (ITypeSyntax)new AnonymousArrayTypeSyntax(this.text, arrayDeclaration);
+						type = new AnonymousArrayTypeSyntax(this.text, arrayDeclaration);
 						return type;
 					}
-					return (ITypeSyntax)null;
+					return null;
 			}
 		}
 
@@ -725,11 +725,11 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenColonOperator;
 			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
 			if (!foundColonOperator)
-				return (ArrayTypeDeclarationSyntax)null;
+				return null;
 			ArrayDeclarationSyntax namedArray = this.ParseUnnamedArray();
 			ISyntaxToken tokenSemicolon;
 			bool foundSemicolon = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
-			return !foundSemicolon ? (ArrayTypeDeclarationSyntax)null : new ArrayTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, namedArray, (ISyntaxToken)null, (IArrayInitializerSyntax)null, tokenSemicolon);
+			return !foundSemicolon ? null : new ArrayTypeDeclarationSyntax(this.text, null, identifier, tokenColonOperator, namedArray, null, null, tokenSemicolon);
 		}
 
 		public EnumTypeDeclarationSyntax ParseEnum()
@@ -738,19 +738,19 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenColonOperator;
 			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
 			if (!foundColonOperator)
-				return (EnumTypeDeclarationSyntax)null;
+				return null;
 			ISyntaxToken tokenLeftParen;
 			bool foundLeftParen = this.ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out tokenLeftParen);
 			if (!foundLeftParen)
-				return (EnumTypeDeclarationSyntax)null;
-			IList<IEnumValueSyntax> enumValues = this.ParseCommaSeparatedList<IEnumValueSyntax>(STLexerIEC61131.CommaToken, (Func<ISyntaxToken, ISyntaxToken, IEnumValueSyntax>)((name, commaToken) => (IEnumValueSyntax)new EnumValueSyntax(this.text, commaToken, name)));
+				return null;
+			IList<IEnumValueSyntax> enumValues = this.ParseCommaSeparatedList<IEnumValueSyntax>(STLexerIEC61131.CommaToken, (name, commaToken) => new EnumValueSyntax(this.text, commaToken, name));
 			ISyntaxToken tokenRightParen;
 			bool foundRightParen = this.ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out tokenRightParen);
 			if (!foundRightParen)
-				return (EnumTypeDeclarationSyntax)null;
+				return null;
 			ISyntaxToken tokenSemicolon;
 			bool foundSemicolon = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
-			return !foundSemicolon ? (EnumTypeDeclarationSyntax)null : new EnumTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, tokenLeftParen, (IList<IEnumValueSyntax>)enumValues, tokenRightParen, (ISyntaxToken)null, (IExpressionInitializerSyntax)null, tokenSemicolon);
+			return !foundSemicolon ? null : new EnumTypeDeclarationSyntax(this.text, null, identifier, tokenColonOperator, tokenLeftParen, enumValues, tokenRightParen, null, null, tokenSemicolon);
 		}
 
 		public StructTypeDeclarationSyntax ParseNamedStruct()
@@ -759,19 +759,19 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenColonOperator;
 			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
 			if (!foundColonOperator)
-				return (StructTypeDeclarationSyntax)null;
+				return null;
 			ISyntaxToken tokenKeywordStruct;
 			bool foundKeywordStruct = this.ExpectTokenOfType(STLexerIEC61131.StructKeyword, out tokenKeywordStruct);
 			if (!foundKeywordStruct)
-				return (StructTypeDeclarationSyntax)null;
+				return null;
 			IList<IVariableDeclarationSyntax> declarations = this.ParseVariableDeclarations();
 			ISyntaxToken tokenKeywordEndstruct;
 			bool foundKeywordEndstruct = this.ExpectTokenOfType(STLexerIEC61131.EndStructKeyword, out tokenKeywordEndstruct);
 			if (!foundKeywordEndstruct)
-				return (StructTypeDeclarationSyntax)null;
+				return null;
 			ISyntaxToken tokenSemicolon;
 			bool foundSemicolon = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
-			return !foundSemicolon ? (StructTypeDeclarationSyntax)null : new StructTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, tokenKeywordStruct, declarations, tokenKeywordEndstruct, tokenSemicolon);
+			return !foundSemicolon ? null : new StructTypeDeclarationSyntax(this.text, null, identifier, tokenColonOperator, tokenKeywordStruct, declarations, tokenKeywordEndstruct, tokenSemicolon);
 		}
 
 		public FunctionBlockDeclarationSyntax ParseFunctionBlock(IList<IPragmaSyntax> pragmas)
@@ -779,7 +779,7 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenKeywordFunctionblock;
 			bool foundKeywordFunctionblock = this.ExpectTokenOfType(STLexerIEC61131.FunctionBlockKeyword, out tokenKeywordFunctionblock);
 			if (!foundKeywordFunctionblock)
-				return (FunctionBlockDeclarationSyntax)null;
+				return null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			ISyntaxToken identifier = this.ParseIdentifier();
 			IList<IUsingDirectiveSyntax> usingDirectiveList = STRecursiveDescentParser_Utils.ParseUsingDirectives(this.tokenStream, this.text);
@@ -787,7 +787,7 @@ namespace AX.ST.Syntax.Parser2
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenKeywordEndfunctionblock;
 			bool foundKeywordEndfunctionblock = this.ExpectTokenOfType(STLexerIEC61131.EndFunctionBlockKeyword, out tokenKeywordEndfunctionblock);
-			return !foundKeywordEndfunctionblock ? (FunctionBlockDeclarationSyntax)null : new FunctionBlockDeclarationSyntax(this.text, pragmas, tokenKeywordFunctionblock, accessModifier, identifier, usingDirectiveList, functionBlockDeclarationSections, codeBody, tokenKeywordEndfunctionblock);
+			return !foundKeywordEndfunctionblock ? null : new FunctionBlockDeclarationSyntax(this.text, pragmas, tokenKeywordFunctionblock, accessModifier, identifier, usingDirectiveList, functionBlockDeclarationSections, codeBody, tokenKeywordEndfunctionblock);
 		}
 
 		public ProgramDeclarationSyntax ParseProgram(IList<IPragmaSyntax> pragmas)
@@ -795,7 +795,7 @@ namespace AX.ST.Syntax.Parser2
 			ISyntaxToken tokenKeywordProgram;
 			bool foundKeywordProgram = this.ExpectTokenOfType(STLexerIEC61131.ProgramKeyword, out tokenKeywordProgram);
 			if (!foundKeywordProgram)
-				return (ProgramDeclarationSyntax)null;
+				return null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			ISyntaxToken identifier = this.ParseIdentifier();
 			IList<IUsingDirectiveSyntax> usingDirectiveList = STRecursiveDescentParser_Utils.ParseUsingDirectives(this.tokenStream, this.text);
@@ -803,7 +803,7 @@ namespace AX.ST.Syntax.Parser2
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenKeywordEndprogram;
 			bool foundKeywordEndprogram = this.ExpectTokenOfType(STLexerIEC61131.EndProgramKeyword, out tokenKeywordEndprogram);
-			return !foundKeywordEndprogram ? (ProgramDeclarationSyntax)null : new ProgramDeclarationSyntax(this.text, pragmas, tokenKeywordProgram, accessModifier, identifier, usingDirectiveList, programDeclarationSections, codeBody, tokenKeywordEndprogram);
+			return !foundKeywordEndprogram ? null : new ProgramDeclarationSyntax(this.text, pragmas, tokenKeywordProgram, accessModifier, identifier, usingDirectiveList, programDeclarationSections, codeBody, tokenKeywordEndprogram);
 		}
 
 		public ISyntaxToken ParseIdentifier() => STRecursiveDescentParser_Utils.ParseIdentifier(this.tokenStream, this.text);
