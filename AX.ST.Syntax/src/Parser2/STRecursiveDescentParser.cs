@@ -18,8 +18,7 @@ namespace AX.ST.Syntax.Parser2
 		public IConfigDeclarationSyntax ParseConfiguration(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordConfiguration;
-			STRecursiveDescentParser expectInRule_configuration = this;
-			bool foundKeywordConfiguration = expectInRule_configuration.ExpectTokenOfType(STLexerIEC61131.ConfigurationKeyword, out tokenKeywordConfiguration);
+			bool foundKeywordConfiguration = this.ExpectTokenOfType(STLexerIEC61131.ConfigurationKeyword, out tokenKeywordConfiguration);
 			if (!foundKeywordConfiguration)
 				return null;
 			ISyntaxToken identifier = this.ParseIdentifier();
@@ -101,21 +100,17 @@ namespace AX.ST.Syntax.Parser2
 			switch (this.tokenStream.LT(1).Type)
 			{
 				case STLexerIEC61131.IntervalKeyword:
-					IIntervalSpecSyntax intervalSpecSyntax = ParseIntervalSpec();
-					intervalSpec = intervalSpecSyntax;
+					intervalSpec = ParseIntervalSpec();
 					bool foundComma = this.ExpectTokenOfType(STLexerIEC61131.CommaToken, out tokenComma);
 					if (!foundComma)
 						return null;
-					IPrioritySpecSyntax prioritySpecSyntax1 = ParsePrioritySpec();
-					prioritySpec = prioritySpecSyntax1;
+					prioritySpec = ParsePrioritySpec();
 					break;
 				case STLexerIEC61131.PriorityKeyword:
-					IPrioritySpecSyntax prioritySpecSyntax2 = ParsePrioritySpec();
-					prioritySpec = prioritySpecSyntax2;
+					prioritySpec = ParsePrioritySpec();
 					if (!this.ExpectTokenOfType(STLexerIEC61131.CommaToken, out tokenComma))
 						break;
-					IIntervalSpecSyntax intervalSpecSyntax1 = ParseIntervalSpec();
-					intervalSpec = intervalSpecSyntax1;
+					intervalSpec = ParseIntervalSpec();
 					break;
 			}
 			ISyntaxToken tokenRightParen;
