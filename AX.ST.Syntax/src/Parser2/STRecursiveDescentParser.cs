@@ -18,26 +18,25 @@ namespace AX.ST.Syntax.Parser2
 		public IConfigDeclarationSyntax ParseConfiguration(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordConfiguration;
-			STRecursiveDescentParser expectInRule_configuration = this;
-			bool flag1 = expectInRule_configuration.ExpectTokenOfType(135, out tokenKeywordConfiguration);
-			if (!flag1)
-				return (IConfigDeclarationSyntax)null;
+			bool foundKeywordConfiguration = this.ExpectTokenOfType(STLexerIEC61131.ConfigurationKeyword, out tokenKeywordConfiguration);
+			if (!foundKeywordConfiguration)
+				return null;
 			ISyntaxToken identifier = this.ParseIdentifier();
 			List<IConfigurationElementSyntax> configurationElementList = new List<IConfigurationElementSyntax>();
 			while (true)
 			{
-				IList<IPragmaSyntax> objList = this.ParsePragmas();
+				IList<IPragmaSyntax> elementPragmas = this.ParsePragmas();
 				IConfigurationElementSyntax configElement;
 				switch (this.tokenStream.LT(1).Type)
 				{
-					case 129:
+					case STLexerIEC61131.ProgramKeyword:
 						configElement = this.ParseProgram_InsideConfiguration();
 						break;
-					case 141:
-						configElement = (IConfigurationElementSyntax)this.ParseTaskConfig(objList);
+					case STLexerIEC61131.TaskKeyword:
+						configElement = this.ParseTaskConfig(elementPragmas);
 						break;
 					default:
-						configElement = (IConfigurationElementSyntax)this.ParseSingleSection();
+						configElement = this.ParseSingleSection();
 						break;
 				}
 				if (configElement == null)
@@ -45,93 +44,89 @@ namespace AX.ST.Syntax.Parser2
 				configurationElementList.Add(configElement);
 			}
 			ISyntaxToken tokenKeywordEndconfiguration;
-			bool flag2 = this.ExpectTokenOfType(136, out tokenKeywordEndconfiguration);
-			return !flag2 ? (IConfigDeclarationSyntax)null : (IConfigDeclarationSyntax)new ConfigDeclarationSyntax(this.text, pragmas, tokenKeywordConfiguration, identifier, (IList<IConfigurationElementSyntax>)configurationElementList, tokenKeywordEndconfiguration);
+			bool foundKeywordEndconfiguration = this.ExpectTokenOfType(STLexerIEC61131.EndConfigurationKeyword, out tokenKeywordEndconfiguration);
+			return !foundKeywordEndconfiguration ? null : (IConfigDeclarationSyntax)new ConfigDeclarationSyntax(this.text, pragmas, tokenKeywordConfiguration, identifier, configurationElementList, tokenKeywordEndconfiguration);
 		}
 
 		public IConfigurationElementSyntax ParseProgram_InsideConfiguration()
 		{
 			ISyntaxToken tokenKeywordProgram;
-			bool flag1 = this.ExpectTokenOfType(129, out tokenKeywordProgram);
-			if (!flag1)
-				return (IConfigurationElementSyntax)null;
+			bool foundKeywordProgram = this.ExpectTokenOfType(STLexerIEC61131.ProgramKeyword, out tokenKeywordProgram);
+			if (!foundKeywordProgram)
+				return null;
 			ISyntaxToken identifier = this.ParseIdentifier();
-			ITaskAssignmentSyntax withIdentifier = (ITaskAssignmentSyntax)null;
-			if (this.tokenStream.LT(1).Type == 145)
+			ITaskAssignmentSyntax withIdentifier = null;
+			if (this.tokenStream.LT(1).Type == STLexerIEC61131.WithKeyword)
 			{
-				ISyntaxToken tokenIndStar;
-				bool flag2 = this.ExpectTokenOfType(145, out tokenIndStar);
-				if (!flag2)
-					return (IConfigurationElementSyntax)null;
-				ISyntaxToken identifier2 = this.ParseIdentifier();
-				withIdentifier = (ITaskAssignmentSyntax)new TaskAssignmentSyntax(this.text, tokenIndStar, identifier2);
+				ISyntaxToken tokenKeywordWith;
+				bool foundKeywordWith = this.ExpectTokenOfType(STLexerIEC61131.WithKeyword, out tokenKeywordWith);
+				if (!foundKeywordWith)
+					return null;
+				ISyntaxToken taskName = this.ParseIdentifier();
+				withIdentifier = new TaskAssignmentSyntax(this.text, tokenKeywordWith, taskName);
 			}
-			ISyntaxToken tokenOnKeyword;
-			bool flag3 = this.ExpectTokenOfType(1, out tokenOnKeyword);
-			if (!flag3)
-				return (IConfigurationElementSyntax)null;
-			ISyntaxToken identifier3 = this.ParseIdentifier();
+			ISyntaxToken tokenColonOperator;
+			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
+			if (!foundColonOperator)
+				return null;
+			ISyntaxToken programName = this.ParseIdentifier();
 			ISyntaxToken tokenEndOfStatement;
-			bool flag4 = this.ExpectTokenOfType(2, out tokenEndOfStatement);
-			return !flag4 ? (IConfigurationElementSyntax)null : (IConfigurationElementSyntax)new ProgConfigSyntax(this.text, (IList<IPragmaSyntax>)null, tokenKeywordProgram, identifier, withIdentifier, tokenOnKeyword, identifier3, tokenEndOfStatement);
+			bool foundEndOfStatement = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenEndOfStatement);
+			return !foundEndOfStatement ? null : (IConfigurationElementSyntax)new ProgConfigSyntax(this.text, null, tokenKeywordProgram, identifier, withIdentifier, tokenColonOperator, programName, tokenEndOfStatement);
 		}
 
 		public ITaskConfigSyntax ParseTaskConfig(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordTask;
-			bool flag1 = this.ExpectTokenOfType(141, out tokenKeywordTask);
-			if (!flag1)
-				return (ITaskConfigSyntax)null;
+			bool foundKeywordTask = this.ExpectTokenOfType(STLexerIEC61131.TaskKeyword, out tokenKeywordTask);
+			if (!foundKeywordTask)
+				return null;
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ITaskInitSyntax taskInitSyntax = this.ParseTaskInit();
 			ISyntaxToken tokenEndOfStatement;
-			bool flag2 = this.ExpectTokenOfType(2, out tokenEndOfStatement);
-			return !flag2 ? (ITaskConfigSyntax)null : (ITaskConfigSyntax)new TaskConfigSyntax(this.text, pragmas, tokenKeywordTask, identifier, taskInitSyntax, tokenEndOfStatement);
+			bool foundEndOfStatement = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenEndOfStatement);
+			return !foundEndOfStatement ? null : (ITaskConfigSyntax)new TaskConfigSyntax(this.text, pragmas, tokenKeywordTask, identifier, taskInitSyntax, tokenEndOfStatement);
 		}
 
 		public ITaskInitSyntax ParseTaskInit()
 		{
 			ISyntaxToken tokenLeftParen;
-			bool flag1 = this.ExpectTokenOfType(13, out tokenLeftParen);
-			if (!flag1)
-				return (ITaskInitSyntax)null;
-			IPrioritySpecSyntax prioritySpec = (IPrioritySpecSyntax)null;
-			IIntervalSpecSyntax intervalSpec = (IIntervalSpecSyntax)null;
-			ISyntaxToken tokenComma = (ISyntaxToken)null;
+			bool foundLeftParen = this.ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out tokenLeftParen);
+			if (!foundLeftParen)
+				return null;
+			IPrioritySpecSyntax prioritySpec = null;
+			IIntervalSpecSyntax intervalSpec = null;
+			ISyntaxToken tokenComma = null;
 			switch (this.tokenStream.LT(1).Type)
 			{
-				case 143:
-					IIntervalSpecSyntax intervalSpecSyntax = ParseIntervalSpec();
-					intervalSpec = intervalSpecSyntax;
-					bool flag2 = this.ExpectTokenOfType(7, out tokenComma);
-					if (!flag2)
-						return (ITaskInitSyntax)null;
-					IPrioritySpecSyntax prioritySpecSyntax1 = ParsePrioritySpec();
-					prioritySpec = prioritySpecSyntax1;
+				case STLexerIEC61131.IntervalKeyword:
+					intervalSpec = ParseIntervalSpec();
+					bool foundComma = this.ExpectTokenOfType(STLexerIEC61131.CommaToken, out tokenComma);
+					if (!foundComma)
+						return null;
+					prioritySpec = ParsePrioritySpec();
 					break;
-				case 144:
-					IPrioritySpecSyntax prioritySpecSyntax2 = ParsePrioritySpec();
-					prioritySpec = prioritySpecSyntax2;
-					if (!this.ExpectTokenOfType(7, out tokenComma))
+				case STLexerIEC61131.PriorityKeyword:
+					prioritySpec = ParsePrioritySpec();
+					if (!this.ExpectTokenOfType(STLexerIEC61131.CommaToken, out tokenComma))
 						break;
-					IIntervalSpecSyntax intervalSpecSyntax1 = ParseIntervalSpec();
-					intervalSpec = intervalSpecSyntax1;
+					intervalSpec = ParseIntervalSpec();
 					break;
 			}
 			ISyntaxToken tokenRightParen;
-			bool flag3 = this.ExpectTokenOfType(14, out tokenRightParen);
-			return !flag3 ? (ITaskInitSyntax)null : (ITaskInitSyntax)new TaskInitSyntax(this.text, tokenLeftParen, intervalSpec, tokenComma, prioritySpec, tokenRightParen);
+			bool foundRightParen = this.ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out tokenRightParen);
+			return !foundRightParen ? null : (ITaskInitSyntax)new TaskInitSyntax(this.text, tokenLeftParen, intervalSpec, tokenComma, prioritySpec, tokenRightParen);
 
 			PrioritySpecSyntax ParsePrioritySpec()
 			{
 				ISyntaxToken tokenIdentPriority;
-				bool flag4 = this.ExpectTokenOfType(144, out tokenIdentPriority);
-				if (!flag4)
-					return (PrioritySpecSyntax)null;
+				bool foundIdentPriority = this.ExpectTokenOfType(STLexerIEC61131.PriorityKeyword, out tokenIdentPriority);
+				if (!foundIdentPriority)
+					return null;
 				ISyntaxToken tokenAssignOp;
-				bool flag5 = this.ExpectTokenOfType(3, out tokenAssignOp);
-				if (!flag5)
-					return (PrioritySpecSyntax)null;
+				bool foundAssignOp = this.ExpectTokenOfType(STLexerIEC61131.ColonEqualsToken, out tokenAssignOp);
+				if (!foundAssignOp)
+					return null;
 				ILiteralSyntax literal = this.ParseLiteral();
 				return new PrioritySpecSyntax(this.text, tokenIdentPriority, tokenAssignOp, literal);
 			}
@@ -139,13 +134,13 @@ namespace AX.ST.Syntax.Parser2
 			IntervalSpecSyntax ParseIntervalSpec()
 			{
 				ISyntaxToken tokenIntervalIdentInInterval;
-				bool flag4 = this.ExpectTokenOfType(143, out tokenIntervalIdentInInterval);
-				if (!flag4)
-					return (IntervalSpecSyntax)null;
+				bool foundIntervalIdentInInterval = this.ExpectTokenOfType(STLexerIEC61131.IntervalKeyword, out tokenIntervalIdentInInterval);
+				if (!foundIntervalIdentInInterval)
+					return null;
 				ISyntaxToken tokenColonOperator;
-				bool flag5 = this.ExpectTokenOfType(3, out tokenColonOperator);
-				if (!flag5)
-					return (IntervalSpecSyntax)null;
+				bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonEqualsToken, out tokenColonOperator);
+				if (!foundColonOperator)
+					return null;
 				ILiteralSyntax multipliedTInInterval = this.ParseLiteral();
 				return new IntervalSpecSyntax(this.text, tokenIntervalIdentInInterval, tokenColonOperator, multipliedTInInterval);
 			}
@@ -156,8 +151,8 @@ namespace AX.ST.Syntax.Parser2
 			if (sourceText == null)
 				throw new ArgumentNullException(nameof(sourceText));
 			this.text = sourceText;
-			STLexerIEC61131 stLexerIec61131 = new STLexerIEC61131((ICharStream)new AntlrInputStream(sourceText.Content));
-			this.tokenStream = new CommonTokenStream((ITokenSource)stLexerIec61131);
+			STLexerIEC61131 stLexerIec61131 = new STLexerIEC61131(new AntlrInputStream(sourceText.Content));
+			this.tokenStream = new CommonTokenStream(stLexerIec61131);
 		}
 
 		public static ISyntaxNode Parse(SourceText sourceText)
@@ -178,10 +173,10 @@ namespace AX.ST.Syntax.Parser2
 					break;
 			}
 			ISyntaxToken tokenEOF;
-			bool flag = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, -1, out tokenEOF);
-			if (!flag)
-				return (ISyntaxNode)null;
-			return (ISyntaxNode)new FileSyntax(this.text, (IList<IDeclarationSyntax>)declarations, tokenEOF);
+			bool foundEOF = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, TokenConstants.EOF, out tokenEOF);
+			if (!foundEOF)
+				return null;
+			return new FileSyntax(this.text, declarations, tokenEOF);
 		}
 
 		public IDeclarationSyntax ParseNamespaceElement()
@@ -189,22 +184,22 @@ namespace AX.ST.Syntax.Parser2
 			IList<IPragmaSyntax> pragmas = this.ParsePragmas();
 			switch (this.tokenStream.LT(1).Type)
 			{
-				case 84:
-					return (IDeclarationSyntax)this.ParseTypeSection((IList<IPragmaSyntax>)pragmas);
-				case 114:
-					return (IDeclarationSyntax)this.ParseFunction((IList<IPragmaSyntax>)pragmas);
-				case 116:
-					return (IDeclarationSyntax)this.ParseFunctionBlock((IList<IPragmaSyntax>)pragmas);
-				case 124:
-					return (IDeclarationSyntax)this.ParseClass((IList<IPragmaSyntax>)pragmas);
-				case 129:
-					return (IDeclarationSyntax)this.ParseProgram((IList<IPragmaSyntax>)pragmas);
-				case 135:
-					return (IDeclarationSyntax)this.ParseConfiguration((IList<IPragmaSyntax>)pragmas);
-				case 146:
-					return (IDeclarationSyntax)this.ParseNamespace();
+				case STLexerIEC61131.TypeKeyword:
+					return this.ParseTypeSection(pragmas);
+				case STLexerIEC61131.FunctionKeyword:
+					return this.ParseFunction(pragmas);
+				case STLexerIEC61131.FunctionBlockKeyword:
+					return this.ParseFunctionBlock(pragmas);
+				case STLexerIEC61131.ClassKeyword:
+					return this.ParseClass(pragmas);
+				case STLexerIEC61131.ProgramKeyword:
+					return this.ParseProgram(pragmas);
+				case STLexerIEC61131.ConfigurationKeyword:
+					return this.ParseConfiguration(pragmas);
+				case STLexerIEC61131.NamespaceKeyword:
+					return this.ParseNamespace();
 				default:
-					return (IDeclarationSyntax)null;
+					return null;
 			}
 		}
 
@@ -219,7 +214,7 @@ namespace AX.ST.Syntax.Parser2
 				else
 					break;
 			}
-			return (IList<IVarDeclarationSectionSyntax>)listOfSections;
+			return listOfSections;
 		}
 
 		public IVarDeclarationSectionSyntax ParseSingleSection()
@@ -227,13 +222,13 @@ namespace AX.ST.Syntax.Parser2
 			IToken currentToken = this.tokenStream.LT(1);
 			switch (currentToken.Type)
 			{
-				case 99:
-				case 101:
-				case 102:
-				case 103:
-				case 104:
-				case 105:
-				case 106:
+				case STLexerIEC61131.VarKeyword:
+				case STLexerIEC61131.VarInputKeyword:
+				case STLexerIEC61131.VarOutputKeyword:
+				case STLexerIEC61131.VarInOutKeyword:
+				case STLexerIEC61131.VarTempKeyword:
+				case STLexerIEC61131.VarExternalKeyword:
+				case STLexerIEC61131.VarGlobalKeyword:
 					this.tokenStream.Consume();
 					ISectionModifierSyntax sectionModifier = this.ParseSectionModifier();
 					IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
@@ -247,39 +242,39 @@ namespace AX.ST.Syntax.Parser2
 							break;
 					}
 					ISyntaxToken tokenEndofsection;
-					bool flag = this.ExpectTokenOfType(100, out tokenEndofsection);
-					return !flag ? (IVarDeclarationSectionSyntax)null : (IVarDeclarationSectionSyntax)new VarDeclarationSectionSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(currentToken, this.text), sectionModifier, accessModifier, (IList<IVariableDeclarationSyntax>)variableDeclarations, tokenEndofsection);
+					bool foundEndofsection = this.ExpectTokenOfType(STLexerIEC61131.EndVarKeyword, out tokenEndofsection);
+					return !foundEndofsection ? null : (IVarDeclarationSectionSyntax)new VarDeclarationSectionSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(currentToken, this.text), sectionModifier, accessModifier, variableDeclarations, tokenEndofsection);
 				default:
-					return (IVarDeclarationSectionSyntax)null;
+					return null;
 			}
 		}
 
 		public IAccessModifierSyntax ParseAccessModifier()
 		{
 			IToken current = this.tokenStream.LT(1);
-			ISyntaxToken tokenAuto = (ISyntaxToken)null;
-			ISyntaxToken tokenInternal = (ISyntaxToken)null;
-			ISyntaxToken tokenPrivate = (ISyntaxToken)null;
-			ISyntaxToken tokenProtected = (ISyntaxToken)null;
+			ISyntaxToken tokenPublic = null;
+			ISyntaxToken tokenProtected = null;
+			ISyntaxToken tokenPrivate = null;
+			ISyntaxToken tokenInternal = null;
 			switch (current.Type)
 			{
-				case 131:
-					tokenAuto = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+				case STLexerIEC61131.PublicKeyword:
+					tokenPublic = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 132:
-					tokenInternal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
-				case 133:
-					tokenPrivate = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
-				case 134:
+				case STLexerIEC61131.ProtectedKeyword:
 					tokenProtected = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
+				case STLexerIEC61131.PrivateKeyword:
+					tokenPrivate = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					break;
+				case STLexerIEC61131.InternalKeyword:
+					tokenInternal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					break;
 				default:
-					return (IAccessModifierSyntax)null;
+					return null;
 			}
 			this.tokenStream.Consume();
-			return (IAccessModifierSyntax)new AccessModifierSyntax(this.text, tokenAuto, tokenPrivate, tokenInternal, tokenProtected);
+			return new AccessModifierSyntax(this.text, tokenPublic, tokenPrivate, tokenProtected, tokenInternal);
 		}
 
 		public ISyntaxToken ParseFinalOrAbstract() => STRecursiveDescentParser_Utils.ParseFinalOrAbstract(this.tokenStream, this.text);
@@ -287,12 +282,12 @@ namespace AX.ST.Syntax.Parser2
 		public ISectionModifierSyntax ParseSectionModifier()
 		{
 			ISyntaxToken tokenConstant;
-			bool flag1 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, 111, out tokenConstant);
+			bool foundConstant = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.ConstantKeyword, out tokenConstant);
 			ISyntaxToken tokenRetain;
-			bool flag2 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, 97, out tokenRetain);
-			ISyntaxToken tokenPersistent;
-			bool flag3 = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, 98, out tokenPersistent);
-			return !flag1 && !flag2 && !flag3 ? (ISectionModifierSyntax)null : (ISectionModifierSyntax)new SectionModifierSyntax(this.text, tokenConstant, tokenRetain, tokenPersistent);
+			bool foundRetain = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.RetainKeyword, out tokenRetain);
+			ISyntaxToken tokenNonRetain;
+			bool foundNonRetain = STRecursiveDescentParser_Utils.ExpectTokenOfType(tokenStream, text, STLexerIEC61131.NonRetainKeyword, out tokenNonRetain);
+			return !foundConstant && !foundRetain && !foundNonRetain ? null : (ISectionModifierSyntax)new SectionModifierSyntax(this.text, tokenConstant, tokenRetain, tokenNonRetain);
 		}
 
 		public IList<IVariableDeclarationSyntax> ParseVariableDeclarations()
@@ -306,7 +301,7 @@ namespace AX.ST.Syntax.Parser2
 				else
 					break;
 			}
-			return (IList<IVariableDeclarationSyntax>)declarationList;
+			return declarationList;
 		}
 
 		public IVariableDeclarationSyntax ParseVariableDeclaration()
@@ -314,13 +309,13 @@ namespace AX.ST.Syntax.Parser2
 			IList<IPragmaSyntax> pragmas = this.ParsePragmas();
 			VariableListSyntax variableList = this.ParseVariableList();
 			ISyntaxToken tokenColonOperator;
-			bool flag1 = this.ExpectTokenOfType(1, out tokenColonOperator);
-			if (!flag1)
-				return (IVariableDeclarationSyntax)null;
-			ITypeSyntax type1 = this.ParseType();
+			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
+			if (!foundColonOperator)
+				return null;
+			ITypeSyntax type = this.ParseType();
 			ISyntaxToken tokenSemicolon;
-			bool flag2 = this.ExpectTokenOfType(2, out tokenSemicolon);
-			return !flag2 ? (IVariableDeclarationSyntax)null : (IVariableDeclarationSyntax)new VariableDeclarationSyntax(this.text, pragmas, variableList, (IVariableNameAtSyntax)null, tokenColonOperator, type1, (ISyntaxToken)null, (IInitializerSyntax)null, tokenSemicolon);
+			bool foundSemicolon = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
+			return !foundSemicolon ? null : (IVariableDeclarationSyntax)new VariableDeclarationSyntax(this.text, pragmas, variableList, null, tokenColonOperator, type, null, null, tokenSemicolon);
 		}
 
 		public IList<IPragmaSyntax> ParsePragmas()
@@ -329,38 +324,38 @@ namespace AX.ST.Syntax.Parser2
 			while (true)
 			{
 				IToken current = this.tokenStream.LT(1);
-				if (current.Type == 36)
+				if (current.Type == STLexerIEC61131.PragmaToken)
 				{
 					this.tokenStream.Consume();
-					IPragmaSyntax pragma = (IPragmaSyntax)new PragmaSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text));
+					IPragmaSyntax pragma = new PragmaSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text));
 					list.Add(pragma);
 				}
 				else
 					break;
 			}
-			return (IList<IPragmaSyntax>)list;
+			return list;
 		}
 
 		public VariableListSyntax ParseVariableList()
 		{
 			List<IAdditionalVariableNameSyntax> additionalVariableNameSyntaxList = new List<IAdditionalVariableNameSyntax>();
-			ISyntaxToken ident1 = this.ParseIdentifier();
-			AdditionalVariableNameSyntax variableNameSyntax1 = new AdditionalVariableNameSyntax(this.text, (ISyntaxToken)null, ident1);
-			additionalVariableNameSyntaxList.Add((IAdditionalVariableNameSyntax)variableNameSyntax1);
+			ISyntaxToken firstIdentifier = this.ParseIdentifier();
+			AdditionalVariableNameSyntax firstVariableName = new AdditionalVariableNameSyntax(this.text, null, firstIdentifier);
+			additionalVariableNameSyntaxList.Add(firstVariableName);
 			while (true)
 			{
 				IToken current = this.tokenStream.LT(1);
-				if (current.Type == 7)
+				if (current.Type == STLexerIEC61131.CommaToken)
 				{
 					this.tokenStream.Consume();
-					ISyntaxToken ident2 = this.ParseIdentifier();
-					AdditionalVariableNameSyntax variableNameSyntax2 = new AdditionalVariableNameSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text), ident2);
-					additionalVariableNameSyntaxList.Add((IAdditionalVariableNameSyntax)variableNameSyntax2);
+					ISyntaxToken nextIdentifier = this.ParseIdentifier();
+					AdditionalVariableNameSyntax nextVariableName = new AdditionalVariableNameSyntax(this.text, STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text), nextIdentifier);
+					additionalVariableNameSyntaxList.Add(nextVariableName);
 				}
 				else
 					break;
 			}
-			return new VariableListSyntax(this.text, (IList<IAdditionalVariableNameSyntax>)additionalVariableNameSyntaxList);
+			return new VariableListSyntax(this.text, additionalVariableNameSyntaxList);
 		}
 
 		public IList<T> ParseCommaSeparatedList<T>(int separatorLexerType, Func<ISyntaxToken, ISyntaxToken, T> parseFunc) => STRecursiveDescentParser_Utils.ParseCommaSeparatedList<T>(this.tokenStream, this.text, separatorLexerType, parseFunc);
@@ -370,117 +365,117 @@ namespace AX.ST.Syntax.Parser2
 		public ITypeSyntax ParseElementaryType()
 		{
 			IToken current = this.tokenStream.LT(1);
-			ISyntaxToken tokenType = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeByte = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeSint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeInt = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeDint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeLint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeUsint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeUint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeUdint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeUlint = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeReal = (ISyntaxToken)null;
-			ISyntaxToken name = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeChar = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeWchar = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeReserved = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeString = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeWstring = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeLreal = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeTime = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeLtime = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeDate = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeLdate = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeTimeOfDay = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeLtimeOfDay = (ISyntaxToken)null;
-			ISyntaxToken tokenTypeDateAndTime = (ISyntaxToken)null;
+			ISyntaxToken tokenTypeSint = null;
+			ISyntaxToken tokenTypeInt = null;
+			ISyntaxToken tokenTypeDint = null;
+			ISyntaxToken tokenTypeLint = null;
+			ISyntaxToken tokenTypeUsint = null;
+			ISyntaxToken tokenTypeUint = null;
+			ISyntaxToken tokenTypeUdint = null;
+			ISyntaxToken tokenTypeUlint = null;
+			ISyntaxToken tokenTypeReal = null;
+			ISyntaxToken tokenTypeLreal = null;
+			ISyntaxToken tokenTypeByte = null;
+			ISyntaxToken tokenTypeWord = null;
+			ISyntaxToken tokenTypeDword = null;
+			ISyntaxToken tokenTypeLword = null;
+			ISyntaxToken tokenTypeBool = null;
+			ISyntaxToken tokenTypeChar = null;
+			ISyntaxToken tokenTypeWchar = null;
+			ISyntaxToken tokenTypeTime = null;
+			ISyntaxToken tokenTypeLtime = null;
+			ISyntaxToken tokenTypeDate = null;
+			ISyntaxToken tokenTypeLdate = null;
+			ISyntaxToken tokenTypeTimeOfDay = null;
+			ISyntaxToken tokenTypeLtimeOfDay = null;
+			ISyntaxToken tokenTypeDateAndTime = null;
+			ISyntaxToken tokenTypeLdateAndTime = null;
 			switch (current.Type)
 			{
-				case 55:
-					tokenTypeReserved = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+				case STLexerIEC61131.BoolKeyword:
+					tokenTypeBool = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 58:
-					tokenType = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
-				case 59:
-					tokenTypeByte = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
-				case 60:
+				case STLexerIEC61131.SIntKeyword:
 					tokenTypeSint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 61:
+				case STLexerIEC61131.IntKeyword:
 					tokenTypeInt = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 62:
+				case STLexerIEC61131.DIntKeyword:
 					tokenTypeDint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 63:
+				case STLexerIEC61131.LIntKeyword:
 					tokenTypeLint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 64:
+				case STLexerIEC61131.USIntKeyword:
 					tokenTypeUsint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 65:
+				case STLexerIEC61131.UIntKeyword:
 					tokenTypeUint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 66:
+				case STLexerIEC61131.UDIntKeyword:
 					tokenTypeUdint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 67:
+				case STLexerIEC61131.ULIntKeyword:
 					tokenTypeUlint = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 68:
+				case STLexerIEC61131.RealKeyword:
 					tokenTypeReal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 69:
-					name = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
-				case 70:
-					tokenTypeChar = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
-				case 71:
-					tokenTypeWchar = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
-				case 72:
-				case 73:
-					this.tokenStream.Consume();
-					return (ITypeSyntax)new StringDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, current.Type == 72 ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, current.Type == 73 ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, (ISyntaxToken)null, (IExpressionSyntax)null, (ISyntaxToken)null);
-				case 74:
-					tokenTypeString = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
-				case 75:
-					tokenTypeWstring = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
-					break;
-				case 76:
+				case STLexerIEC61131.LRealKeyword:
 					tokenTypeLreal = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 77:
+				case STLexerIEC61131.ByteKeyword:
+					tokenTypeByte = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					break;
+				case STLexerIEC61131.WordKeyword:
+					tokenTypeWord = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					break;
+				case STLexerIEC61131.DWordKeyword:
+					tokenTypeDword = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					break;
+				case STLexerIEC61131.LWordKeyword:
+					tokenTypeLword = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					break;
+				case STLexerIEC61131.StringKeyword:
+				case STLexerIEC61131.WStringKeyword:
+					this.tokenStream.Consume();
+					return new StringDeclarationSyntax(this.text, null, current.Type == STLexerIEC61131.StringKeyword ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, current.Type == STLexerIEC61131.WStringKeyword ? STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text) : null, null, null, null);
+				case STLexerIEC61131.CharKeyword:
+					tokenTypeChar = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					break;
+				case STLexerIEC61131.WCharKeyword:
+					tokenTypeWchar = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					break;
+				case STLexerIEC61131.TimeKeyword:
 					tokenTypeTime = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 78:
+				case STLexerIEC61131.LTimeKeyword:
 					tokenTypeLtime = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 79:
+				case STLexerIEC61131.DateKeyword:
 					tokenTypeDate = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 80:
+				case STLexerIEC61131.LDateKeyword:
 					tokenTypeLdate = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 81:
+				case STLexerIEC61131.TimeOfDayKeyword:
 					tokenTypeTimeOfDay = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 82:
+				case STLexerIEC61131.LTimeOfDayKeyword:
 					tokenTypeLtimeOfDay = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
-				case 83:
+				case STLexerIEC61131.DateAndTimeKeyword:
 					tokenTypeDateAndTime = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 					break;
+				case STLexerIEC61131.LDateAndTimeKeyword:
+					tokenTypeLdateAndTime = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
+					break;
 				default:
-					return (ITypeSyntax)null;
+					return null;
 			}
 			this.tokenStream.Consume();
-			return (ITypeSyntax)new ElementaryTypeSyntax(this.text, tokenType, tokenTypeByte, tokenTypeSint, tokenTypeInt, tokenTypeDint, tokenTypeLint, tokenTypeUsint, tokenTypeUint, tokenTypeUdint, tokenTypeUlint, tokenTypeReal, name, tokenTypeChar, tokenTypeWchar, tokenTypeReserved, tokenTypeString, tokenTypeWstring, tokenTypeLreal, tokenTypeTime, tokenTypeLtime, tokenTypeDate, tokenTypeLdate, tokenTypeTimeOfDay, tokenTypeLtimeOfDay, tokenTypeDateAndTime);
+			return new ElementaryTypeSyntax(this.text, tokenTypeSint, tokenTypeInt, tokenTypeDint, tokenTypeLint, tokenTypeUsint, tokenTypeUint, tokenTypeUdint, tokenTypeUlint, tokenTypeReal, tokenTypeLreal, tokenTypeByte, tokenTypeWord, tokenTypeDword, tokenTypeLword, tokenTypeBool, tokenTypeChar, tokenTypeWchar, tokenTypeTime, tokenTypeLtime, tokenTypeDate, tokenTypeLdate, tokenTypeTimeOfDay, tokenTypeLtimeOfDay, tokenTypeDateAndTime, tokenTypeLdateAndTime);
 		}
 
 		public ILiteralSyntax ParseLiteral() => STRecursiveDescentParser_Utils.ParseLiteral(this.tokenStream, this.text);
@@ -489,39 +484,39 @@ namespace AX.ST.Syntax.Parser2
 		{
 			switch (this.tokenStream.LT(1).Type)
 			{
-				case 84:
-					return (INamespaceElementSyntax)this.ParseTypeSection(pragmas);
-				case 114:
-					return (INamespaceElementSyntax)this.ParseFunction(pragmas);
-				case 116:
-					return (INamespaceElementSyntax)this.ParseFunctionBlock(pragmas);
-				case 124:
-					return (INamespaceElementSyntax)this.ParseClass(pragmas);
-				case 146:
-					return (INamespaceElementSyntax)this.ParseNamespace();
+				case STLexerIEC61131.TypeKeyword:
+					return this.ParseTypeSection(pragmas);
+				case STLexerIEC61131.FunctionKeyword:
+					return this.ParseFunction(pragmas);
+				case STLexerIEC61131.FunctionBlockKeyword:
+					return this.ParseFunctionBlock(pragmas);
+				case STLexerIEC61131.ClassKeyword:
+					return this.ParseClass(pragmas);
+				case STLexerIEC61131.NamespaceKeyword:
+					return this.ParseNamespace();
 				default:
-					return (INamespaceElementSyntax)null;
+					return null;
 			}
 		}
 
 		public ClassDeclarationSyntax ParseClass(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordClass;
-			bool flag1 = this.ExpectTokenOfType(124, out tokenKeywordClass);
-			if (!flag1)
-				return (ClassDeclarationSyntax)null;
+			bool foundKeywordClass = this.ExpectTokenOfType(STLexerIEC61131.ClassKeyword, out tokenKeywordClass);
+			if (!foundKeywordClass)
+				return null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			ISyntaxToken finalOrAbstract = this.ParseFinalOrAbstract();
-			ISyntaxToken tokenKeywordFinal = (ISyntaxToken)null;
-			ISyntaxToken tokenKeywordAbstract = (ISyntaxToken)null;
+			ISyntaxToken tokenKeywordFinal = null;
+			ISyntaxToken tokenKeywordAbstract = null;
 			if (finalOrAbstract != null)
 			{
-				switch ((int)finalOrAbstract.SyntaxKind)
+				switch (finalOrAbstract.SyntaxKind)
 				{
-					case 118:
+					case SyntaxKind.FinalKeyword:
 						tokenKeywordFinal = finalOrAbstract;
 						break;
-					case 119:
+					case SyntaxKind.AbstractKeyword:
 						tokenKeywordAbstract = finalOrAbstract;
 						break;
 				}
@@ -534,34 +529,34 @@ namespace AX.ST.Syntax.Parser2
 			{
 				IVarDeclarationSectionSyntax section = this.ParseSingleSection();
 				if (section != null)
-					classMembers.Add((IClassMemberDeclarationSyntax)section);
+					classMembers.Add(section);
 				else
 				{
-					MethodDeclarationSyntax methodDeclaration = this.ParseMethod((IList<IPragmaSyntax>)null);
+					MethodDeclarationSyntax methodDeclaration = this.ParseMethod(null);
 					if (methodDeclaration != null)
-						classMembers.Add((IClassMemberDeclarationSyntax)methodDeclaration);
+						classMembers.Add(methodDeclaration);
 					else
 						break;
 				}
 			}
 			ISyntaxToken tokenEnd;
-			bool flag2 = this.ExpectTokenOfType(125, out tokenEnd);
-			return !flag2 ? (ClassDeclarationSyntax)null : new ClassDeclarationSyntax(this.text, pragmas, tokenKeywordClass, accessModifier, tokenKeywordFinal, tokenKeywordAbstract, identifier, usingDirectiveList, (ISyntaxToken)null, (IQualifiedIdentifierSyntax)null, inheritedInterfaces, (IList<IClassMemberDeclarationSyntax>)classMembers, tokenEnd);
+			bool foundEnd = this.ExpectTokenOfType(STLexerIEC61131.EndClassKeyword, out tokenEnd);
+			return !foundEnd ? null : new ClassDeclarationSyntax(this.text, pragmas, tokenKeywordClass, accessModifier, tokenKeywordFinal, tokenKeywordAbstract, identifier, usingDirectiveList, null, null, inheritedInterfaces, classMembers, tokenEnd);
 		}
 
 		public MethodDeclarationSyntax ParseMethod(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenMethodKeyword;
-			bool flag1 = this.ExpectTokenOfType(122, out tokenMethodKeyword);
-			if (!flag1)
-				return (MethodDeclarationSyntax)null;
+			bool foundMethodKeyword = this.ExpectTokenOfType(STLexerIEC61131.MethodKeyword, out tokenMethodKeyword);
+			if (!foundMethodKeyword)
+				return null;
 			IAccessModifierSyntax methodAccessModifierSyntax = this.ParseAccessModifier();
 			ISyntaxToken finalOrAbstract = this.ParseFinalOrAbstract();
 			ISyntaxToken methodIdentifier = this.ParseIdentifier();
-			ITypeSyntax methodReturnType = (ITypeSyntax)null;
+			ITypeSyntax methodReturnType = null;
 			IToken current = this.tokenStream.LT(1);
-			ISyntaxToken tokenMethodSep = (ISyntaxToken)null;
-			if (current.Type == 1)
+			ISyntaxToken tokenMethodSep = null;
+			if (current.Type == STLexerIEC61131.ColonToken)
 			{
 				tokenMethodSep = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 				this.tokenStream.Consume();
@@ -571,16 +566,16 @@ namespace AX.ST.Syntax.Parser2
 			IList<IVarDeclarationSectionSyntax> functionDeclarationSections = this.ParseSections();
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenEndMethod;
-			bool flag2 = this.ExpectTokenOfType(123, out tokenEndMethod);
-			return !flag2 ? (MethodDeclarationSyntax)null : new MethodDeclarationSyntax(this.text, pragmas, tokenMethodKeyword, methodAccessModifierSyntax, finalOrAbstract, (ISyntaxToken)null, methodIdentifier, tokenMethodSep, methodReturnType, methodUsings, (IList<IVarDeclarationSectionSyntax>)functionDeclarationSections, codeBody, tokenEndMethod);
+			bool foundEndMethod = this.ExpectTokenOfType(STLexerIEC61131.EndMethodKeyword, out tokenEndMethod);
+			return !foundEndMethod ? null : new MethodDeclarationSyntax(this.text, pragmas, tokenMethodKeyword, methodAccessModifierSyntax, finalOrAbstract, null, methodIdentifier, tokenMethodSep, methodReturnType, methodUsings, functionDeclarationSections, codeBody, tokenEndMethod);
 		}
 
 		public NamespaceDeclarationSyntax ParseNamespace()
 		{
 			ISyntaxToken tokenKeywordNamespace;
-			bool flag1 = this.ExpectTokenOfType(146, out tokenKeywordNamespace);
-			if (!flag1)
-				return (NamespaceDeclarationSyntax)null;
+			bool foundKeywordNamespace = this.ExpectTokenOfType(STLexerIEC61131.NamespaceKeyword, out tokenKeywordNamespace);
+			if (!foundKeywordNamespace)
+				return null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			IQualifiedIdentifierSyntax identifier = STRecursiveDescentParser_Utils.ParseQualifiedIdentifier(this.tokenStream, this.text);
 			IList<IUsingDirectiveSyntax> usingDirectiveList = STRecursiveDescentParser_Utils.ParseUsingDirectives(this.tokenStream, this.text);
@@ -595,22 +590,22 @@ namespace AX.ST.Syntax.Parser2
 					break;
 			}
 			ISyntaxToken tokenKeywordEndnamespace;
-			bool flag2 = this.ExpectTokenOfType(147, out tokenKeywordEndnamespace);
-			return !flag2 ? (NamespaceDeclarationSyntax)null : new NamespaceDeclarationSyntax(this.text, tokenKeywordNamespace, identifier, usingDirectiveList, (IList<INamespaceElementSyntax>)namespaceElements, tokenKeywordEndnamespace);
+			bool foundKeywordEndnamespace = this.ExpectTokenOfType(STLexerIEC61131.EndNamespaceKeyword, out tokenKeywordEndnamespace);
+			return !foundKeywordEndnamespace ? null : new NamespaceDeclarationSyntax(this.text, tokenKeywordNamespace, identifier, usingDirectiveList, namespaceElements, tokenKeywordEndnamespace);
 		}
 
 		public FunctionDeclarationSyntax ParseFunction(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenFunctionKeyword;
-			bool flag1 = this.ExpectTokenOfType(114, out tokenFunctionKeyword);
-			if (!flag1)
-				return (FunctionDeclarationSyntax)null;
+			bool foundFunctionKeyword = this.ExpectTokenOfType(STLexerIEC61131.FunctionKeyword, out tokenFunctionKeyword);
+			if (!foundFunctionKeyword)
+				return null;
 			IAccessModifierSyntax functionAccessModifierSyntax = this.ParseAccessModifier();
 			ISyntaxToken functionIdentifier = this.ParseIdentifier();
-			ITypeSyntax functionReturnType = (ITypeSyntax)null;
+			ITypeSyntax functionReturnType = null;
 			IToken current = this.tokenStream.LT(1);
-			ISyntaxToken tokenMethodSep = (ISyntaxToken)null;
-			if (current.Type == 1)
+			ISyntaxToken tokenMethodSep = null;
+			if (current.Type == STLexerIEC61131.ColonToken)
 			{
 				tokenMethodSep = STRecursiveDescentParser.SyntaxTokenFromAntlrToken(current, this.text);
 				this.tokenStream.Consume();
@@ -620,102 +615,102 @@ namespace AX.ST.Syntax.Parser2
 			IList<IVarDeclarationSectionSyntax> functionDeclarationSections = this.ParseSections();
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenKeywordEndfunction;
-			bool flag2 = this.ExpectTokenOfType(115, out tokenKeywordEndfunction);
-			return !flag2 ? (FunctionDeclarationSyntax)null : new FunctionDeclarationSyntax(this.text, pragmas, tokenFunctionKeyword, functionAccessModifierSyntax, functionIdentifier, tokenMethodSep, functionReturnType, functionUsings, (IList<IVarDeclarationSectionSyntax>)functionDeclarationSections, codeBody, tokenKeywordEndfunction);
+			bool foundKeywordEndfunction = this.ExpectTokenOfType(STLexerIEC61131.EndFunctionKeyword, out tokenKeywordEndfunction);
+			return !foundKeywordEndfunction ? null : new FunctionDeclarationSyntax(this.text, pragmas, tokenFunctionKeyword, functionAccessModifierSyntax, functionIdentifier, tokenMethodSep, functionReturnType, functionUsings, functionDeclarationSections, codeBody, tokenKeywordEndfunction);
 		}
 
 		public TypeDeclarationSectionSyntax ParseTypeSection(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenTypeKeyword;
-			bool flag1 = this.ExpectTokenOfType(84, out tokenTypeKeyword);
-			if (!flag1)
-				return (TypeDeclarationSectionSyntax)null;
+			bool foundTypeKeyword = this.ExpectTokenOfType(STLexerIEC61131.TypeKeyword, out tokenTypeKeyword);
+			if (!foundTypeKeyword)
+				return null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			List<ITypeDeclarationSyntax> declarations = new List<ITypeDeclarationSyntax>();
 			switch (this.tokenStream.LT(3).Type)
 			{
-				case 13:
+				case STLexerIEC61131.OpenParenToken:
 					EnumTypeDeclarationSyntax enumType = this.ParseEnum();
-					declarations.Add((ITypeDeclarationSyntax)enumType);
+					declarations.Add(enumType);
 					break;
-				case 86:
+				case STLexerIEC61131.ArrayKeyword:
 					ArrayTypeDeclarationSyntax arrayType = this.ParseNamedArray();
-					declarations.Add((ITypeDeclarationSyntax)arrayType);
+					declarations.Add(arrayType);
 					break;
-				case 88:
+				case STLexerIEC61131.StructKeyword:
 					StructTypeDeclarationSyntax structType = this.ParseNamedStruct();
-					declarations.Add((ITypeDeclarationSyntax)structType);
+					declarations.Add(structType);
 					break;
 			}
 			ISyntaxToken tokenKeywordEndType;
-			bool flag2 = this.ExpectTokenOfType(85, out tokenKeywordEndType);
-			return !flag2 ? (TypeDeclarationSectionSyntax)null : new TypeDeclarationSectionSyntax(this.text, tokenTypeKeyword, accessModifier, (IList<ITypeDeclarationSyntax>)declarations, tokenKeywordEndType);
+			bool foundKeywordEndType = this.ExpectTokenOfType(STLexerIEC61131.EndTypeKeyword, out tokenKeywordEndType);
+			return !foundKeywordEndType ? null : new TypeDeclarationSectionSyntax(this.text, tokenTypeKeyword, accessModifier, declarations, tokenKeywordEndType);
 		}
 
 		public ArrayDeclarationSyntax ParseUnnamedArray()
 		{
 			ISyntaxToken tokenArray;
-			bool flag1 = this.ExpectTokenOfType(86, out tokenArray);
-			if (!flag1)
-				return (ArrayDeclarationSyntax)null;
+			bool foundArray = this.ExpectTokenOfType(STLexerIEC61131.ArrayKeyword, out tokenArray);
+			if (!foundArray)
+				return null;
 			ISyntaxToken tokenLeftBracket;
-			bool flag2 = this.ExpectTokenOfType(18, out tokenLeftBracket);
-			if (!flag2)
-				return (ArrayDeclarationSyntax)null;
+			bool foundLeftBracket = this.ExpectTokenOfType(STLexerIEC61131.OpenBracketToken, out tokenLeftBracket);
+			if (!foundLeftBracket)
+				return null;
 			STRecursiveDescentBodyParser bodyParser = new STRecursiveDescentBodyParser(this.text, this.tokenStream);
-			IList<IArrayDimensionSyntax> dimensionList = this.ParseSeparatedList<IArrayDimensionSyntax>(7, (Func<ISyntaxToken, IArrayDimensionSyntax>)(commaToken =>
+			IList<IArrayDimensionSyntax> dimensionList = this.ParseSeparatedList<IArrayDimensionSyntax>(STLexerIEC61131.CommaToken, commaToken =>
 		   {
-			   ISyntaxToken tokenAsterisk = (ISyntaxToken)null;
-			   ISyntaxToken tokenRange = (ISyntaxToken)null;
-			   IExpressionSyntax lowerBoundExpression = (IExpressionSyntax)null;
-			   IExpressionSyntax upperBoundExpression = (IExpressionSyntax)null;
+			   ISyntaxToken tokenAsterisk = null;
+			   ISyntaxToken tokenRange = null;
+			   IExpressionSyntax lowerBoundExpression = null;
+			   IExpressionSyntax upperBoundExpression = null;
 			   switch (this.tokenStream.LT(1).Type)
 			   {
-				   case 8:
-					   this.ExpectTokenOfType(8, out tokenAsterisk);
+				   case STLexerIEC61131.StarToken:
+					   this.ExpectTokenOfType(STLexerIEC61131.StarToken, out tokenAsterisk);
 					   break;
 				   default:
 					   lowerBoundExpression = bodyParser.ParseExpression();
-					   bool flag = this.ExpectTokenOfType(6, out tokenRange);
-					   if (!flag)
-						   return (IArrayDimensionSyntax)null;
+					   bool foundRange = this.ExpectTokenOfType(STLexerIEC61131.DotDotToken, out tokenRange);
+					   if (!foundRange)
+						   return null;
 					   upperBoundExpression = bodyParser.ParseExpression();
 					   break;
 			   }
-			   return (IArrayDimensionSyntax)new ArrayDimensionSyntax(this.text, commaToken, lowerBoundExpression, tokenRange, upperBoundExpression, tokenAsterisk);
-		   }));
+			   return new ArrayDimensionSyntax(this.text, commaToken, lowerBoundExpression, tokenRange, upperBoundExpression, tokenAsterisk);
+		   });
 			ArrayDimensionsSyntax arrayDimensionsSyntax = new ArrayDimensionsSyntax(this.text, dimensionList);
 			ISyntaxToken tokenRightBracket;
-			bool flag3 = this.ExpectTokenOfType(19, out tokenRightBracket);
-			if (!flag3)
-				return (ArrayDeclarationSyntax)null;
+			bool foundRightBracket = this.ExpectTokenOfType(STLexerIEC61131.CloseBracketToken, out tokenRightBracket);
+			if (!foundRightBracket)
+				return null;
 			ISyntaxToken tokenOfArray;
-			bool flag4 = this.ExpectTokenOfType(87, out tokenOfArray);
-			if (!flag4)
-				return (ArrayDeclarationSyntax)null;
+			bool foundOfArray = this.ExpectTokenOfType(STLexerIEC61131.OfKeyword, out tokenOfArray);
+			if (!foundOfArray)
+				return null;
 			ITypeSyntax arrayElementType = this.ParseType();
-			return new ArrayDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, tokenArray, tokenLeftBracket, arrayDimensionsSyntax, tokenRightBracket, tokenOfArray, arrayElementType);
+			return new ArrayDeclarationSyntax(this.text, null, tokenArray, tokenLeftBracket, arrayDimensionsSyntax, tokenRightBracket, tokenOfArray, arrayElementType);
 		}
 
 		public ITypeSyntax ParseType()
 		{
-			ITypeSyntax type1 = this.ParseElementaryType();
-			if (type1 != null)
-				return type1;
+			ITypeSyntax type = this.ParseElementaryType();
+			if (type != null)
+				return type;
 			IToken currentToken = this.tokenStream.LT(1);
 			switch (currentToken.Type)
 			{
-				case 208:
-					QualifiedIdentifierSyntax qualifiedIdentifierSyntax = new QualifiedIdentifierSyntax(this.text, this.ParseCommaSeparatedList<IQualifiedIdentifierPartSyntax>(5, (Func<ISyntaxToken, ISyntaxToken, IQualifiedIdentifierPartSyntax>)((id, st2) => (IQualifiedIdentifierPartSyntax)new QualifiedIdentifierPartSyntax(this.text, st2, id))));
-					return (ITypeSyntax)new UserDeclaredTypeSyntax(this.text, (IQualifiedIdentifierSyntax)qualifiedIdentifierSyntax);
+				case STLexerIEC61131.IdentifierToken:
+					QualifiedIdentifierSyntax qualifiedIdentifierSyntax = new QualifiedIdentifierSyntax(this.text, this.ParseCommaSeparatedList<IQualifiedIdentifierPartSyntax>(STLexerIEC61131.DotToken, (id, dotToken) => new QualifiedIdentifierPartSyntax(this.text, dotToken, id)));
+					return new UserDeclaredTypeSyntax(this.text, qualifiedIdentifierSyntax);
 				default:
 					ArrayDeclarationSyntax arrayDeclaration = this.ParseUnnamedArray();
 					if (arrayDeclaration != null)
 					{
-						type1 = (ITypeSyntax)new AnonymousArrayTypeSyntax(this.text, arrayDeclaration);
-						return type1;
+						type = new AnonymousArrayTypeSyntax(this.text, arrayDeclaration);
+						return type;
 					}
-					return (ITypeSyntax)null;
+					return null;
 			}
 		}
 
@@ -723,87 +718,87 @@ namespace AX.ST.Syntax.Parser2
 		{
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ISyntaxToken tokenColonOperator;
-			bool flag1 = this.ExpectTokenOfType(1, out tokenColonOperator);
-			if (!flag1)
-				return (ArrayTypeDeclarationSyntax)null;
+			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
+			if (!foundColonOperator)
+				return null;
 			ArrayDeclarationSyntax namedArray = this.ParseUnnamedArray();
 			ISyntaxToken tokenSemicolon;
-			bool flag2 = this.ExpectTokenOfType(2, out tokenSemicolon);
-			return !flag2 ? (ArrayTypeDeclarationSyntax)null : new ArrayTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, namedArray, (ISyntaxToken)null, (IArrayInitializerSyntax)null, tokenSemicolon);
+			bool foundSemicolon = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
+			return !foundSemicolon ? null : new ArrayTypeDeclarationSyntax(this.text, null, identifier, tokenColonOperator, namedArray, null, null, tokenSemicolon);
 		}
 
 		public EnumTypeDeclarationSyntax ParseEnum()
 		{
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ISyntaxToken tokenColonOperator;
-			bool flag1 = this.ExpectTokenOfType(1, out tokenColonOperator);
-			if (!flag1)
-				return (EnumTypeDeclarationSyntax)null;
+			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
+			if (!foundColonOperator)
+				return null;
 			ISyntaxToken tokenLeftParen;
-			bool flag2 = this.ExpectTokenOfType(13, out tokenLeftParen);
-			if (!flag2)
-				return (EnumTypeDeclarationSyntax)null;
-			IList<IEnumValueSyntax> enumValues = this.ParseCommaSeparatedList<IEnumValueSyntax>(7, (Func<ISyntaxToken, ISyntaxToken, IEnumValueSyntax>)((st, commaToken) => (IEnumValueSyntax)new EnumValueSyntax(this.text, commaToken, st)));
+			bool foundLeftParen = this.ExpectTokenOfType(STLexerIEC61131.OpenParenToken, out tokenLeftParen);
+			if (!foundLeftParen)
+				return null;
+			IList<IEnumValueSyntax> enumValues = this.ParseCommaSeparatedList<IEnumValueSyntax>(STLexerIEC61131.CommaToken, (name, commaToken) => new EnumValueSyntax(this.text, commaToken, name));
 			ISyntaxToken tokenRightParen;
-			bool flag3 = this.ExpectTokenOfType(14, out tokenRightParen);
-			if (!flag3)
-				return (EnumTypeDeclarationSyntax)null;
+			bool foundRightParen = this.ExpectTokenOfType(STLexerIEC61131.CloseParenToken, out tokenRightParen);
+			if (!foundRightParen)
+				return null;
 			ISyntaxToken tokenSemicolon;
-			bool flag4 = this.ExpectTokenOfType(2, out tokenSemicolon);
-			return !flag4 ? (EnumTypeDeclarationSyntax)null : new EnumTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, tokenLeftParen, (IList<IEnumValueSyntax>)enumValues, tokenRightParen, (ISyntaxToken)null, (IExpressionInitializerSyntax)null, tokenSemicolon);
+			bool foundSemicolon = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
+			return !foundSemicolon ? null : new EnumTypeDeclarationSyntax(this.text, null, identifier, tokenColonOperator, tokenLeftParen, enumValues, tokenRightParen, null, null, tokenSemicolon);
 		}
 
 		public StructTypeDeclarationSyntax ParseNamedStruct()
 		{
 			ISyntaxToken identifier = this.ParseIdentifier();
 			ISyntaxToken tokenColonOperator;
-			bool flag1 = this.ExpectTokenOfType(1, out tokenColonOperator);
-			if (!flag1)
-				return (StructTypeDeclarationSyntax)null;
+			bool foundColonOperator = this.ExpectTokenOfType(STLexerIEC61131.ColonToken, out tokenColonOperator);
+			if (!foundColonOperator)
+				return null;
 			ISyntaxToken tokenKeywordStruct;
-			bool flag2 = this.ExpectTokenOfType(88, out tokenKeywordStruct);
-			if (!flag2)
-				return (StructTypeDeclarationSyntax)null;
+			bool foundKeywordStruct = this.ExpectTokenOfType(STLexerIEC61131.StructKeyword, out tokenKeywordStruct);
+			if (!foundKeywordStruct)
+				return null;
 			IList<IVariableDeclarationSyntax> declarations = this.ParseVariableDeclarations();
 			ISyntaxToken tokenKeywordEndstruct;
-			bool flag3 = this.ExpectTokenOfType(89, out tokenKeywordEndstruct);
-			if (!flag3)
-				return (StructTypeDeclarationSyntax)null;
+			bool foundKeywordEndstruct = this.ExpectTokenOfType(STLexerIEC61131.EndStructKeyword, out tokenKeywordEndstruct);
+			if (!foundKeywordEndstruct)
+				return null;
 			ISyntaxToken tokenSemicolon;
-			bool flag4 = this.ExpectTokenOfType(2, out tokenSemicolon);
-			return !flag4 ? (StructTypeDeclarationSyntax)null : new StructTypeDeclarationSyntax(this.text, (IList<IPragmaSyntax>)null, identifier, tokenColonOperator, tokenKeywordStruct, declarations, tokenKeywordEndstruct, tokenSemicolon);
+			bool foundSemicolon = this.ExpectTokenOfType(STLexerIEC61131.SemicolonToken, out tokenSemicolon);
+			return !foundSemicolon ? null : new StructTypeDeclarationSyntax(this.text, null, identifier, tokenColonOperator, tokenKeywordStruct, declarations, tokenKeywordEndstruct, tokenSemicolon);
 		}
 
 		public FunctionBlockDeclarationSyntax ParseFunctionBlock(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordFunctionblock;
-			bool flag1 = this.ExpectTokenOfType(116, out tokenKeywordFunctionblock);
-			if (!flag1)
-				return (FunctionBlockDeclarationSyntax)null;
+			bool foundKeywordFunctionblock = this.ExpectTokenOfType(STLexerIEC61131.FunctionBlockKeyword, out tokenKeywordFunctionblock);
+			if (!foundKeywordFunctionblock)
+				return null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			ISyntaxToken identifier = this.ParseIdentifier();
 			IList<IUsingDirectiveSyntax> usingDirectiveList = STRecursiveDescentParser_Utils.ParseUsingDirectives(this.tokenStream, this.text);
 			IList<IVarDeclarationSectionSyntax> functionBlockDeclarationSections = this.ParseSections();
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenKeywordEndfunctionblock;
-			bool flag2 = this.ExpectTokenOfType(117, out tokenKeywordEndfunctionblock);
-			return !flag2 ? (FunctionBlockDeclarationSyntax)null : new FunctionBlockDeclarationSyntax(this.text, pragmas, tokenKeywordFunctionblock, accessModifier, identifier, usingDirectiveList, functionBlockDeclarationSections, codeBody, tokenKeywordEndfunctionblock);
+			bool foundKeywordEndfunctionblock = this.ExpectTokenOfType(STLexerIEC61131.EndFunctionBlockKeyword, out tokenKeywordEndfunctionblock);
+			return !foundKeywordEndfunctionblock ? null : new FunctionBlockDeclarationSyntax(this.text, pragmas, tokenKeywordFunctionblock, accessModifier, identifier, usingDirectiveList, functionBlockDeclarationSections, codeBody, tokenKeywordEndfunctionblock);
 		}
 
 		public ProgramDeclarationSyntax ParseProgram(IList<IPragmaSyntax> pragmas)
 		{
 			ISyntaxToken tokenKeywordProgram;
-			bool flag1 = this.ExpectTokenOfType(129, out tokenKeywordProgram);
-			if (!flag1)
-				return (ProgramDeclarationSyntax)null;
+			bool foundKeywordProgram = this.ExpectTokenOfType(STLexerIEC61131.ProgramKeyword, out tokenKeywordProgram);
+			if (!foundKeywordProgram)
+				return null;
 			IAccessModifierSyntax accessModifier = this.ParseAccessModifier();
 			ISyntaxToken identifier = this.ParseIdentifier();
 			IList<IUsingDirectiveSyntax> usingDirectiveList = STRecursiveDescentParser_Utils.ParseUsingDirectives(this.tokenStream, this.text);
 			IList<IVarDeclarationSectionSyntax> programDeclarationSections = this.ParseSections();
 			ICodeBodySyntax codeBody = this.ParseCodeBody();
 			ISyntaxToken tokenKeywordEndprogram;
-			bool flag2 = this.ExpectTokenOfType(130, out tokenKeywordEndprogram);
-			return !flag2 ? (ProgramDeclarationSyntax)null : new ProgramDeclarationSyntax(this.text, pragmas, tokenKeywordProgram, accessModifier, identifier, usingDirectiveList, programDeclarationSections, codeBody, tokenKeywordEndprogram);
+			bool foundKeywordEndprogram = this.ExpectTokenOfType(STLexerIEC61131.EndProgramKeyword, out tokenKeywordEndprogram);
+			return !foundKeywordEndprogram ? null : new ProgramDeclarationSyntax(this.text, pragmas, tokenKeywordProgram, accessModifier, identifier, usingDirectiveList, programDeclarationSections, codeBody, tokenKeywordEndprogram);
 		}
 
 		public ISyntaxToken ParseIdentifier() => STRecursiveDescentParser_Utils.ParseIdentifier(this.tokenStream, this.text);
