@@ -22,19 +22,19 @@ namespace AX.ST.Compiler.Backend.Transform.Lowering
             var call = (ISemanticCallExpression) expression;
 
             // Evaluate function identifier expression to get the Callee builder value
-            var (callableType, this1) = Evaluate(context.Builder, call.Callee);
+            var (callableType, thisValue) = Evaluate(context.Builder, call.Callee);
 
             var callableTypeSymbol = ((ICallableTypeDeclaration) call.Callee.Type).PouDeclaration;
             var function = FunctionTable.GetFunction(callableTypeSymbol);
             if (call.IsSuperCall)
             {
                 callableType = CompileItem.GetThisParameter().Type;
-                this1 = CompileItem.GetValue(CompileItem.CallableType.This.FullyQualifiedName);
+                thisValue = CompileItem.GetValue(CompileItem.CallableType.This.FullyQualifiedName);
             }
 
             if (function.CallableType.Kind == DeclarationKind.FunctionBlock)
             {
-                CallFunctionBlock(context.Builder, function, call.ParameterList, callableType, this1);
+                CallFunctionBlock(context.Builder, function, call.ParameterList, callableType, thisValue);
                 context.Type = null;
                 context.Value = null;
             }
@@ -46,7 +46,7 @@ namespace AX.ST.Compiler.Backend.Transform.Lowering
                         function,
                         call.ParameterList,
                         callableType,
-                        this1 ,
+                        thisValue ,
                         function.IsVirtual && !call.IsSuperCall);
             }
         }
