@@ -36,7 +36,7 @@ namespace AX.ST.Semantic.Binding
         /// <inheritdoc />
         public int BitWidth => 16;
 
-        /// <summary>Sets the initial value; the first value when none is given.</summary>
+        /// <summary>Gets the initial value; the first value when none is given.</summary>
         public override ISemanticInitializer Initializer =>
             initializer ??= new InitializerExpression(values.Count > 0 ? values[0].Value : ConstantExpression.Default(this));
 
