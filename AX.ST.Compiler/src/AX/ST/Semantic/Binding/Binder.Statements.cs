@@ -83,8 +83,7 @@ namespace AX.ST.Semantic.Binding
                 case IForStatementSyntax forStatement:
                     return BindFor(forStatement);
                 case IWhileStatementSyntax whileStatement:
-                    var whileCondition = BindCondition(whileStatement.Condition);
-                    return new WhileStatement(whileCondition, BindLoopBody(whileStatement.Statements, syntax.Location), syntax.Location);
+                    return new WhileStatement(BindCondition(whileStatement.Condition), BindLoopBody(whileStatement.Statements, syntax.Location), syntax.Location);
                 case IRepeatStatementSyntax repeat:
                     var body = BindLoopBody(repeat.Statements, syntax.Location);
                     return new RepeatStatement(BindCondition(repeat.Condition), body, syntax.Location);
