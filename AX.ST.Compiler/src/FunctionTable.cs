@@ -206,7 +206,7 @@ namespace AX.ST.Compiler.Backend.Transform
                     case Section.Output:
                         val = DeclareLocalVariable(function, variableDeclaration);
                         break;
-                    case Section.Static:
+                    case Section.Temp:
                         if (isMethod)
                         {
                             continue;
@@ -214,7 +214,7 @@ namespace AX.ST.Compiler.Backend.Transform
 
                         val = DeclareLocalVariable(function, variableDeclaration);
                         break;
-                    case Section.Temp:
+                    case Section.Static:
                         if (isMethod)
                         {
                             continue;

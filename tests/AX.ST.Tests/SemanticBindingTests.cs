@@ -84,6 +84,7 @@ END_PROGRAM";
         [InlineData("TYPE Pt : STRUCT x : INT; END_STRUCT; END_TYPE\nCONFIGURATION C VAR_GLOBAL CONSTANT t : ARRAY[1..2] OF INT := [1, 2]; o : Pt := (x := 1); END_VAR END_CONFIGURATION",
             "", "global t : ARRAY[1..2] OF INT = [1, 2]|global o : Pt = (Pt.x := 1)")]
         [InlineData("PROGRAM P VAR x : INT; END_VAR\nx := 1 +;\nEND_PROGRAM", "ST0001@2 ST0002@2", "")]
+        [InlineData("FUNCTION_BLOCK B VAR_TEMP t : INT; END_VAR t := t + 1; END_FUNCTION_BLOCK", "", "function B(this In Reference this : B)|  var t : Int16 = 0")]
         public void CompilesIntoTheStandInTarget(string source, string errors, string listing)
         {
             var diagnostics = new List<Diagnostic>();
