@@ -98,12 +98,14 @@ END_CONFIGURATION
             Assert.Contains(nodes.OfType<IAssignStatementSyntax>(), a => a.GetText() == "y := 3");
         }
 
-        [Fact]
-        public void ChecksTheSectionsAPouMayHave()
+        [Theory]
+        [InlineData("FUNCTION f : INT VAR_GLOBAL g : INT; END_VAR f := 1; END_FUNCTION", "'VAR_GLOBAL' keyword is invalid")]
+        [InlineData("PROGRAM p VAR a : ARRAY[0..16#3] OF INT; END_VAR END_PROGRAM", "An array dimension literal has to be a signed integer literal.")]
+        public void ChecksTheSectionsAPouMayHave(string text, string message)
         {
-            var tree = Parse("FUNCTION f : INT VAR_GLOBAL g : INT; END_VAR f := 1; END_FUNCTION");
+            var tree = Parse(text);
 
-            Assert.Equal("'VAR_GLOBAL' keyword is invalid", Assert.Single(tree.GetDiagnostics()).Message);
+            Assert.Equal(message, Assert.Single(tree.GetDiagnostics()).Message);
         }
 
         [Theory]

@@ -183,10 +183,10 @@ namespace AX.ST.Syntax.Checks
 		public override void Accept(IVarDeclarationSectionSyntax varDeclarationSectionSyntax,
 			(ISyntaxNode Parent, string Property) data)
 		{
-			if (varDeclarationSectionSyntax.SectionModifier == null)
-				return;
+			if (varDeclarationSectionSyntax.SectionModifier != null)
+				ReportUnsupportedSectionModifier(varDeclarationSectionSyntax);
 
-			ReportUnsupportedSectionModifier(varDeclarationSectionSyntax);
+			base.Accept(varDeclarationSectionSyntax, data);
 		}
 
 		public override void Accept(ITypeDeclarationSectionSyntax typeDeclarationSectionSyntax,
