@@ -420,9 +420,9 @@ namespace AX.ST.Syntax.Parser2
         {
             var binaryTokenRules = new List<(int, bool, int, Func<SourceText, IExpressionSyntax, IExpressionSyntax, IToken, IExpressionSyntax>)>()
             {
-                (STLexerIEC61131.StarStarToken, true, 120, (text, lhs, rhs, token) => new ExponentiationExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
-                (STLexerIEC61131.XOrKeyword, true, 78, (text, lhs, rhs, token) => new XOrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
-                (STLexerIEC61131.OrKeyword, true, 77, (text, lhs, rhs, token) => new OrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
+                (STLexerIEC61131.StarStarToken, false, 120, (text, lhs, rhs, token) => new ExponentiationExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
+                (STLexerIEC61131.XOrKeyword, false, 78, (text, lhs, rhs, token) => new XOrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
+                (STLexerIEC61131.OrKeyword, false, 77, (text, lhs, rhs, token) => new OrExpressionSyntax(text, lhs, SyntaxTokenFromAntlrToken(token, text), rhs)),
             };
 
             var binaryTokenTypes = new HashSet<int>(binaryTokenRules.Select(t => t.Item1));
@@ -460,7 +460,7 @@ namespace AX.ST.Syntax.Parser2
                 for (int i = 1; i < elems.Count; i++)
                 {
                     var operatorPrecedenceOfI = operatorPrecedence[elems[i].Item1.Type];
-                    if (isRightAssoc[elems[i].Item1.Type])
+                    if (!isRightAssoc[elems[i].Item1.Type])
                     {
                         if (operatorPrecedenceOfI > highestPrecedence)
                         {
